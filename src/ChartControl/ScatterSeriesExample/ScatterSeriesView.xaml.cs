@@ -1,0 +1,14 @@
+using Xamarin.Forms.Xaml;
+
+namespace TORRIVEX.Examples.ChartControl.ScatterSeriesExample
+{
+    [XamlFilePath("Examples\\ChartControl\\ScatterSeriesExample\\ScatterSeriesView.xaml")]
+    public partial class ScatterSeriesView : Views.GalleryExampleViewBase
+    {
+        public ScatterSeriesView()
+        {
+            // Loads the XAML: five keyed chart templates and the header label.
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Xamarin.Forms;
+
+namespace TORRIVEX.Examples.DataGridControl.CRUDOperationsExample
+{
+    public partial class Resources : ResourceDictionary
+    {
+        public Resources()
+        {
+            // Loads the XAML-defined styles; without it the dictionary stays empty.
+            this.InitializeComponent();
+        }
+    }
+}

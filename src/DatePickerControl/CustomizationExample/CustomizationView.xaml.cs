@@ -1,0 +1,18 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace TORRIVEX.Examples.DatePickerControl.CustomizationExample
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CustomizationView : ContentView
+    {
+        /// <summary>
+        /// Markup is compiled at build time, so XAML errors surface during compilation.
+        /// </summary>
+        public CustomizationView()
+        {
+            // Must run first; named elements from the markup are null until then.
+            InitializeComponent();
+        }
+    }
+}

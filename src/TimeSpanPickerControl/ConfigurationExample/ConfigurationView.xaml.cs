@@ -1,0 +1,18 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace TORRIVEX.Examples.TimeSpanPickerControl.ConfigurationExample
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ConfigurationView : ContentView
+	{
+		/// <summary>
+		/// Layout comes from compiled XAML, so markup errors surface at build time.
+		/// </summary>
+		public ConfigurationView ()
+		{
+			// Must run first; named XAML elements stay null until it completes.
+			this.InitializeComponent();
+		}
+	}
+}
