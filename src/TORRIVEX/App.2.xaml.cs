@@ -1,6 +1,4 @@
 using TORRIVEX.Controls;
-using Telerik.XamarinForms.Input.NumericInput;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -9,24 +7,6 @@ namespace TORRIVEX
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class App : Application
     {
-        public App()
-        {
-            // Runs only on first launch: the flag defaults to true and is then stored as false.
-            // Separators read here fall back to "." and "," when no preference is saved.
-            if (Preferences.Get("FirstTime", true))
-            {
-                NumericInputStyle.DecimalSeparator = Preferences.Get("NumFormatDecSeparator", ".");
-                NumericInputStyle.GroupSeparator = Preferences.Get("NumFormatGroupSeparator", ",");
-                Telerik.XamarinForms.Input.InputSettings.AutomationId = "%automationid";
-                Preferences.Set("FirstTime", false);
-            }
-
-            // InitializeComponent loads App.xaml resources; GetStringResource reads them, so
-            // templates built after this call can find their icon strings.
-            InitializeComponent();
-            MainPage = new AppShell();
-        }
-
         private ControlTemplate CreateAppBarPageTemplate()
         {
             return new ControlTemplate(() =>

@@ -1,9 +1,9 @@
 using TORRIVEX.Controls;
-using TORRIVEX.Interfaces;
 using TORRIVEX.Services;
 using TORRIVEX.ViewModels;
 using TORRIVEX.Views;
 using System;
+using Telerik.XamarinForms.Input.NumericInput;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Newtonsoft.Json;
@@ -20,6 +20,18 @@ namespace TORRIVEX
 
         public App()
         {
+            // Runs only on first launch: the flag defaults to true and is then stored as false.
+            // Separators read here fall back to "." and "," when no preference is saved.
+            if (Preferences.Get("FirstTime", true))
+            {
+                NumericInputStyle.DecimalSeparator = Preferences.Get("NumFormatDecSeparator", ".");
+                NumericInputStyle.GroupSeparator = Preferences.Get("NumFormatGroupSeparator", ",");
+                Telerik.XamarinForms.Input.InputSettings.AutomationId = "%automationid";
+                Preferences.Set("FirstTime", false);
+            }
+
+            // InitializeComponent loads App.xaml resources; GetStringResource reads them, so
+            // templates built after this call can find their icon strings.
             InitializeComponent();
             // Set the schema version before building the landing page, so its view model sees the
             // latest schema.
@@ -27,6 +39,16 @@ namespace TORRIVEX
 
             MainPage = Bootstrap.InitViewModel<LandingPageViewModel, LandingPage>();
         }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The schema of what the app keeps between runs; saved navigation of another schema is
+        /// not resumed.
+        /// </summary>
+        public static int SchemaVersion { get; private set; }
 
         #endregion
 

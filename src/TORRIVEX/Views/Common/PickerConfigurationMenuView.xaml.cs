@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Views.Common
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PickerConfigurationMenuView : ContentView
     {
         /// <summary>

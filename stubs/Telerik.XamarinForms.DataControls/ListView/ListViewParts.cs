@@ -1,0 +1,78 @@
+// Stand-in for the controls' library (which cannot be had): the cell, layouts, styles, group
+// descriptors and tap arguments of the list. They hold their values and draw nothing.
+using System;
+using Telerik.XamarinForms.Common.Data;
+using Xamarin.Forms;
+
+namespace Telerik.XamarinForms.DataControls.ListView
+{
+    public class ListViewTemplateCell : ViewCell
+    {
+    }
+
+    public class ItemTapEventArgs : EventArgs
+    {
+        public ItemTapEventArgs(object item)
+        {
+            this.Item = item;
+        }
+
+        public object Item { get; }
+    }
+
+    public abstract class ListViewLayoutBase : BindableObject
+    {
+        public double VerticalItemSpacing { get; set; }
+
+        public double HorizontalItemSpacing { get; set; }
+
+        public double ItemLength { get; set; } = -1;
+    }
+
+    public class ListViewLinearLayout : ListViewLayoutBase
+    {
+    }
+
+    public class ListViewGridLayout : ListViewLayoutBase
+    {
+        public int SpanCount { get; set; } = 2;
+    }
+
+    public class ListViewItemStyle : BindableObject
+    {
+        public static readonly BindableProperty BackgroundColorProperty =
+            BindableProperty.Create(nameof(BackgroundColor), typeof(Color), typeof(ListViewItemStyle), Color.Default);
+
+        public Color BackgroundColor
+        {
+            get { return (Color)this.GetValue(BackgroundColorProperty); }
+            set { this.SetValue(BackgroundColorProperty, value); }
+        }
+
+        public double BorderWidth { get; set; }
+
+        public Color BorderColor { get; set; }
+    }
+
+    public class ListViewGroupStyle : BindableObject
+    {
+        public static readonly BindableProperty BackgroundColorProperty =
+            BindableProperty.Create(nameof(BackgroundColor), typeof(Color), typeof(ListViewGroupStyle), Color.Default);
+
+        public Color BackgroundColor
+        {
+            get { return (Color)this.GetValue(BackgroundColorProperty); }
+            set { this.SetValue(BackgroundColorProperty, value); }
+        }
+    }
+
+    public abstract class GroupDescriptorBase : BindableObject
+    {
+        public SortOrder SortOrder { get; set; }
+    }
+
+    public class PropertyGroupDescriptor : GroupDescriptorBase
+    {
+        public string PropertyName { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the controls' library (which cannot be had): a button; it clicks and runs its
+// command as a Xamarin.Forms button does.
+using Xamarin.Forms;
+
+namespace Telerik.XamarinForms.Input
+{
+    public class RadButton : Button
+    {
+    }
+}
