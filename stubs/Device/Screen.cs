@@ -220,7 +220,7 @@ namespace Phone
                     foreach (var page in chain)
                     {
                         // A shown page has a platform: its DisplayAlert and the like reach the phone.
-                        platformEnabled.SetValue(page, true);
+                        page.IsPlatformEnabled = true;
                         page.SendAppearing();
                     }
                 }, false);
@@ -229,8 +229,6 @@ namespace Phone
             }
             return string.Join("\n", errors.Where(e => !string.IsNullOrEmpty(e)));
         }
-
-        static readonly PropertyInfo platformEnabled = typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.NonPublic);
 
         static async void Await(Task task) => await task;
 
