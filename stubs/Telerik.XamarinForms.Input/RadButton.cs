@@ -6,5 +6,22 @@ namespace Telerik.XamarinForms.Input
 {
     public class RadButton : Button
     {
+        public static readonly BindableProperty BackgroundImageProperty =
+            BindableProperty.Create(nameof(BackgroundImage), typeof(ImageSource), typeof(RadButton));
+
+        public static readonly BindableProperty ImageProperty =
+            BindableProperty.Create(nameof(Image), typeof(ImageSource), typeof(RadButton));
+
+        public ImageSource BackgroundImage
+        {
+            get { return (ImageSource)this.GetValue(BackgroundImageProperty); }
+            set { this.SetValue(BackgroundImageProperty, value); }
+        }
+
+        public ImageSource Image
+        {
+            get { return (ImageSource)this.GetValue(ImageProperty); }
+            set { this.SetValue(ImageProperty, value); }
+        }
     }
 }

@@ -1,0 +1,10 @@
+// Stand-in for the image-caching library (which is not served here): an image view; the phone
+// shows no pictures, so it loads and caches nothing.
+using Xamarin.Forms;
+
+namespace FFImageLoading.Forms
+{
+    public class CachedImage : Image
+    {
+    }
+}
