@@ -52,11 +52,25 @@ namespace Phone
         sealed class Services : IPlatformServices
         {
             static readonly HashSet<Timer> timers = new HashSet<Timer>();
+            // Default, Micro, Small, Medium, Large, Body, Header, Title, Subtitle, Caption
+            static readonly double[] sizes = { 14, 10, 12, 16, 20, 14, 22, 24, 18, 12 };
 
             public bool IsInvokeRequired => false;
             public string RuntimePlatform => Xamarin.Forms.Device.Android;
             public OSAppTheme RequestedTheme => OSAppTheme.Light;
+            public Ticker CreateTicker() => new PhoneTicker();
+            public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
+            public string GetHash(string input) => GetMD5Hash(input);
+            public string GetMD5Hash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();
+            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => sizes[(int)size % sizes.Length];
+            public Color GetNamedColor(string name) => Color.Default;
+            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => new HttpClient().GetStreamAsync(uri, cancellationToken);
+            public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("the phone keeps no isolated storage");
+            public void OpenUriAction(Uri uri) => Output.WriteLine("OPEN " + uri);
+            public void QuitApplication() => QuitRequested = true;
+            public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(0, 0));
 
+            // Before the first Screen, the main thread is whoever calls; after, work waits for the pump.
             public void BeginInvokeOnMainThread(Action action)
             {
                 if (Queue.MainThread == null)
@@ -64,42 +78,6 @@ namespace Phone
                 else
                     Queue.Add(action, false);
             }
-            public Ticker CreateTicker() => new PhoneTicker();
-            public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
-            public string GetHash(string input) => GetMD5Hash(input);
-            public string GetMD5Hash(string input)
-            {
-                var sb = new StringBuilder();
-                foreach (var b in MD5.HashData(Encoding.UTF8.GetBytes(input)))
-                    sb.Append(b.ToString("x2"));
-                return sb.ToString();
-            }
-
-            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes)
-            {
-                switch (size)
-                {
-                    case NamedSize.Micro: return 10;
-                    case NamedSize.Small: return 12;
-                    case NamedSize.Medium: return 16;
-                    case NamedSize.Large: return 20;
-                    case NamedSize.Header: return 22;
-                    case NamedSize.Title: return 24;
-                    case NamedSize.Subtitle: return 18;
-                    case NamedSize.Caption: return 12;
-                    default: return 14;
-                }
-            }
-
-            public Color GetNamedColor(string name) => Color.Default;
-            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) =>
-                new HttpClient().GetStreamAsync(uri, cancellationToken);
-            public IIsolatedStorageFile GetUserStoreForApplication() =>
-                throw new NotSupportedException("the phone keeps no isolated storage");
-            public void OpenUriAction(Uri uri) => Output.WriteLine("OPEN " + uri);
-            public void QuitApplication() => QuitRequested = true;
-            public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) =>
-                new SizeRequest(new Size(0, 0));
 
             public void StartTimer(TimeSpan interval, Func<bool> callback)
             {
@@ -122,14 +100,11 @@ namespace Phone
             Timer timer;
             int pending;
 
-            protected override void EnableTimer()
+            protected override void EnableTimer() => timer = new Timer(_ =>
             {
-                timer = new Timer(_ =>
-                {
-                    if (Interlocked.Exchange(ref pending, 1) == 0)
-                        Queue.Add(() => { pending = 0; SendSignals(1000); }, true);
-                }, null, 16, 16);
-            }
+                if (Interlocked.Exchange(ref pending, 1) == 0)
+                    Queue.Add(() => { pending = 0; SendSignals(1000); }, true);
+            }, null, 16, 16);
 
             protected override void DisableTimer()
             {
@@ -144,9 +119,10 @@ namespace Phone
     {
         readonly object gate = new object();
         readonly Queue<Action> work = new Queue<Action>();
-        DateTime lastWork = DateTime.MinValue;
+        DateTime lastWork;
         internal Thread MainThread;
 
+        public override SynchronizationContext CreateCopy() => this;
         public override void Post(SendOrPostCallback d, object state) => Add(() => d(state), false);
 
         public override void Send(SendOrPostCallback d, object state)
@@ -163,8 +139,6 @@ namespace Phone
             }
         }
 
-        public override SynchronizationContext CreateCopy() => this;
-
         // Quiet work (timers, animation ticks) runs when pumped but does not hold the screen back.
         internal void Add(Action action, bool quiet)
         {
@@ -177,15 +151,15 @@ namespace Phone
             }
         }
 
-        /// <summary>Runs queued work until none came for the settle time (at most 10 s).</summary>
-        internal void RunUntilIdle(Action<Exception> onError)
+        /// <summary>Runs queued work on this thread until none came for the settle time (at most 10 s in all).</summary>
+        internal void RunUntilIdle(Action<Exception> onError, TimeSpan settle)
         {
             var prev = Current;
             SetSynchronizationContext(this);
             MainThread = Thread.CurrentThread;
-            var start = DateTime.UtcNow;
+            DateTime start;
             lock (gate)
-                lastWork = start;
+                start = lastWork = DateTime.UtcNow;
             try
             {
                 while (true)
@@ -193,12 +167,11 @@ namespace Phone
                     Action next;
                     lock (gate)
                     {
+                        var left = lastWork + settle - DateTime.UtcNow;
+                        if ((work.Count == 0 && left <= TimeSpan.Zero) || DateTime.UtcNow - start > TimeSpan.FromSeconds(10))
+                            return;
                         if (work.Count == 0)
                         {
-                            var now = DateTime.UtcNow;
-                            var left = lastWork + Platform.Settle - now;
-                            if (left <= TimeSpan.Zero || now - start > TimeSpan.FromSeconds(10))
-                                return;
                             Monitor.Wait(gate, left);
                             continue;
                         }

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
@@ -19,55 +20,42 @@ namespace Phone
     public class Screen
     {
         const int MaxRows = 50;
-        const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+        const BindingFlags Declared = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
         static readonly Assembly Forms = typeof(Element).Assembly;
         static readonly string[] Placeholders = { "Placeholder", "Watermark", "WatermarkText" };
         static readonly string[] OpenParts = { "MainContent", "Header", "HeaderContent", "Content" };
         static readonly string[] InputNames = { "Entry", "Editor", "Input", "AutoComplete", "Search", "Mask", "TextBox" };
+        static readonly string[] Settable = { "Value", "SelectedDate", "Date", "DateTime", "SelectedTime", "Time", "IsChecked", "IsToggled", "IsOpen", "IsExpanded" };
         static readonly (string Name, string On, string Off)[] States =
         {
             ("IsChecked", "checked", "unchecked"), ("IsToggled", "on", "off"), ("IsOpen", "open", "closed"),
             ("IsExpanded", "expanded", "collapsed"), ("IsBusy", "busy", "not busy"), ("IsRunning", "running", "stopped"),
         };
-        static readonly string[] Settable =
-            { "Value", "SelectedDate", "Date", "DateTime", "SelectedTime", "Time", "IsChecked", "IsToggled", "IsOpen", "IsExpanded" };
+        static readonly MethodInfo sendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", Declared);
         static readonly object NullItem = new object();
         static readonly Dictionary<Type, Dictionary<string, PropertyInfo>> props = new Dictionary<Type, Dictionary<string, PropertyInfo>>();
 
         readonly Application app;
         readonly ConditionalWeakTable<Element, Dictionary<object, Row>> rows = new ConditionalWeakTable<Element, Dictionary<object, Row>>();
-        List<Page> shown = new List<Page>();
         readonly List<Dialog> dialogs = new List<Dialog>();
+        List<Page> shown = new List<Page>();
+        int hosted;
 
-        // An alert, action sheet or prompt that the app opened; it covers the page until answered.
-        sealed class Dialog
-        {
-            public string Kind, Title, Message, Cancel, Input, Placeholder;
-            public List<string> Buttons;
-            public bool Prompt;
-            public Action<string> Answer;
-        }
+        sealed class Row { public DataTemplate Template; public Element Root; public Cell Cell; }
 
-        sealed class Row
-        {
-            public DataTemplate Template;
-            public Element Root;
-            public Cell Cell;
-        }
+        // An alert, action sheet or prompt (Input not null) that the app opened; it covers the page until answered.
+        sealed class Dialog { public string Kind, Title, Message, Cancel, Input, Placeholder; public List<string> Buttons; public Action<string> Answer; }
 
         sealed class Line
         {
-            public int Depth;
+            public int Depth, Group, Index;
             public string Text;
-            public Element Element;
-            public Element List;
+            public Element Element, List;
             public object Item;
-            public int Group, Index;
             public Cell Cell;
             public Action Tap;
             public Action<string> SetTo;
-            public readonly List<string> Names = new List<string>();
-            public readonly List<string> Shown = new List<string>();
+            public readonly List<string> Names = new List<string>(), Shown = new List<string>();
         }
 
         sealed class Walk
@@ -85,20 +73,19 @@ namespace Phone
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (_, a) => dialogs.Add(new Dialog
             {
                 Kind = "Alert", Title = a.Title, Message = a.Message, Cancel = a.Cancel,
-                Buttons = new[] { a.Accept, a.Cancel }.Where(b => b != null).ToList(), Answer = b => a.SetResult(b != null && b == a.Accept),
+                Buttons = new List<string> { a.Accept, a.Cancel }, Answer = b => a.SetResult(b != null && b == a.Accept),
             }));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (_, a) => dialogs.Add(new Dialog
             {
-                Kind = "ActionSheet", Title = a.Title, Cancel = a.Cancel,
-                Buttons = new[] { a.Destruction }.Concat(a.Buttons ?? new string[0]).Concat(new[] { a.Cancel }).Where(b => b != null).ToList(),
-                Answer = a.SetResult,
+                Kind = "ActionSheet", Title = a.Title, Cancel = a.Cancel, Answer = a.SetResult,
+                Buttons = new[] { a.Destruction }.Concat(a.Buttons ?? new string[0]).Concat(new[] { a.Cancel }).ToList(),
             }));
             MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (_, a) =>
             {
-                var dialog = new Dialog { Kind = "Prompt", Title = a.Title, Message = a.Message, Cancel = a.Cancel, Prompt = true, Input = a.InitialValue ?? "", Placeholder = a.Placeholder };
-                dialog.Buttons = new[] { a.Accept, a.Cancel }.Where(b => b != null).ToList();
-                dialog.Answer = b => a.SetResult(b != null && b == a.Accept ? dialog.Input : null);
-                dialogs.Add(dialog);
+                var d = new Dialog { Kind = "Prompt", Title = a.Title, Message = a.Message, Cancel = a.Cancel, Input = a.InitialValue ?? "", Placeholder = a.Placeholder };
+                d.Buttons = new List<string> { a.Accept, a.Cancel };
+                d.Answer = b => a.SetResult(b != null && b == a.Accept ? d.Input : null);
+                dialogs.Add(d);
             });
             var error = Do(() => { app.SendStart(); return ""; });
             if (error != "")
@@ -111,9 +98,13 @@ namespace Phone
         public string Render()
         {
             var page = CurrentPage;
-            var sb = new StringBuilder("== ");
-            sb.Append(page == null ? "(no page)" : string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title);
-            foreach (var line in Lines().Where(l => l.Text != null))
+            var sb = new StringBuilder("== " + (page == null ? "(no page)" : string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title));
+            var prev = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(Platform.Queue);
+            List<Line> lines;
+            try { lines = Lines(); }
+            finally { SynchronizationContext.SetSynchronizationContext(prev); }
+            foreach (var line in lines.Where(l => l.Text != null))
                 sb.Append('\n').Append(' ', 2 * line.Depth).Append(line.Text);
             return sb.ToString();
         }
@@ -124,17 +115,15 @@ namespace Phone
             var space = command.IndexOf(' ');
             var verb = (space < 0 ? command : command.Substring(0, space)).ToLowerInvariant();
             var rest = space < 0 ? "" : command.Substring(space + 1).Trim();
+            var eq = rest.IndexOf(" = ", StringComparison.Ordinal);
+            var skip = eq < 0 ? 1 : 3;
+            eq = eq < 0 ? rest.IndexOf('=') : eq;
             switch (verb)
             {
                 case "": return "";
                 case "tap": return Tap(rest);
                 case "back": return Back();
-                case "set":
-                    var eq = rest.IndexOf(" = ", StringComparison.Ordinal);
-                    var width = eq < 0 ? 1 : 3;
-                    if (eq < 0)
-                        eq = rest.IndexOf('=');
-                    return eq < 0 ? "use: set WORDS = VALUE" : Set(rest.Substring(0, eq), rest.Substring(eq + width));
+                case "set": return eq < 0 ? "use: set WORDS = VALUE" : Set(rest.Substring(0, eq), rest.Substring(eq + skip));
                 default: return $"unknown command '{verb}' (tap WORDS, set WORDS = VALUE, back, quit)";
             }
         }
@@ -145,17 +134,15 @@ namespace Phone
             if (line == null)
                 return $"nothing named '{words.Trim()}' on this screen";
             if (line.Tap != null)
-            {
                 line.Tap();
-                return "";
-            }
-            if (line.Element is VisualElement visual && !visual.IsEnabled)
+            else if (line.Element is VisualElement visual && !visual.IsEnabled)
                 return $"'{words.Trim()}' is disabled";
-            if (Act(line.Element) || Gestures(line.Element))
-                return "";
-            if (line.List == null)
-                return $"'{words.Trim()}' does not respond to a tap";
-            TapRow(line);
+            else if (!Act(line.Element) && !Gestures(line.Element))
+            {
+                if (line.List == null)
+                    return $"'{words.Trim()}' does not respond to a tap";
+                TapRow(line);
+            }
             return "";
         });
 
@@ -165,67 +152,65 @@ namespace Phone
             if (line == null)
                 return $"nothing named '{words.Trim()}' on this screen";
             if (line.SetTo != null)
-            {
                 line.SetTo(value.Trim());
-                return "";
-            }
-            if (line.Element is VisualElement visual && !visual.IsEnabled)
+            else if (line.Element is VisualElement visual && !visual.IsEnabled)
                 return $"'{words.Trim()}' is disabled";
-            return line.Element == null ? $"'{words.Trim()}' takes no value" : Assign(line.Element, value.Trim(), words.Trim());
+            else
+                return line.Element == null ? $"'{words.Trim()}' takes no value" : Assign(line.Element, value.Trim(), words.Trim());
+            return "";
         });
 
         public string Back() => Do(() =>
         {
-            if (dialogs.Count > 0)
-            {
-                Answer(dialogs[0], dialogs[0].Cancel);
-                return "";
-            }
             var main = app.MainPage;
-            if (main == null)
+            if (dialogs.Count > 0)
+                Answer(dialogs[0], dialogs[0].Cancel);
+            else if (main == null)
                 return "(nothing to go back to)";
-            var modal = main.Navigation.ModalStack;
-            var top = modal.Count > 0 ? modal[modal.Count - 1] : main;
-            if (top.SendBackButtonPressed())
-                return "";
-            if (modal.Count > 0)
+            else if (main.Navigation.ModalStack.LastOrDefault() is Page modal)
             {
-                Await(main.Navigation.PopModalAsync());
-                return "";
+                if (!modal.SendBackButtonPressed())
+                    Await(main.Navigation.PopModalAsync());
             }
-            var nav = Chain().OfType<NavigationPage>().LastOrDefault(n => n.Navigation.NavigationStack.Count > 1);
-            if (nav == null)
-                return "(nothing to go back to)";
-            Await(nav.PopAsync());
+            else if (!main.SendBackButtonPressed())
+            {
+                var nav = Chain().OfType<NavigationPage>().LastOrDefault(n => n.Navigation.NavigationStack.Count > 1);
+                if (nav == null)
+                    return "(nothing to go back to)";
+                Await(nav.PopAsync());
+            }
             return "";
         });
 
-        // Runs a command on the main queue, pumps until idle, tells pages they appeared; returns error lines.
+        // Runs a command on the main queue and pumps until idle; then, as a phone would, tells pages they
+        // appeared and hosts the views of the screen, until nothing changes. Returns the error lines.
         string Do(Func<string> act)
         {
             var errors = new List<string>();
             Action<Exception> report = e => errors.Add(Error(e));
             Platform.Queue.Add(() => errors.Add(act()), false);
-            Platform.Queue.RunUntilIdle(report);
-            for (int round = 0; round < 5; round++)
+            Platform.Queue.RunUntilIdle(report, Platform.Settle);
+            for (var round = 0; round < 5; round++)
             {
                 var chain = Chain();
-                if (chain.SequenceEqual(shown))
-                    break;
                 var gone = shown.Except(chain).Reverse().ToList();
+                var changed = !chain.SequenceEqual(shown);
+                var before = hosted;
+                shown = chain;
                 Platform.Queue.Add(() =>
                 {
                     foreach (var page in gone)
                         page.SendDisappearing();
                     foreach (var page in chain)
                     {
-                        // A shown page has a platform: its DisplayAlert and the like reach the phone.
-                        page.IsPlatformEnabled = true;
+                        page.IsPlatformEnabled = true; // so DisplayAlert and the like reach the phone
                         page.SendAppearing();
                     }
+                    Lines();
                 }, false);
-                shown = chain;
-                Platform.Queue.RunUntilIdle(report);
+                Platform.Queue.RunUntilIdle(report, changed ? Platform.Settle : TimeSpan.FromMilliseconds(20));
+                if (!changed && hosted == before)
+                    break;
             }
             return string.Join("\n", errors.Where(e => !string.IsNullOrEmpty(e)));
         }
@@ -234,9 +219,10 @@ namespace Phone
 
         static string Error(Exception e)
         {
+            if (Environment.GetEnvironmentVariable("PHONE_TRACE") != null)
+                Console.Error.WriteLine(e);
             while (e.InnerException != null)
                 e = e.InnerException;
-            if (Environment.GetEnvironmentVariable("PHONE_TRACE") != null) Console.Error.WriteLine(e);
             return "error: " + e.Message.Replace("\r", "").Replace('\n', ' ');
         }
 
@@ -244,22 +230,13 @@ namespace Phone
         {
             var chain = new List<Page>();
             var main = app.MainPage;
-            if (main == null)
-                return chain;
-            var modal = main.Navigation.ModalStack;
-            var page = modal.Count > 0 ? modal[modal.Count - 1] : main;
-            while (page != null && !chain.Contains(page))
+            for (var page = main?.Navigation.ModalStack.LastOrDefault() ?? main; page != null && !chain.Contains(page);)
             {
                 chain.Add(page);
-                if (page is FlyoutPage flyout)
-                    page = flyout.IsPresented ? flyout.Flyout : flyout.Detail;
-                else
-                    page = (page as IPageContainer<Page>)?.CurrentPage;
+                page = page is FlyoutPage flyout ? (flyout.IsPresented ? flyout.Flyout : flyout.Detail) : (page as IPageContainer<Page>)?.CurrentPage;
             }
             return chain;
         }
-
-        // ---- the screen's lines ----
 
         void Answer(Dialog dialog, string button)
         {
@@ -267,48 +244,42 @@ namespace Phone
             dialog.Answer(button);
         }
 
+        static Line Tappable(int depth, string text, string shown, Action tap)
+        {
+            var line = new Line { Depth = depth, Text = text, Tap = tap };
+            line.Shown.Add(shown);
+            return line;
+        }
+
+        // ---- the screen's lines ----
+
         List<Line> Lines()
         {
             var walk = new Walk();
             if (dialogs.Count > 0)
             {
-                var dialog = dialogs[0];
-                var head = new Line { Text = dialog.Kind + " \"" + dialog.Title + "\"" + (dialog.Message == null ? "" : " \"" + dialog.Message + "\"") };
-                head.Shown.Add(dialog.Title);
-                walk.Lines.Add(head);
-                if (dialog.Prompt)
+                var d = dialogs[0];
+                walk.Lines.Add(Tappable(0, $"{d.Kind} \"{d.Title}\"" + (d.Message == null ? "" : $" \"{d.Message}\""), d.Title, null));
+                if (d.Input != null)
                 {
-                    var input = new Line { Depth = 1, SetTo = v => dialog.Input = v };
-                    input.Text = "Entry \"" + dialog.Input + "\"" + (dialog.Placeholder == null ? "" : " (placeholder: " + dialog.Placeholder + ")");
+                    var input = Tappable(1, $"Entry \"{d.Input}\"" + (d.Placeholder == null ? "" : $" (placeholder: {d.Placeholder})"), d.Placeholder, null);
                     input.Names.Add("Entry");
-                    input.Shown.Add(dialog.Placeholder);
+                    input.SetTo = v => d.Input = v;
                     walk.Lines.Add(input);
                 }
-                foreach (var button in dialog.Buttons)
-                {
-                    var line = new Line { Depth = 1, Text = "Button [" + button + "]", Tap = () => Answer(dialog, button) };
-                    line.Shown.Add(button);
-                    walk.Lines.Add(line);
-                }
+                foreach (var button in d.Buttons.Where(b => b != null))
+                    walk.Lines.Add(Tappable(1, "Button [" + button + "]", button, () => Answer(d, button)));
                 return walk.Lines;
             }
             var chain = Chain();
             foreach (var tabs in chain.OfType<TabbedPage>())
                 foreach (var child in tabs.Children.ToList())
-                {
-                    var line = new Line { Text = (child == tabs.CurrentPage ? "* " : "") + "Tab [" + child.Title + "]", Tap = () => tabs.CurrentPage = child };
-                    line.Shown.Add(child.Title);
-                    walk.Lines.Add(line);
-                }
+                    walk.Lines.Add(Tappable(0, (child == tabs.CurrentPage ? "* " : "") + "Tab [" + child.Title + "]", child.Title, () => tabs.CurrentPage = child));
             var page = chain.LastOrDefault();
             if (page == null)
                 return walk.Lines;
             foreach (var item in page.ToolbarItems.ToList())
-            {
-                var line = new Line { Text = "ToolbarItem [" + item.Text + "]", Tap = () => ((IMenuItemController)item).Activate() };
-                line.Shown.Add(item.Text);
-                walk.Lines.Add(line);
-            }
+                walk.Lines.Add(Tappable(0, "ToolbarItem [" + item.Text + "]", item.Text, ((IMenuItemController)item).Activate));
             walk.Seen.Add(page);
             CollectNames(page, walk.Names);
             Children(page, 0, walk, null);
@@ -323,16 +294,8 @@ namespace Phone
             var items = Items(e);
             var line = new Line { Depth = depth, Element = e, Text = Describe(e, items != null) };
             if (row != null)
-            {
-                line.List = row.List;
-                line.Item = row.Item;
-                line.Group = row.Group;
-                line.Index = row.Index;
-                line.Cell = row.Cell;
-            }
-            line.Names.Add(e.AutomationId);
-            line.Names.Add(e.StyleId);
-            line.Names.Add(walk.Names.TryGetValue(e, out var field) ? field : null);
+                (line.List, line.Item, line.Group, line.Index, line.Cell) = (row.List, row.Item, row.Group, row.Index, row.Cell);
+            line.Names.AddRange(new[] { e.AutomationId, e.StyleId, walk.Names.TryGetValue(e, out var field) ? field : null });
             line.Shown.AddRange(new[] { "Text", "Title", "Header", "Detail" }.Concat(Placeholders).Select(n => Get(e, n) as string));
             line.Shown.Add(Formatted(e));
             walk.Lines.Add(line);
@@ -342,20 +305,19 @@ namespace Phone
             Children(e, inner, walk, row);
         }
 
+        // Logical children, then View-valued properties of non-Forms types (a closed drawer or popup shows only its main part).
         void Children(Element e, int depth, Walk walk, Line row)
         {
             var parts = new List<(string Name, View View)>();
             foreach (var p in Props(e.GetType()).Values)
                 if (p.DeclaringType.Assembly != Forms && p.Name != "BindingContext"
-                    && (typeof(View).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(object))
-                    && Read(e, p) is View view)
+                    && (typeof(View).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(object)) && Read(e, p) is View view)
                 {
-                    // A native control would host it; parented, its bindings see the page.
-                    if (view.Parent == null)
-                        try { view.Parent = e; } catch { }
+                    if (view.Parent == null) // a native control would host it; parented, its bindings see the page
+                        try { view.Parent = e; hosted++; } catch { }
                     parts.Add((p.Name, view));
                 }
-            var closed = new[] { "IsOpen", "IsExpanded" }.Any(n => Get(e, n) is bool b && !b);
+            var closed = new[] { "IsOpen", "IsExpanded" }.Any(n => Get(e, n) is false);
             var hidden = new HashSet<Element>(parts.Where(p => closed && !OpenParts.Contains(p.Name)).Select(p => (Element)p.View));
             IEnumerable<Element> logical;
             try { logical = ((IElementController)e).LogicalChildren.ToList(); }
@@ -375,18 +337,14 @@ namespace Phone
                 var row = new Line { Depth = depth, List = list, Item = item, Group = group, Index = index };
                 var start = walk.Lines.Count;
                 var made = template == null ? null : RowFor(list, item, template);
-                if (made != null)
-                {
-                    row.Cell = made.Cell;
-                    Visit(made.Root, depth, walk, row);
-                }
+                row.Cell = made?.Cell;
+                Visit(made?.Root, depth, walk, row);
                 var first = walk.Lines.FindIndex(start, l => l.Text != null);
                 if (first < 0)
                 {
                     row.Text = ItemText(list, item);
                     row.Shown.Add(row.Text);
-                    walk.Lines.Insert(start, row);
-                    first = start;
+                    walk.Lines.Insert(first = start, row);
                 }
                 if (item != null && (Equals(item, selected) || (many != null && many.Contains(item))))
                     walk.Lines[first].Text = "* " + walk.Lines[first].Text;
@@ -395,25 +353,22 @@ namespace Phone
                 walk.Lines.Add(new Line { Depth = depth, Text = $"... {items.Count - MaxRows} more" });
         }
 
+        // One row per (list, item), made once from the template so that taps reach the printed objects.
         Row RowFor(Element list, object item, DataTemplate template)
         {
             if (template is DataTemplateSelector selector)
                 template = selector.SelectTemplate(item, list);
-            if (template == null)
-                return null;
             var cache = rows.GetValue(list, _ => new Dictionary<object, Row>());
-            var key = item ?? NullItem;
-            if (cache.TryGetValue(key, out var row) && row.Template == template)
+            if (cache.TryGetValue(item ?? NullItem, out var row) && row.Template == template)
                 return row;
-            if (!(template.CreateContent() is Element content))
+            if (!(template?.CreateContent() is Element content))
                 return null;
             row = new Row { Template = template, Root = content, Cell = content as Cell };
-            if (content is Cell cell && (cell is ViewCell viewCell ? viewCell.View : Get(cell, "View") as View) is View inside)
+            if (content is Cell cell && (cell is ViewCell viewCell ? viewCell.View : Get(cell, "View")) is View inside)
                 row.Root = inside;
             content.BindingContext = item;
             try { content.Parent = list; } catch { }
-            cache[key] = row;
-            return row;
+            return cache[item ?? NullItem] = row;
         }
 
         static List<(object, int, int)> Items(Element e)
@@ -423,7 +378,6 @@ namespace Phone
             var items = new List<(object, int, int)>();
             var group = 0;
             foreach (var entry in source.Cast<object>().ToList())
-            {
                 if (Get(e, "IsGroupingEnabled") is true && entry is IEnumerable inner && !(entry is string))
                 {
                     var index = 0;
@@ -433,7 +387,6 @@ namespace Phone
                 }
                 else
                     items.Add((entry, 0, items.Count));
-            }
             return items;
         }
 
@@ -454,8 +407,8 @@ namespace Phone
             foreach (var name in new[] { "Title", "Header", "Detail" })
                 if (Get(e, name) is string s && s != "")
                     parts.Add(name.ToLowerInvariant() + ": " + s);
-            if (Get(e, "Value") is object value)
-                parts.Add(Show(value));
+            if (Prop(e.GetType(), "Value") != null)
+                parts.Add(Get(e, "Value") is object value ? Show(value) : "(no value)");
             if (Get(e, "Progress") is object progress)
                 parts.Add("progress " + Show(progress));
             if (Get(e, "SelectedItem") is object selected)
@@ -471,12 +424,10 @@ namespace Phone
             if (e is VisualElement visual && !visual.IsEnabled)
                 parts.Add("(disabled)");
             var type = e.GetType().Name;
-            var tick = type.IndexOf('`');
-            return ((tick < 0 ? type : type.Substring(0, tick)) + " " + string.Join(" ", parts)).TrimEnd();
+            return (type.Split('`')[0] + " " + string.Join(" ", parts)).TrimEnd();
         }
 
-        static string Formatted(Element e) =>
-            Get(e, "FormattedText") is FormattedString f ? string.Concat(f.Spans.Select(s => s.Text)) : null;
+        static string Formatted(Element e) => Get(e, "FormattedText") is FormattedString f ? string.Concat(f.Spans.Select(s => s.Text)) : null;
 
         static string Show(object value)
         {
@@ -494,15 +445,13 @@ namespace Phone
             var path = Get(list, "DisplayMemberPath") as string;
             if (string.IsNullOrEmpty(path) && list is Picker picker)
                 path = (picker.ItemDisplayBinding as Binding)?.Path;
-            if (!string.IsNullOrEmpty(path))
-                foreach (var step in path.Split('.'))
-                    item = item == null ? null : Get(item, step);
+            foreach (var step in string.IsNullOrEmpty(path) ? new string[0] : path.Split('.'))
+                item = Get(item, step);
             return item == null ? "" : Show(item);
         }
 
         static bool IsInput(Element e) =>
-            e is InputView || Placeholders.Any(n => Prop(e.GetType(), n) != null)
-            || InputNames.Any(n => e.GetType().Name.Contains(n));
+            e is InputView || Placeholders.Any(n => Prop(e.GetType(), n) != null) || InputNames.Any(n => e.GetType().Name.Contains(n));
 
         // Field names of pages and views made from XAML (x:Name), so taps can name them.
         static void CollectNames(Element e, Dictionary<Element, string> names)
@@ -510,19 +459,19 @@ namespace Phone
             if (!(e is Page || e is TemplatedView) || e.GetType().Assembly == Forms)
                 return;
             for (var t = e.GetType(); t != null && t.Assembly != Forms; t = t.BaseType)
-                foreach (var f in t.GetFields(Fields))
-                    if (typeof(Element).IsAssignableFrom(f.FieldType) && !f.Name.Contains('<')
-                        && f.GetValue(e) is Element value && !names.ContainsKey(value))
+                foreach (var f in t.GetFields(Declared))
+                    if (typeof(Element).IsAssignableFrom(f.FieldType) && !f.Name.Contains('<') && f.GetValue(e) is Element value && !names.ContainsKey(value))
                         names[value] = f.Name;
         }
 
+        // The first line named or showing WORDS; else the first whose text holds them; else one of that type.
         Line Find(string words)
         {
             var w = (words ?? "").Trim();
             var lines = Lines();
             bool Same(string s) => s != null && string.Equals(s.Trim(), w, StringComparison.OrdinalIgnoreCase);
             return lines.FirstOrDefault(l => l.Names.Any(Same) || l.Shown.Any(Same))
-                ?? lines.FirstOrDefault(l => l.Shown.Any(s => s != null && w != "" && s.IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0))
+                ?? lines.FirstOrDefault(l => w != "" && l.Shown.Any(s => s != null && s.IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0))
                 ?? lines.FirstOrDefault(l => l.Element != null && Same(l.Element.GetType().Name));
         }
 
@@ -530,36 +479,27 @@ namespace Phone
 
         static bool Act(Element e)
         {
-            if (e == null)
-                return false;
             if (e is Button button)
-            {
                 ((IButtonController)button).SendClicked();
-                return true;
-            }
-            if (Get(e, "Command") is ICommand command)
-            {
-                var parameter = Get(e, "CommandParameter");
-                if (command.CanExecute(parameter))
-                {
-                    command.Execute(parameter);
-                    return true;
-                }
-            }
-            return Raise(e, "Clicked") | Raise(e, "Tapped");
+            else if (e != null && Get(e, "Command") is ICommand command && command.CanExecute(Get(e, "CommandParameter")))
+                command.Execute(Get(e, "CommandParameter"));
+            else
+                return e != null && (Raise(e, "Clicked") | Raise(e, "Tapped"));
+            return true;
         }
 
+        // Raises a field-like event through its backing delegate.
         static bool Raise(object sender, string name)
         {
             for (var t = sender.GetType(); t != null; t = t.BaseType)
             {
-                var field = t.GetField(name, Fields);
+                var field = t.GetField(name, Declared);
                 if (field == null || !typeof(Delegate).IsAssignableFrom(field.FieldType))
                     continue;
                 if (!(field.GetValue(sender) is Delegate handler))
                     return false;
                 var args = field.FieldType.GetMethod("Invoke").GetParameters();
-                handler.DynamicInvoke(args.Length == 2 ? new[] { sender, MakeArgs(args[1].ParameterType) } : args.Select(a => (object)null).ToArray());
+                handler.DynamicInvoke(args.Length == 2 ? new[] { sender, MakeArgs(args[1].ParameterType) } : new object[args.Length]);
                 return true;
             }
             return false;
@@ -573,8 +513,7 @@ namespace Phone
             return ctor?.Invoke(ctor.GetParameters().Select(p => p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray());
         }
 
-        static readonly MethodInfo sendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-
+        // The tap recognizers of the element or of its nearest ancestor (up to three up) that has any.
         static bool Gestures(Element e)
         {
             for (var level = 0; e != null && level <= 3; level++, e = e.Parent)
@@ -589,6 +528,7 @@ namespace Phone
             return false;
         }
 
+        // Selects the row's item and raises the list's item tap: ListView's own, else the stand-in's TapItem(object).
         static void TapRow(Line line)
         {
             var list = line.List;
@@ -598,77 +538,64 @@ namespace Phone
                 return;
             }
             var mode = Get(list, "SelectionMode")?.ToString();
-            if (mode != "None")
+            var many = Get(list, "SelectedItems");
+            if (mode == "Multiple" && many is ICollection<object> set && !set.Remove(line.Item))
+                set.Add(line.Item);
+            else if (mode == "Multiple" && many is IList old && !(many is ICollection<object>))
             {
-                var many = Get(list, "SelectedItems");
-                if (mode == "Multiple" && many is ICollection<object> set)
-                {
-                    if (!set.Remove(line.Item))
-                        set.Add(line.Item);
-                }
-                else if (mode == "Multiple" && many is IList old)
-                {
-                    if (old.Contains(line.Item))
-                        old.Remove(line.Item);
-                    else
-                        old.Add(line.Item);
-                }
-                else if (Prop(list.GetType(), "SelectedItem") is PropertyInfo p && p.CanWrite)
-                    p.SetValue(list, line.Item);
+                if (old.Contains(line.Item))
+                    old.Remove(line.Item);
+                else
+                    old.Add(line.Item);
             }
+            else if (mode != "None" && mode != "Multiple" && Prop(list.GetType(), "SelectedItem") is PropertyInfo p && p.CanWrite)
+                p.SetValue(list, line.Item);
             list.GetType().GetMethod("TapItem", new[] { typeof(object) })?.Invoke(list, new[] { line.Item });
         }
 
         static string Assign(Element e, string value, string words)
         {
             var type = e.GetType();
+            bool Same(string s) => string.Equals(s?.Trim(), value, StringComparison.OrdinalIgnoreCase);
+            var text = Prop(type, "Text");
+            var selected = Prop(type, "SelectedItem");
             if (e is Picker picker)
             {
-                var index = picker.Items.ToList().FindIndex(s => string.Equals(s?.Trim(), value, StringComparison.OrdinalIgnoreCase));
+                var index = picker.Items.ToList().FindIndex(Same);
                 if (index < 0)
                     return $"no item '{value}' in '{words}'";
                 picker.SelectedIndex = index;
-                return "";
             }
-            var text = Prop(type, "Text");
-            if (text != null && text.CanWrite && text.PropertyType == typeof(string) && IsInput(e))
-            {
+            else if (text != null && text.CanWrite && text.PropertyType == typeof(string) && IsInput(e))
                 text.SetValue(e, value);
-                return "";
-            }
-            var selected = Prop(type, "SelectedItem");
-            if (Items(e) is List<(object Item, int, int)> items && selected != null && selected.CanWrite)
+            else if (Items(e) is List<(object Item, int, int)> items && selected != null && selected.CanWrite)
             {
-                var match = items.FirstOrDefault(i => string.Equals(ItemText(e, i.Item).Trim(), value, StringComparison.OrdinalIgnoreCase));
+                var match = items.FirstOrDefault(i => Same(ItemText(e, i.Item)));
                 if (match.Item == null)
                     return $"no item '{value}' in '{words}'";
                 selected.SetValue(e, match.Item);
-                return "";
             }
-            foreach (var name in Settable)
+            else
             {
-                var p = Prop(type, name);
-                if (p == null || !p.CanWrite || !Parse(p.PropertyType, value, out var parsed))
-                    continue;
+                var p = Settable.Select(n => Prop(type, n)).FirstOrDefault(q => q != null && q.CanWrite && Parse(q.PropertyType, value, out _));
+                if (p == null)
+                    return $"cannot set '{words}' to '{value}'";
+                Parse(p.PropertyType, value, out var parsed);
                 p.SetValue(e, parsed);
-                return "";
             }
-            return $"cannot set '{words}' to '{value}'";
+            return "";
         }
 
         static bool Parse(Type type, string value, out object parsed)
         {
             var inv = CultureInfo.InvariantCulture;
             var plain = Nullable.GetUnderlyingType(type) ?? type;
+            var v = value.ToLowerInvariant();
             parsed = null;
             if (plain != type && value == "")
                 return true;
             if (plain == typeof(bool))
-            {
-                var v = value.ToLowerInvariant();
-                parsed = v == "true" || v == "on" || v == "yes" || v == "1";
-                return parsed is true || v == "false" || v == "off" || v == "no" || v == "0";
-            }
+                return (parsed = v == "true" || v == "on" || v == "yes" || v == "1") is true || v == "false" || v == "off" || v == "no" || v == "0";
             if (plain == typeof(DateTime))
             {
                 var ok = DateTime.TryParseExact(value, new[] { "yyyy-MM-dd", "yyyy-MM-dd HH:mm", "yyyy-MM-dd HH:mm:ss" }, inv, DateTimeStyles.None, out var date)
@@ -677,34 +604,25 @@ namespace Phone
                 return ok;
             }
             if (plain == typeof(TimeSpan))
-            {
-                var ok = TimeSpan.TryParse(value, inv, out var time);
-                parsed = time;
-                return ok;
-            }
-            if (plain.IsPrimitive || plain == typeof(decimal))
-            {
-                try { parsed = Convert.ChangeType(value, plain, inv); return true; }
-                catch (Exception) { return false; }
-            }
-            return false;
+                return TimeSpan.TryParse(value, inv, out var time) & (parsed = time) != null;
+            if (!plain.IsPrimitive && plain != typeof(decimal))
+                return false;
+            try { parsed = Convert.ChangeType(value, plain, inv); return true; }
+            catch (Exception) { return false; }
         }
 
-        // ---- reflection helpers: the most derived public property of each name ----
+        // ---- reflection helpers: the most derived public property of each name, read without throwing ----
 
         static Dictionary<string, PropertyInfo> Props(Type type)
         {
             lock (props)
             {
-                if (!props.TryGetValue(type, out var map))
-                {
-                    map = new Dictionary<string, PropertyInfo>();
-                    foreach (var p in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
-                        if (p.GetIndexParameters().Length == 0 && p.CanRead
-                            && (!map.TryGetValue(p.Name, out var had) || had.DeclaringType.IsAssignableFrom(p.DeclaringType)))
-                            map[p.Name] = p;
-                    props[type] = map;
-                }
+                if (props.TryGetValue(type, out var map))
+                    return map;
+                map = props[type] = new Dictionary<string, PropertyInfo>();
+                foreach (var p in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                    if (p.GetIndexParameters().Length == 0 && p.CanRead && (!map.TryGetValue(p.Name, out var had) || had.DeclaringType.IsAssignableFrom(p.DeclaringType)))
+                        map[p.Name] = p;
                 return map;
             }
         }
@@ -717,6 +635,6 @@ namespace Phone
             catch (Exception) { return null; }
         }
 
-        static object Get(object o, string name) => o == null ? null : Prop(o.GetType(), name) is PropertyInfo p ? Read(o, p) : null;
+        static object Get(object o, string name) => o != null && Prop(o.GetType(), name) is PropertyInfo p ? Read(o, p) : null;
     }
 }
