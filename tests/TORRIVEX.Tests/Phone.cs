@@ -11,7 +11,7 @@ namespace TORRIVEX.Tests
     /// </summary>
     public static class PhoneStart
     {
-        public static Screen App(string preferencesFile = null)
+        public static Screen App(string preferencesFile = null, TextWriter output = null)
         {
             Platform.Init();
             if (preferencesFile == null)
@@ -20,7 +20,7 @@ namespace TORRIVEX.Tests
             }
 
             Xamarin.Essentials.Preferences.FilePath = preferencesFile;
-            return new Screen(new App(), TextWriter.Null);
+            return new Screen(new App(), output ?? TextWriter.Null);
         }
 
         /// <summary>

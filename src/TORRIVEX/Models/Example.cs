@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace TORRIVEX.Models
 {
@@ -15,11 +16,30 @@ namespace TORRIVEX.Models
         public string View { get; set; }
         public string ViewModel { get; set; }
 
+        /// <summary>
+        /// The full name of the example's settings view, where it is not &lt;Control&gt;ConfigurationView,
+        /// &lt;Name&gt;ConfigurationView or ConfigurationView (other than the view) in the example's folder.
+        /// </summary>
+        public string Configuration { get; set; }
+
         public string Namespace(Control control) => $"TORRIVEX.Examples.{control.Name}Control.{this.Name}Example";
 
         public Type ViewType(Control control) => FindType(this.Namespace(control), this.View ?? this.Name + "View");
 
         public Type ViewModelType(Control control) => FindType(this.Namespace(control), this.ViewModel ?? this.Name + "ViewModel");
+
+        public Type ConfigurationType(Control control)
+        {
+            if (this.Configuration != null)
+            {
+                return typeof(Example).Assembly.GetType(this.Configuration);
+            }
+
+            var ns = this.Namespace(control);
+            return new[] { control.Name + "ConfigurationView", this.Name + "ConfigurationView", "ConfigurationView" }
+                .Select(name => FindType(ns, name))
+                .FirstOrDefault(type => type != null && type != this.ViewType(control));
+        }
 
         public override string ToString() => this.DisplayName;
 

@@ -23,5 +23,10 @@ namespace TORRIVEX.Services
         Task<bool> NavigateToExampleAsync(Control control, Example example);
 
         Task NavigateBackAsync();
+
+        /// <summary>
+        /// Shows a page of the shell (search, information, themes, settings) over the current one.
+        /// </summary>
+        Task NavigateToAsync(Xamarin.Forms.Page page);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -67,15 +68,31 @@ namespace TORRIVEX.Services
 
             var view = Activator.CreateInstance(viewType);
             var page = view as Page ?? new ExamplePage { Content = (View)view };
+            if (viewModel is ViewModelBase shown)
+            {
+                shown.CatalogueControl = control;
+                shown.CatalogueExample = example;
+                shown.ConfigurationType = example.ConfigurationType(control);
+                shown.CodeType = viewType;
+                shown.ThemedViews = ThemedViews(page).ToList();
+                ThemesViewModel.ApplyChosen(shown.ThemedViews);
+                shown.IsPopupHintOpen = shown.HasConfiguration;
+            }
+
             if (page.BindingContext == null)
             {
                 page.BindingContext = viewModel;
             }
 
-            NavigationPage.SetHasNavigationBar(page, false);
-            await Navigation.PushAsync(page);
+            await this.NavigateToAsync(page);
             Save(control, example);
             return true;
+        }
+
+        public async Task NavigateToAsync(Page page)
+        {
+            NavigationPage.SetHasNavigationBar(page, false);
+            await Navigation.PushAsync(page);
         }
 
         public async Task NavigateBackAsync()
@@ -89,6 +106,25 @@ namespace TORRIVEX.Services
             if (Navigation.NavigationStack.Count > 1)
             {
                 await Navigation.PopAsync();
+            }
+        }
+
+        /// <summary>
+        /// The elements under the page that carry ThemesBehavior.StyleClass="TelerikTheme".
+        /// </summary>
+        private static IEnumerable<VisualElement> ThemedViews(Element element)
+        {
+            if (element is VisualElement visual && ThemesBehavior.GetStyleClass(visual) == "TelerikTheme")
+            {
+                yield return visual;
+            }
+
+            foreach (var child in ((IElementController)element).LogicalChildren)
+            {
+                foreach (var themed in ThemedViews(child))
+                {
+                    yield return themed;
+                }
             }
         }
 

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using TORRIVEX.Models;
+using TORRIVEX.Views;
+using Xamarin.Forms;
 using static TORRIVEX.Utility;
 
 namespace TORRIVEX.ViewModels
@@ -11,6 +13,8 @@ namespace TORRIVEX.ViewModels
         public LandingPageViewModel()
         {
             this.Title = "TORRIVEX";
+            this.AppBarMiddleButtonCommand = new Command(() => Navigation.NavigateToAsync(new SampleAppsView { BindingContext = new SampleAppsViewModel() }));
+            this.AppBarRightButtonCommand = new Command(() => Navigation.NavigateToAsync(new SearchView { BindingContext = new SearchViewModel() }));
         }
 
         public IReadOnlyList<Control> Controls => Catalogue.Controls;
