@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.AccordionControl.CustomizationExample
 {
-	[XamlFilePath("Examples\\AccordionControl\\CustomizationExample\\CustomizationView.xaml")]
 	public partial class CustomizationView : ContentView
 	{
 		/// <summary>
