@@ -45,6 +45,11 @@ namespace Telerik.XamarinForms.Primitives
             set { this.SetValue(IsSelectedProperty, value); }
         }
 
+        public override string ToString()
+        {
+            return this.Header?.Text ?? base.ToString();
+        }
+
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();

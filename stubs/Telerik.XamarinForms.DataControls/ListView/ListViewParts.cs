@@ -36,6 +36,8 @@ namespace Telerik.XamarinForms.DataControls.ListView
     public class ListViewGridLayout : ListViewLayoutBase
     {
         public int SpanCount { get; set; } = 2;
+
+        public StackOrientation Orientation { get; set; }
     }
 
     public class ListViewItemStyle : BindableObject
