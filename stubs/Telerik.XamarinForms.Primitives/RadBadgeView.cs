@@ -11,7 +11,8 @@ namespace Telerik.XamarinForms.Primitives
         Available,
         Away,
         Busy,
-        Add
+        Add,
+        Dot
     }
 
     public enum BadgePosition

@@ -1,5 +1,3 @@
-using Telerik.XamarinForms.ConversationalUI;
-using Telerik.XamarinForms.DataGrid;
 using Telerik.XamarinForms.Primitives;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;

@@ -11,6 +11,9 @@ namespace TORRIVEX.Examples.BadgeViewControl.IntegrationExample
         public SideDrawerIntegrationView()
         {
             InitializeComponent();
+
+            // The inbox rows are built in code: the XAML's item template is left empty.
+            this.inboxListView.ItemTemplate = new DataTemplate(this.CreateItemTemplateCell);
         }
 
         private object CreateItemTemplateCell()
