@@ -1,5 +1,5 @@
 // Stand-in for the controls' library (which cannot be had): one item of an accordion, its header
-// and its content and whether it is expanded. It draws nothing.
+// and its content, shown only while the item is expanded. It draws nothing.
 using Telerik.XamarinForms.Common;
 using Xamarin.Forms;
 
@@ -83,18 +83,28 @@ namespace Telerik.XamarinForms.Primitives
             }
         }
 
+        private void Show()
+        {
+            if (this.Header != null)
+            {
+                this.Header.IsExpanded = this.IsExpanded;
+            }
+
+            if (this.Content != null)
+            {
+                this.Content.IsVisible = this.IsExpanded;
+            }
+        }
+
         private static void OnContentChanged(BindableObject bindable, object oldValue, object newValue)
         {
             StandInContent.Adopt((Element)bindable, oldValue, newValue);
+            ((AccordionItem)bindable).Show();
         }
 
         private static void OnIsExpandedChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            var item = (AccordionItem)bindable;
-            if (item.Header != null)
-            {
-                item.Header.IsExpanded = (bool)newValue;
-            }
+            ((AccordionItem)bindable).Show();
         }
     }
 }

@@ -9,6 +9,8 @@ namespace Telerik.XamarinForms.Primitives
 {
     public class AccordionItemHeader : ContentView
     {
+        private AccordionItem item;
+
         public static readonly BindableProperty IsExpandedProperty =
             BindableProperty.Create(nameof(IsExpanded), typeof(bool), typeof(AccordionItemHeader));
 
@@ -111,7 +113,5 @@ namespace Telerik.XamarinForms.Primitives
                 this.IsExpanded = value.IsExpanded;
             }
         }
-
-        private AccordionItem item;
     }
 }
