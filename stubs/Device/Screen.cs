@@ -367,7 +367,8 @@ namespace Phone
 
         void Rows(Element list, List<(object Item, int Group, int Index)> items, int depth, Walk walk)
         {
-            var template = Get(list, "ItemTemplate") as DataTemplate ?? Get(list, "ItemTemplateSelector") as DataTemplate;
+            // A stand-in that shows its own rows (groups, tree nodes, grid rows) names them ShownItems, with ShownItemTemplate.
+            var template = Get(list, "ShownItemTemplate") as DataTemplate ?? Get(list, "ItemTemplate") as DataTemplate ?? Get(list, "ItemTemplateSelector") as DataTemplate;
             var selected = Get(list, "SelectedItem");
             var many = (Get(list, "SelectedItems") as IEnumerable)?.Cast<object>().ToList();
             foreach (var (item, group, index) in items.Take(MaxRows))
@@ -418,7 +419,7 @@ namespace Phone
 
         static List<(object, int, int)> Items(Element e)
         {
-            if (!(Get(e, "ItemsSource") is IEnumerable source) || source is string)
+            if (!((Get(e, "ShownItems") ?? Get(e, "ItemsSource")) is IEnumerable source) || source is string)
                 return null;
             var items = new List<(object, int, int)>();
             var group = 0;
@@ -598,7 +599,7 @@ namespace Phone
                 return;
             }
             var mode = Get(list, "SelectionMode")?.ToString();
-            if (mode != "None")
+            if (mode != "None" && Get(list, "ShownItems") == null)
             {
                 var many = Get(list, "SelectedItems");
                 if (mode == "Multiple" && many is ICollection<object> set)

@@ -6,5 +6,13 @@ namespace Telerik.XamarinForms.Input
 {
     public class RadButton : Button
     {
+        public static readonly BindableProperty BorderThicknessProperty =
+            BindableProperty.Create(nameof(BorderThickness), typeof(Thickness), typeof(RadButton), default(Thickness));
+
+        public Thickness BorderThickness
+        {
+            get { return (Thickness)this.GetValue(BorderThicknessProperty); }
+            set { this.SetValue(BorderThicknessProperty, value); }
+        }
     }
 }

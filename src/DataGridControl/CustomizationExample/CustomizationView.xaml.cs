@@ -2,12 +2,10 @@ using FFImageLoading.Forms;
 using Telerik.XamarinForms.DataGrid;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using TORRIVEX.Examples.PdfProcessingLibraryControl.DocumentEditorFeaturesExample;
 using Xamarin.Essentials;
 
 namespace TORRIVEX.Examples.DataGridControl.CustomizationExample
 {
-    [XamlFilePath("Examples\\DataGridControl\\CustomizationExample\\CustomizationView.xaml")]
     public partial class CustomizationView : ContentView
     {
         #region Constructors

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.DataGridControl.LoadOnDemandExample
 {
-    [XamlFilePath("Examples\\DataGridControl\\LoadOnDemandExample\\LoadOnDemandView.xaml")]
     public partial class LoadOnDemandView : ContentView
     {
         /// <summary>

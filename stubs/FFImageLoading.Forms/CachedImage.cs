@@ -1,0 +1,10 @@
+// Stand-in for the image-caching library (which cannot be had): an image view; like the phone's
+// Image it holds its source and draws nothing.
+using Xamarin.Forms;
+
+namespace FFImageLoading.Forms
+{
+    public class CachedImage : Image
+    {
+    }
+}
