@@ -3,7 +3,9 @@
 // tapped. It draws nothing; the phone's stand-in shows the rows.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using Telerik.XamarinForms.DataControls.ListView;
 using Xamarin.Forms;
 
@@ -50,6 +52,25 @@ namespace Telerik.XamarinForms.DataControls
 
         public static readonly BindableProperty GroupHeaderTemplateProperty =
             BindableProperty.Create(nameof(GroupHeaderTemplate), typeof(DataTemplate), typeof(RadListView));
+
+        public static readonly BindableProperty HeaderTemplateProperty =
+            BindableProperty.Create(nameof(HeaderTemplate), typeof(DataTemplate), typeof(RadListView), propertyChanged: (b, o, n) => ((RadListView)b).HeaderView = ((RadListView)b).Create((DataTemplate)n, ((RadListView)b).HeaderView));
+
+        public static readonly BindableProperty FooterTemplateProperty =
+            BindableProperty.Create(nameof(FooterTemplate), typeof(DataTemplate), typeof(RadListView), propertyChanged: (b, o, n) => ((RadListView)b).FooterView = ((RadListView)b).Create((DataTemplate)n, ((RadListView)b).FooterView));
+
+        public static readonly BindableProperty ItemSwipeContentTemplateProperty =
+            BindableProperty.Create(nameof(ItemSwipeContentTemplate), typeof(DataTemplate), typeof(RadListView));
+
+        public static readonly BindableProperty IsItemSwipeEnabledProperty =
+            BindableProperty.Create(nameof(IsItemSwipeEnabled), typeof(bool), typeof(RadListView), false);
+
+        public static readonly BindableProperty IsItemsReorderEnabledProperty =
+            BindableProperty.Create(nameof(IsItemsReorderEnabled), typeof(bool), typeof(RadListView), false);
+
+        private readonly Dictionary<object, GroupHeaderContext> groups = new Dictionary<object, GroupHeaderContext>();
+        private object swipedItem;
+        private View swipeContent;
 
         public RadListView()
         {
@@ -126,11 +147,161 @@ namespace Telerik.XamarinForms.DataControls
 
         public ObservableCollection<GroupDescriptorBase> GroupDescriptors { get; }
 
+        public DataTemplate HeaderTemplate
+        {
+            get { return (DataTemplate)this.GetValue(HeaderTemplateProperty); }
+            set { this.SetValue(HeaderTemplateProperty, value); }
+        }
+
+        public DataTemplate FooterTemplate
+        {
+            get { return (DataTemplate)this.GetValue(FooterTemplateProperty); }
+            set { this.SetValue(FooterTemplateProperty, value); }
+        }
+
+        public DataTemplate ItemSwipeContentTemplate
+        {
+            get { return (DataTemplate)this.GetValue(ItemSwipeContentTemplateProperty); }
+            set { this.SetValue(ItemSwipeContentTemplateProperty, value); }
+        }
+
+        public bool IsItemSwipeEnabled
+        {
+            get { return (bool)this.GetValue(IsItemSwipeEnabledProperty); }
+            set { this.SetValue(IsItemSwipeEnabledProperty, value); }
+        }
+
+        public bool IsItemsReorderEnabled
+        {
+            get { return (bool)this.GetValue(IsItemsReorderEnabledProperty); }
+            set { this.SetValue(IsItemsReorderEnabledProperty, value); }
+        }
+
+        public Thickness SwipeOffset { get; set; }
+
+        public double SwipeThreshold { get; set; }
+
+        /// <summary>
+        /// The header made from HeaderTemplate, shown above the items.
+        /// </summary>
+        public View HeaderView { get; private set; }
+
+        /// <summary>
+        /// The footer made from FooterTemplate, shown below the items.
+        /// </summary>
+        public View FooterView { get; private set; }
+
+        /// <summary>
+        /// The swipe content of the item swiped open, made from ItemSwipeContentTemplate.
+        /// </summary>
+        public View SwipeContent
+        {
+            get
+            {
+                if (this.swipedItem == null || this.ItemSwipeContentTemplate == null)
+                {
+                    return null;
+                }
+
+                if (this.swipeContent == null || this.swipeContent.BindingContext != this.swipedItem)
+                {
+                    this.swipeContent = this.Create(this.ItemSwipeContentTemplate, this.swipeContent);
+                    this.swipeContent.BindingContext = this.swipedItem;
+                }
+
+                return this.swipeContent;
+            }
+        }
+
+        /// <summary>
+        /// The rows the list shows when it groups its items: each group's header, then, while the
+        /// group is expanded, its items. Null when the list does not group.
+        /// </summary>
+        public IEnumerable ShownItems
+        {
+            get
+            {
+                var descriptor = this.GroupDescriptors.OfType<PropertyGroupDescriptor>().FirstOrDefault();
+                if (descriptor == null || this.ItemsSource == null)
+                {
+                    return null;
+                }
+
+                var rows = new List<object>();
+                var shown = new List<GroupHeaderContext>();
+                foreach (var item in this.ItemsSource.Cast<object>())
+                {
+                    var key = item?.GetType().GetProperty(descriptor.PropertyName)?.GetValue(item) ?? "";
+                    if (!this.groups.TryGetValue(key, out var group))
+                    {
+                        group = this.groups[key] = new GroupHeaderContext { Key = key };
+                    }
+
+                    if (!shown.Contains(group))
+                    {
+                        group.Items.Clear();
+                        shown.Add(group);
+                    }
+
+                    group.Items.Add(item);
+                }
+
+                var ordered = descriptor.SortOrder == Telerik.XamarinForms.Common.Data.SortOrder.Descending ? shown.OrderByDescending(g => g.Key) : shown.OrderBy(g => g.Key);
+                foreach (var group in ordered)
+                {
+                    rows.Add(group);
+                    if (group.IsExpanded)
+                    {
+                        rows.AddRange(group.Items);
+                    }
+                }
+
+                return rows;
+            }
+        }
+
+        /// <summary>
+        /// The template of a shown row: GroupHeaderTemplate for a group, else ItemTemplate.
+        /// </summary>
+        public DataTemplate ShownItemTemplate => new ShownRowTemplateSelector(this);
+
+        /// <summary>
+        /// Closes the item's swipe content.
+        /// </summary>
+        public void EndItemSwipe(bool isAnimated)
+        {
+            this.swipedItem = null;
+        }
+
         /// <summary>
         /// What a tap on an item does: selects it (unless selection is off) and raises ItemTapped.
         /// </summary>
         public void TapItem(object item)
         {
+            // A group's header expands or collapses the group.
+            if (item is GroupHeaderContext group)
+            {
+                group.IsExpanded = !group.IsExpanded;
+                return;
+            }
+
+            // The phone's stand-in cannot drag or swipe: a tap holds an item (and swipes it open), a
+            // tap on another item drops the held one there when reordering is on.
+            if (this.IsItemsReorderEnabled && this.swipedItem != null && !Equals(this.swipedItem, item) && this.ItemsSource is IList items)
+            {
+                var held = this.swipedItem;
+                var to = items.IndexOf(item);
+                items.Remove(held);
+                items.Insert(to, held);
+                this.EndItemSwipe(false);
+                return;
+            }
+
+            if (this.IsItemSwipeEnabled || this.IsItemsReorderEnabled)
+            {
+                this.swipedItem = Equals(this.swipedItem, item) ? null : item;
+            }
+
             if (this.SelectionMode != SelectionMode.None)
             {
                 this.SelectedItem = item;
@@ -147,7 +318,36 @@ namespace Telerik.XamarinForms.DataControls
                 SetInheritedBindingContext(descriptor, this.BindingContext);
             }
 
+            Telerik.XamarinForms.Common.StandInContent.Inherit(this, this.HeaderView, this.FooterView);
             Telerik.XamarinForms.Common.StandInContent.Inherit(this, this.LayoutDefinition, this.ItemStyle, this.SelectedItemStyle, this.PressedItemStyle, this.GroupHeaderStyle);
+        }
+
+        private View Create(DataTemplate template, View old)
+        {
+            var view = template?.CreateContent() as View;
+            Telerik.XamarinForms.Common.StandInContent.Adopt(this, old, view);
+            return view;
+        }
+
+        private class ShownRowTemplateSelector : DataTemplateSelector
+        {
+            private readonly RadListView list;
+
+            public ShownRowTemplateSelector(RadListView list)
+            {
+                this.list = list;
+            }
+
+            protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
+            {
+                if (item is GroupHeaderContext)
+                {
+                    return this.list.GroupHeaderTemplate;
+                }
+
+                var template = this.list.ItemTemplate ?? this.list.ItemTemplateSelector;
+                return template is DataTemplateSelector selector ? selector.SelectTemplate(item, container) : template;
+            }
         }
     }
 }

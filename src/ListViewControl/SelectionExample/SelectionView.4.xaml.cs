@@ -4,14 +4,8 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.ListViewControl.SelectionExample
 {
-	[XamlFilePath("Examples\\ListViewControl\\SelectionExample\\SelectionView.xaml")]
 	public partial class SelectionView : ContentView
 	{
-		public SelectionView()
-		{
-			InitializeComponent();
-		}
-
 		/// <summary>
 		/// Builds the swipe layer for one item: the favourite button sits in the left column and
 		/// the delete button in the right one.
@@ -80,6 +74,15 @@ namespace TORRIVEX.Examples.ListViewControl.SelectionExample
 			swipeContent.Children.Add(deleteContainer);
 
 			return swipeContent;
+		}
+
+		/// <summary>
+		/// Shared by the favourite and delete swipe buttons; closes the swipe once the bound command
+		/// has run.
+		/// </summary>
+		private void OnButtonClicked(object sender, System.EventArgs e)
+		{
+			list.EndItemSwipe(false);
 		}
 
 		private object FindStaticResource(string key)

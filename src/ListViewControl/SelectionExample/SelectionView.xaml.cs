@@ -1,12 +1,9 @@
-using TORRIVEX.Examples.Transfer;
-using TORRIVEX.Source.TORRIVEXControls.Extensions;
 using Telerik.XamarinForms.DataControls.ListView;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.ListViewControl.SelectionExample
 {
-    [XamlFilePath("Examples\\ListViewControl\\SelectionExample\\SelectionView.xaml")]
     public partial class SelectionView : ContentView
     {
         private static DataTemplate CreateItemTemplate()

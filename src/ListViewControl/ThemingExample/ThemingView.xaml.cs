@@ -5,7 +5,6 @@ using Xamarin.Forms.Internals;
 
 namespace TORRIVEX.Examples.ListViewControl.ThemingExample
 {
-	[XamlFilePath ("Examples\\ListViewControl\\ThemingExample\\ThemingView.xaml")]
 	public partial class ThemingView : ContentView
 	{
 		public ThemingView ()

@@ -27,6 +27,10 @@ namespace Telerik.XamarinForms.DataControls.ListView
         public double HorizontalItemSpacing { get; set; }
 
         public double ItemLength { get; set; } = -1;
+
+        public double GroupHeaderLength { get; set; }
+
+        public StackOrientation Orientation { get; set; }
     }
 
     public class ListViewLinearLayout : ListViewLayoutBase
@@ -51,7 +55,16 @@ namespace Telerik.XamarinForms.DataControls.ListView
 
         public double BorderWidth { get; set; }
 
-        public Color BorderColor { get; set; }
+        public static readonly BindableProperty BorderColorProperty =
+            BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(ListViewItemStyle), Color.Default);
+
+        public Color BorderColor
+        {
+            get { return (Color)this.GetValue(BorderColorProperty); }
+            set { this.SetValue(BorderColorProperty, value); }
+        }
+
+        public Location BorderLocation { get; set; }
     }
 
     public class ListViewGroupStyle : BindableObject
