@@ -1,0 +1,7 @@
+namespace TORRIVEX.Examples.TreeViewControl.CustomizationExample
+{
+    public class CityViewModel : ViewModelBase
+    {
+        public string Name { get; set; }
+    }
+}
