@@ -1,11 +1,8 @@
-using System.CodeDom.Compiler;
-using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.ZipLibraryControl.CreateArchiveExample
 {
-	[XamlFilePath("Examples\\ZipLibraryControl\\CreateArchiveExample\\CreateArchiveView.xaml")]
 	public partial class CreateArchiveView : ContentView
 	{
 		/// <summary>

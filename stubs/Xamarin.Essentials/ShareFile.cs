@@ -1,0 +1,11 @@
+// Replacement for Xamarin.Essentials' ShareFile: a file handed to the share sheet.
+namespace Xamarin.Essentials
+{
+    public class ShareFile : FileBase
+    {
+        public ShareFile(string fullPath)
+            : base(fullPath)
+        {
+        }
+    }
+}
