@@ -1,5 +1,3 @@
-using Telerik.Documents.SpreadsheetStreaming;
-
 using Telerik.XamarinForms.Input;
 
 using Xamarin.Forms;

@@ -1,0 +1,83 @@
+// Stand-in for the controls' library (which cannot be had): a combo box that holds its items, its
+// item templates and its selected item. It draws nothing; the phone's stand-in shows the items.
+using System.Collections;
+using Xamarin.Forms;
+
+namespace Telerik.XamarinForms.Input
+{
+    public class RadComboBox : View
+    {
+        public static readonly BindableProperty ItemsSourceProperty =
+            BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(RadComboBox));
+
+        public static readonly BindableProperty SelectedItemProperty =
+            BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(RadComboBox), null, BindingMode.TwoWay);
+
+        public static readonly BindableProperty ItemTemplateProperty =
+            BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(RadComboBox));
+
+        public static readonly BindableProperty SelectedItemTemplateProperty =
+            BindableProperty.Create(nameof(SelectedItemTemplate), typeof(DataTemplate), typeof(RadComboBox));
+
+        public static readonly BindableProperty DisplayMemberPathProperty =
+            BindableProperty.Create(nameof(DisplayMemberPath), typeof(string), typeof(RadComboBox));
+
+        public static readonly BindableProperty FontSizeProperty =
+            BindableProperty.Create(nameof(FontSize), typeof(double), typeof(RadComboBox), -1d);
+
+        public static readonly BindableProperty IsClearButtonVisibleProperty =
+            BindableProperty.Create(nameof(IsClearButtonVisible), typeof(bool), typeof(RadComboBox), true);
+
+        public static readonly BindableProperty DropDownHeightProperty =
+            BindableProperty.Create(nameof(DropDownHeight), typeof(double), typeof(RadComboBox), -1d);
+
+        public IEnumerable ItemsSource
+        {
+            get { return (IEnumerable)this.GetValue(ItemsSourceProperty); }
+            set { this.SetValue(ItemsSourceProperty, value); }
+        }
+
+        public object SelectedItem
+        {
+            get { return this.GetValue(SelectedItemProperty); }
+            set { this.SetValue(SelectedItemProperty, value); }
+        }
+
+        public DataTemplate ItemTemplate
+        {
+            get { return (DataTemplate)this.GetValue(ItemTemplateProperty); }
+            set { this.SetValue(ItemTemplateProperty, value); }
+        }
+
+        public DataTemplate SelectedItemTemplate
+        {
+            get { return (DataTemplate)this.GetValue(SelectedItemTemplateProperty); }
+            set { this.SetValue(SelectedItemTemplateProperty, value); }
+        }
+
+        public string DisplayMemberPath
+        {
+            get { return (string)this.GetValue(DisplayMemberPathProperty); }
+            set { this.SetValue(DisplayMemberPathProperty, value); }
+        }
+
+        [TypeConverter(typeof(FontSizeConverter))]
+        public double FontSize
+        {
+            get { return (double)this.GetValue(FontSizeProperty); }
+            set { this.SetValue(FontSizeProperty, value); }
+        }
+
+        public bool IsClearButtonVisible
+        {
+            get { return (bool)this.GetValue(IsClearButtonVisibleProperty); }
+            set { this.SetValue(IsClearButtonVisibleProperty, value); }
+        }
+
+        public double DropDownHeight
+        {
+            get { return (double)this.GetValue(DropDownHeightProperty); }
+            set { this.SetValue(DropDownHeightProperty, value); }
+        }
+    }
+}
