@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 namespace TORRIVEX.Examples.WordsProcessingControl.FindAndReplaceExample
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Examples\\WordsProcessingControl\\FindAndReplaceExample\\FindAndReplaceView.xaml")]
     public partial class FindAndReplaceView : ContentView
     {
         public FindAndReplaceView()
