@@ -49,10 +49,10 @@ namespace TORRIVEX.Tests
         [Fact]
         public void AnExampleNotInTheBuildSaysSo()
         {
-            var screen = PhoneStart.App().Do("tap ZipLibrary", "tap Create Archive");
+            var screen = PhoneStart.App().Do("tap Calendar", "tap Scheduling UI Customization");
 
             Assert.IsType<ExamplesView>(screen.CurrentPage);
-            Assert.Contains("Create Archive is not in this build yet.", screen.Render());
+            Assert.Contains("Scheduling UI Customization is not in this build yet.", screen.Render());
         }
 
         [Fact]
