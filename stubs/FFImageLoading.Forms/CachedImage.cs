@@ -1,5 +1,5 @@
-// Stand-in for the image-caching library (which is not served here): an image view; the phone
-// shows no pictures, so it loads and caches nothing.
+// Stand-in for the image-caching library (which cannot be had): an image view; like the phone's
+// Image it holds its source and draws nothing.
 using Xamarin.Forms;
 
 namespace FFImageLoading.Forms

@@ -23,5 +23,14 @@ namespace Telerik.XamarinForms.Input
             get { return (ImageSource)this.GetValue(ImageProperty); }
             set { this.SetValue(ImageProperty, value); }
         }
+
+        public static readonly BindableProperty BorderThicknessProperty =
+            BindableProperty.Create(nameof(BorderThickness), typeof(Thickness), typeof(RadButton), default(Thickness));
+
+        public Thickness BorderThickness
+        {
+            get { return (Thickness)this.GetValue(BorderThicknessProperty); }
+            set { this.SetValue(BorderThicknessProperty, value); }
+        }
     }
 }

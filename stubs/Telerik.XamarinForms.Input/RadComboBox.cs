@@ -1,5 +1,6 @@
-// Stand-in for the controls' library (which cannot be had): a combo box that holds its items and
-// the selected one, whose text it shows. It draws no drop-down.
+// Stand-in for the controls' library (which cannot be had): a combo box that holds its items, its
+// item templates and its selected item, whose text it shows. It draws nothing; the phone's
+// stand-in shows the items.
 using System.Collections;
 using Xamarin.Forms;
 
@@ -13,11 +14,26 @@ namespace Telerik.XamarinForms.Input
         public static readonly BindableProperty SelectedItemProperty =
             BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(RadComboBox), null, BindingMode.TwoWay, propertyChanged: OnSelectedItemChanged);
 
+        public static readonly BindableProperty ItemTemplateProperty =
+            BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(RadComboBox));
+
+        public static readonly BindableProperty SelectedItemTemplateProperty =
+            BindableProperty.Create(nameof(SelectedItemTemplate), typeof(DataTemplate), typeof(RadComboBox));
+
+        public static readonly BindableProperty DisplayMemberPathProperty =
+            BindableProperty.Create(nameof(DisplayMemberPath), typeof(string), typeof(RadComboBox));
+
+        public static readonly BindableProperty FontSizeProperty =
+            BindableProperty.Create(nameof(FontSize), typeof(double), typeof(RadComboBox), -1d);
+
         public static readonly BindableProperty IsClearButtonVisibleProperty =
             BindableProperty.Create(nameof(IsClearButtonVisible), typeof(bool), typeof(RadComboBox), true);
 
         public static readonly BindableProperty DropDownHeightProperty =
             BindableProperty.Create(nameof(DropDownHeight), typeof(double), typeof(RadComboBox), -1d);
+
+        public static readonly BindableProperty TextColorProperty =
+            BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(RadComboBox), Color.Default);
 
         public static readonly BindableProperty TextProperty =
             BindableProperty.Create(nameof(Text), typeof(string), typeof(RadComboBox), null, BindingMode.TwoWay);
@@ -30,8 +46,39 @@ namespace Telerik.XamarinForms.Input
 
         public object SelectedItem
         {
-            get { return (object)this.GetValue(SelectedItemProperty); }
+            get { return this.GetValue(SelectedItemProperty); }
             set { this.SetValue(SelectedItemProperty, value); }
+        }
+
+        public DataTemplate ItemTemplate
+        {
+            get { return (DataTemplate)this.GetValue(ItemTemplateProperty); }
+            set { this.SetValue(ItemTemplateProperty, value); }
+        }
+
+        public DataTemplate SelectedItemTemplate
+        {
+            get { return (DataTemplate)this.GetValue(SelectedItemTemplateProperty); }
+            set { this.SetValue(SelectedItemTemplateProperty, value); }
+        }
+
+        public string DisplayMemberPath
+        {
+            get { return (string)this.GetValue(DisplayMemberPathProperty); }
+            set { this.SetValue(DisplayMemberPathProperty, value); }
+        }
+
+        [TypeConverter(typeof(FontSizeConverter))]
+        public double FontSize
+        {
+            get { return (double)this.GetValue(FontSizeProperty); }
+            set { this.SetValue(FontSizeProperty, value); }
+        }
+
+        public Color TextColor
+        {
+            get { return (Color)this.GetValue(TextColorProperty); }
+            set { this.SetValue(TextColorProperty, value); }
         }
 
         public bool IsClearButtonVisible
@@ -45,6 +92,8 @@ namespace Telerik.XamarinForms.Input
             get { return (double)this.GetValue(DropDownHeightProperty); }
             set { this.SetValue(DropDownHeightProperty, value); }
         }
+
+        public Style DropDownButtonStyle { get; set; }
 
         /// <summary>
         /// The text in the box: the selected item's.

@@ -6,7 +6,7 @@ using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
 {
-    [ContentProperty(nameof(Header))]
+    [ContentProperty(nameof(Child))]
     public class TabViewItem : View
     {
         public static readonly BindableProperty HeaderProperty =
@@ -43,6 +43,30 @@ namespace Telerik.XamarinForms.Primitives
         {
             get { return (bool)this.GetValue(IsSelectedProperty); }
             set { this.SetValue(IsSelectedProperty, value); }
+        }
+
+        /// <summary>
+        /// A view written straight inside the tab: a header item is the tab's header, any other
+        /// view its content.
+        /// </summary>
+        public View Child
+        {
+            get
+            {
+                return null;
+            }
+
+            set
+            {
+                if (value is TabViewHeaderItem header)
+                {
+                    this.Header = header;
+                }
+                else
+                {
+                    this.Content = value;
+                }
+            }
         }
 
         public override string ToString()
