@@ -88,6 +88,21 @@ namespace TORRIVEX.Tests
         }
 
         [Fact]
+        public void AChosenThemeRestylesTheExamplesThemedControls()
+        {
+            var screen = PhoneStart.App().Do("tap ListView", "tap Theming", "tap AppBarRightButton", "tap Change Theme", "tap Ocean");
+
+            var themes = Assert.IsType<ThemesViewModel>(screen.CurrentPage.BindingContext);
+            Assert.Equal("Ocean", themes.SelectedTheme.Name);
+            Assert.Equal(new[] { "Ocean" }, themes.Themes.Where(theme => theme.IsSelected).Select(theme => theme.Name));
+
+            screen.Do("back");
+            var example = (ViewModelBase)screen.CurrentPage.BindingContext;
+            Assert.All(example.ThemedViews, view => Assert.Equal(Color.FromHex("#E3F4F9"), view.BackgroundColor));
+            themes.SelectedTheme = themes.Themes[0];
+        }
+
+        [Fact]
         public void SampleAppsOpenInTheStoreAndLeadToSearch()
         {
             var output = new StringWriter();

@@ -74,7 +74,7 @@ namespace TORRIVEX.Services
                 shown.CatalogueExample = example;
                 shown.ConfigurationType = example.ConfigurationType(control);
                 shown.CodeType = viewType;
-                shown.ThemedViews = ThemedViews(page).ToList();
+                shown.ThemedViews = ThemedViews((Element)(page as ContentPage)?.Content ?? page).ToList();
                 ThemesViewModel.ApplyChosen(shown.ThemedViews);
                 shown.IsPopupHintOpen = shown.HasConfiguration;
             }
