@@ -98,6 +98,7 @@ namespace TORRIVEX.Tests
 
             screen.Do("back");
             var example = (ViewModelBase)screen.CurrentPage.BindingContext;
+            Assert.NotEmpty(example.ThemedViews);
             Assert.All(example.ThemedViews, view => Assert.Equal(Color.FromHex("#E3F4F9"), view.BackgroundColor));
             themes.SelectedTheme = themes.Themes[0];
         }
