@@ -11,7 +11,7 @@ namespace TORRIVEX.Examples.RichTextEditorControl.ImportExportExample
             InitializeComponent();
             // Both keys must exist in the application resources and hold Color values, or
             // construction throws.
-            SetAppThemeColor(BackgroundColorProperty, (Color)Application.Current.Resources["DarkBackgroundColorLight"], (Color)Application.Current.Resources["DarkBackgroundColorDark"]);
+            this.SetAppThemeColor(BackgroundColorProperty, (Color)Application.Current.Resources["DarkBackgroundColorLight"], (Color)Application.Current.Resources["DarkBackgroundColorDark"]);
         }
     }
 }

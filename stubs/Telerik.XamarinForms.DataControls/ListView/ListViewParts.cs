@@ -49,9 +49,16 @@ namespace Telerik.XamarinForms.DataControls.ListView
             set { this.SetValue(BackgroundColorProperty, value); }
         }
 
+        public static readonly BindableProperty BorderColorProperty =
+            BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(ListViewItemStyle), Color.Default);
+
         public double BorderWidth { get; set; }
 
-        public Color BorderColor { get; set; }
+        public Color BorderColor
+        {
+            get { return (Color)this.GetValue(BorderColorProperty); }
+            set { this.SetValue(BorderColorProperty, value); }
+        }
 
         public Location BorderLocation { get; set; }
     }
