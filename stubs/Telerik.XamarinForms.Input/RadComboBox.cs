@@ -31,6 +31,9 @@ namespace Telerik.XamarinForms.Input
         public static readonly BindableProperty DropDownHeightProperty =
             BindableProperty.Create(nameof(DropDownHeight), typeof(double), typeof(RadComboBox), -1d);
 
+        public static readonly BindableProperty TextColorProperty =
+            BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(RadComboBox), Color.Default);
+
         public IEnumerable ItemsSource
         {
             get { return (IEnumerable)this.GetValue(ItemsSourceProperty); }
@@ -68,6 +71,12 @@ namespace Telerik.XamarinForms.Input
             set { this.SetValue(FontSizeProperty, value); }
         }
 
+        public Color TextColor
+        {
+            get { return (Color)this.GetValue(TextColorProperty); }
+            set { this.SetValue(TextColorProperty, value); }
+        }
+
         public bool IsClearButtonVisible
         {
             get { return (bool)this.GetValue(IsClearButtonVisibleProperty); }
@@ -79,5 +88,7 @@ namespace Telerik.XamarinForms.Input
             get { return (double)this.GetValue(DropDownHeightProperty); }
             set { this.SetValue(DropDownHeightProperty, value); }
         }
+
+        public Style DropDownButtonStyle { get; set; }
     }
 }

@@ -27,6 +27,10 @@ namespace Telerik.XamarinForms.DataControls.ListView
         public double HorizontalItemSpacing { get; set; }
 
         public double ItemLength { get; set; } = -1;
+
+        public double GroupHeaderLength { get; set; }
+
+        public StackOrientation Orientation { get; set; }
     }
 
     public class ListViewLinearLayout : ListViewLayoutBase
