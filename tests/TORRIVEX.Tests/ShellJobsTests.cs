@@ -104,6 +104,25 @@ namespace TORRIVEX.Tests
         }
 
         [Fact]
+        public void TheMiddleButtonShowsTheExamplesSettingsOnItsOwnViewModel()
+        {
+            var screen = PhoneStart.App().Do("tap Accordion", "tap Configuration");
+            var example = (ViewModelBase)screen.CurrentPage.BindingContext;
+            Assert.True(example.HasConfiguration);
+            Assert.True(example.IsPopupHintOpen);
+            Assert.Contains("The example's settings are here.", screen.Render());
+
+            screen.Do("tap AppBarMiddleButton");
+
+            var settings = Assert.IsType<ConfigurationPage>(screen.CurrentPage);
+            Assert.IsType<Examples.AccordionControl.ConfigurationExample.AccordionConfigurationView>(settings.Content);
+            Assert.Same(example, settings.BindingContext);
+            Assert.False(example.IsPopupHintOpen);
+            screen.Do("tap AppBarLeftButton");
+            Assert.IsType<ExamplePage>(screen.CurrentPage);
+        }
+
+        [Fact]
         public void SampleAppsOpenInTheStoreAndLeadToSearch()
         {
             var output = new StringWriter();
