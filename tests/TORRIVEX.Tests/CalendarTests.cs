@@ -1,0 +1,32 @@
+using System;
+using System.Linq;
+using Telerik.XamarinForms.Input;
+using TORRIVEX.Views;
+using Xamarin.Forms;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace TORRIVEX.Tests
+{
+    public class CalendarTests
+    {
+        private readonly ITestOutputHelper output;
+
+        public CalendarTests(ITestOutputHelper output)
+        {
+            this.output = output;
+        }
+
+        [Fact]
+        public void Debug()
+        {
+            var screen = PhoneStart.App().Do("tap Calendar", "tap Day View", "tap New appointment");
+            var page = (ExamplePage)screen.CurrentPage;
+            var calendar = page.Content.Descendants().OfType<RadCalendar>().Single();
+            var dialog = (TemplatedView)calendar.SchedulingDialog;
+            output.WriteLine($"dialog bc {dialog.BindingContext} parent {dialog.Parent}");
+            foreach (var child in dialog.Descendants())
+                output.WriteLine($"{child} bc {child.BindingContext}");
+        }
+    }
+}
