@@ -20,7 +20,10 @@ namespace TORRIVEX.Tests
         [Fact]
         public void Debug()
         {
-            var screen = PhoneStart.App().Do("tap Calendar", "tap Day View", "tap New appointment");
+            var screen = PhoneStart.App();
+            var r = Application.Current.Resources;
+            output.WriteLine($"try {r.TryGetValue("IconsFont", out var v)} merged {r.MergedDictionaries.Count} contains {r.ContainsKey("IconsFont")} {string.Join(",", r.MergedDictionaries.Select(d => d.GetType().Name + d.Count))}");
+            screen.Do("tap Calendar", "tap Day View", "tap New appointment");
             var page = (ExamplePage)screen.CurrentPage;
             var calendar = page.Content.Descendants().OfType<RadCalendar>().Single();
             var dialog = (TemplatedView)calendar.SchedulingDialog;

@@ -3,7 +3,6 @@ namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppointmentTemplateView : ContentView
     {
         /// <summary>
@@ -11,7 +10,7 @@ namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
         /// column, picture in a fixed 120-unit right column. The factory runs once per realized
         /// card, so each appointment gets its own controls.
         /// </summary>
-        private DataTemplate CreateAppointmentTemplate()
+        private DataTemplate CreateRightAlignImageTemplate()
         {
             return new DataTemplate(() =>
             {

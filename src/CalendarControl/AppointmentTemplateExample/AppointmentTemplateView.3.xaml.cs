@@ -3,14 +3,13 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppointmentTemplateView : ContentView
     {
         /// <summary>
         /// Builds the appointment template in code. The DataTemplate factory runs once per rendered
         /// appointment, so each appointment gets its own layout and labels.
         /// </summary>
-        private static DataTemplate CreateAppointmentTemplate()
+        private static DataTemplate CreateDayAppointmentTemplate()
         {
             return new DataTemplate(() =>
             {

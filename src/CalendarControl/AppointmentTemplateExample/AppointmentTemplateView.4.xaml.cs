@@ -5,15 +5,9 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class AppointmentTemplateView : ContentView
 	{	
-		public AppointmentTemplateView()
-		{
-			InitializeComponent();
-		}
-
-		private DataTemplate CreateAppointmentTemplate()
+		private DataTemplate CreateDayIconTemplate()
 		{
 			// The factory runs once per appointment, so each one gets its own grid and labels.
 			return new DataTemplate(() =>
@@ -51,28 +45,6 @@ namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
 
 				return grid;
 			});
-		}
-
-		/// <summary>
-		/// Looks up a style by key, checking this view's own resources before the application-wide
-		/// ones, so a local style with the same key wins. Returns null when neither dictionary has
-		/// the key, or when the stored value is not a Style.
-		/// </summary>
-		private Style FindStyle(string key)
-		{
-			object value;
-
-			if (this.Resources != null && this.Resources.TryGetValue(key, out value))
-			{
-				return value as Style;
-			}
-
-			if (Application.Current != null && Application.Current.Resources != null && Application.Current.Resources.TryGetValue(key, out value))
-			{
-				return value as Style;
-			}
-
-			return null;
 		}
 	}
 }

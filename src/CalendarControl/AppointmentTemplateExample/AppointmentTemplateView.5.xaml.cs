@@ -5,10 +5,9 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppointmentTemplateView : ContentView
     {
-        private sealed partial class ImageTitleTemplateLoader
+        private sealed partial class MultiDayImageTemplateLoader
         {
             internal object LoadDataTemplate()
             {
@@ -77,12 +76,12 @@ namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
             }
         }
 
-        private sealed partial class RootTemplateLoader
+        private sealed partial class MultiDayImageTemplateLoader
         {
             internal object[] parentValues;
             internal AppointmentTemplateView root;
 
-            public RootTemplateLoader()
+            public MultiDayImageTemplateLoader()
             {
             }
         }

@@ -5,20 +5,14 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class AppointmentTemplateView : ContentView
 	{
-		public AppointmentTemplateView ()
-		{
-			InitializeComponent ();
-		}
-
 		/// <summary>
 		/// Builds a fresh grid per appointment: the factory lambda runs once for each item, so no
 		/// view is shared between appointments. Rows are badge, title, then detail taking the
 		/// remaining height.
 		/// </summary>
-		private DataTemplate CreateMultiDayAppointmentTemplate ()
+		private DataTemplate CreateMultiDayIconTemplate ()
 		{
 			return new DataTemplate (() =>
 			{
@@ -62,20 +56,6 @@ namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
 
 				return grid;
 			});
-		}
-
-		/// <summary>
-		/// Looks in this view's resources first, then the application's, so a local style overrides
-		/// an app-wide one. Returns null when the key is missing or the value is not a Style.
-		/// </summary>
-		private Style FindStyle (string key)
-		{
-			object value;
-			if (Resources != null && Resources.TryGetValue (key, out value))
-				return value as Style;
-			if (Application.Current != null && Application.Current.Resources != null && Application.Current.Resources.TryGetValue (key, out value))
-				return value as Style;
-			return null;
 		}
 	}
 }

@@ -44,34 +44,6 @@ namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
 				});
 			}
 		}
-
-		/// <summary>
-		/// Walks from this view up through its parents, then falls back to the application
-		/// resources; the nearest dictionary holding the key wins. Returns null when no level has
-		/// the key or the value found is not a Style.
-		/// </summary>
-		private Style FindStyle(string key)
-		{
-			object value;
-			Element element = this;
-			while (element != null)
-			{
-				var visualElement = element as VisualElement;
-				if (visualElement != null && visualElement.Resources != null && visualElement.Resources.TryGetValue(key, out value))
-				{
-					return value as Style;
-				}
-
-				element = element.Parent;
-			}
-
-			if (Application.Current != null && Application.Current.Resources != null && Application.Current.Resources.TryGetValue(key, out value))
-			{
-				return value as Style;
-			}
-
-			return null;
-		}
 	}
 
 }

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppointmentTemplateView : ContentView
     {
         /// <summary>
@@ -80,7 +79,8 @@ namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
                 return value;
             }
 
-            return Application.Current.Resources[key];
+            // The indexer misses the keys of merged dictionaries; it is left to throw for a missing key.
+            return Application.Current.Resources.TryGetValue(key, out value) ? value : Application.Current.Resources[key];
         }
 
         /// <summary>

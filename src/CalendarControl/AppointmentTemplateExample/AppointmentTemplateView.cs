@@ -34,13 +34,15 @@ namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
                 }
             });
 
+            // The app's keys sit in its merged dictionaries, which only a lookup (not the indexer) reaches.
+            Application.Current.Resources.TryGetValue("IconsFont", out var iconsFont);
             var iconLabelTextColorSetter = new Setter { Property = Label.TextColorProperty };
             iconLabelTextColorSetter.Value = CreateAppThemeBinding(iconLabelTextColorSetter, Label.TextColorProperty, Color.Default, Color.Black);
             resources.Add("IconLabel", new Style(typeof(Label))
             {
                 Setters =
                 {
-                    new Setter { Property = Label.FontFamilyProperty, Value = Application.Current.Resources["IconsFont"] },
+                    new Setter { Property = Label.FontFamilyProperty, Value = iconsFont },
                     new Setter { Property = Label.FontSizeProperty, Value = Device.GetNamedSize(NamedSize.Title, typeof(Label)) },
                     new Setter { Property = View.VerticalOptionsProperty, Value = LayoutOptions.Center },
                     iconLabelTextColorSetter,

@@ -16,7 +16,7 @@ namespace TORRIVEX.Examples.CalendarControl.AppointmentTemplateExample
         /// Builds the appointment layout: a 60-unit image column and a text column filling the
         /// rest, bound to Source, Title and Detail.
         /// </summary>
-        private DataTemplate CreateAppointmentTemplate()
+        private DataTemplate CreateLeftAlignImageTemplate()
         {
             return new DataTemplate(() =>
             {

@@ -27,6 +27,19 @@ namespace Telerik.XamarinForms.DataControls.ListView
         public double HorizontalItemSpacing { get; set; }
 
         public double ItemLength { get; set; } = -1;
+
+        public static readonly BindableProperty OrientationProperty =
+            BindableProperty.Create(nameof(Orientation), typeof(Telerik.XamarinForms.Common.Orientation), typeof(ListViewLayoutBase), Telerik.XamarinForms.Common.Orientation.Vertical);
+
+        public static readonly BindableProperty ItemLengthProperty =
+            BindableProperty.Create(nameof(ItemLength), typeof(double), typeof(ListViewLayoutBase), -1d,
+                propertyChanged: (b, o, n) => ((ListViewLayoutBase)b).ItemLength = (double)n);
+
+        public Telerik.XamarinForms.Common.Orientation Orientation
+        {
+            get { return (Telerik.XamarinForms.Common.Orientation)this.GetValue(OrientationProperty); }
+            set { this.SetValue(OrientationProperty, value); }
+        }
     }
 
     public class ListViewLinearLayout : ListViewLayoutBase
@@ -36,6 +49,10 @@ namespace Telerik.XamarinForms.DataControls.ListView
     public class ListViewGridLayout : ListViewLayoutBase
     {
         public int SpanCount { get; set; } = 2;
+
+        public static readonly BindableProperty SpanCountProperty =
+            BindableProperty.Create(nameof(SpanCount), typeof(int), typeof(ListViewGridLayout), 2,
+                propertyChanged: (b, o, n) => ((ListViewGridLayout)b).SpanCount = (int)n);
     }
 
     public class ListViewItemStyle : BindableObject
