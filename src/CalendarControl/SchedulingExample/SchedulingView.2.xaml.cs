@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.CalendarControl.SchedulingExample
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SchedulingView : ContentView
     {
         /// <summary>

@@ -1,6 +1,3 @@
-using TORRIVEX.Examples.Base;
-using TORRIVEX.Examples.Commands;
-using TORRIVEX.Resx;
 using TORRIVEX.Services;
 using TORRIVEX.ViewModels;
 using Telerik.XamarinForms.Input;
