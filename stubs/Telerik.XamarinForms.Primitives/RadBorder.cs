@@ -1,24 +1,24 @@
-// Stand-in for the controls' library (which cannot be had): a border around one view, holding its
-// colour, thickness and corner radius. It draws nothing.
+// Stand-in for the controls' library (which cannot be had): a border around its content. It holds
+// its corner radius, thickness and colour and draws nothing.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
 {
     public class RadBorder : ContentView
     {
-        public static readonly BindableProperty BorderColorProperty =
-            BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(RadBorder), Color.Default);
+        public static readonly BindableProperty CornerRadiusProperty =
+            BindableProperty.Create(nameof(CornerRadius), typeof(Thickness), typeof(RadBorder), default(Thickness));
 
         public static readonly BindableProperty BorderThicknessProperty =
             BindableProperty.Create(nameof(BorderThickness), typeof(Thickness), typeof(RadBorder), default(Thickness));
 
-        public static readonly BindableProperty CornerRadiusProperty =
-            BindableProperty.Create(nameof(CornerRadius), typeof(Thickness), typeof(RadBorder), default(Thickness));
+        public static readonly BindableProperty BorderColorProperty =
+            BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(RadBorder), Color.Default);
 
-        public Color BorderColor
+        public Thickness CornerRadius
         {
-            get { return (Color)this.GetValue(BorderColorProperty); }
-            set { this.SetValue(BorderColorProperty, value); }
+            get { return (Thickness)this.GetValue(CornerRadiusProperty); }
+            set { this.SetValue(CornerRadiusProperty, value); }
         }
 
         public Thickness BorderThickness
@@ -27,10 +27,10 @@ namespace Telerik.XamarinForms.Primitives
             set { this.SetValue(BorderThicknessProperty, value); }
         }
 
-        public Thickness CornerRadius
+        public Color BorderColor
         {
-            get { return (Thickness)this.GetValue(CornerRadiusProperty); }
-            set { this.SetValue(CornerRadiusProperty, value); }
+            get { return (Color)this.GetValue(BorderColorProperty); }
+            set { this.SetValue(BorderColorProperty, value); }
         }
     }
 }

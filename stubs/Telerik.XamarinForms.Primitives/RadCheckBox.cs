@@ -1,5 +1,6 @@
-// Stand-in for the controls' library (which cannot be had): a check box that holds whether it is
-// checked and toggles when tapped. It draws nothing.
+// Stand-in for the controls' library (which cannot be had): a check box that holds its checked
+// state; a tap toggles it. It draws nothing.
+using System;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
@@ -12,11 +13,12 @@ namespace Telerik.XamarinForms.Primitives
         public static readonly BindableProperty CheckedColorProperty =
             BindableProperty.Create(nameof(CheckedColor), typeof(Color), typeof(RadCheckBox), Color.Default);
 
+        public static readonly BindableProperty UncheckedColorProperty =
+            BindableProperty.Create(nameof(UncheckedColor), typeof(Color), typeof(RadCheckBox), Color.Default);
+
         public RadCheckBox()
         {
-            var tap = new TapGestureRecognizer();
-            tap.Tapped += (sender, e) => this.IsChecked = !this.IsChecked;
-            this.GestureRecognizers.Add(tap);
+            this.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => this.IsChecked = !this.IsChecked) });
         }
 
         public bool IsChecked
@@ -29,6 +31,12 @@ namespace Telerik.XamarinForms.Primitives
         {
             get { return (Color)this.GetValue(CheckedColorProperty); }
             set { this.SetValue(CheckedColorProperty, value); }
+        }
+
+        public Color UncheckedColor
+        {
+            get { return (Color)this.GetValue(UncheckedColorProperty); }
+            set { this.SetValue(UncheckedColorProperty, value); }
         }
     }
 }

@@ -28,18 +28,17 @@ namespace Telerik.XamarinForms.DataControls.ListView
 
         public double ItemLength { get; set; } = -1;
 
+        public double GroupHeaderLength { get; set; }
+
+        public StackOrientation Orientation { get; set; }
+
         public static readonly BindableProperty OrientationProperty =
-            BindableProperty.Create(nameof(Orientation), typeof(Telerik.XamarinForms.Common.Orientation), typeof(ListViewLayoutBase), Telerik.XamarinForms.Common.Orientation.Vertical);
+            BindableProperty.Create(nameof(Orientation), typeof(Telerik.XamarinForms.Common.Orientation), typeof(ListViewLayoutBase), Telerik.XamarinForms.Common.Orientation.Vertical,
+                propertyChanged: (b, o, n) => ((ListViewLayoutBase)b).Orientation = (Telerik.XamarinForms.Common.Orientation)n == Telerik.XamarinForms.Common.Orientation.Horizontal ? StackOrientation.Horizontal : StackOrientation.Vertical);
 
         public static readonly BindableProperty ItemLengthProperty =
             BindableProperty.Create(nameof(ItemLength), typeof(double), typeof(ListViewLayoutBase), -1d,
                 propertyChanged: (b, o, n) => ((ListViewLayoutBase)b).ItemLength = (double)n);
-
-        public Telerik.XamarinForms.Common.Orientation Orientation
-        {
-            get { return (Telerik.XamarinForms.Common.Orientation)this.GetValue(OrientationProperty); }
-            set { this.SetValue(OrientationProperty, value); }
-        }
     }
 
     public class ListViewLinearLayout : ListViewLayoutBase
@@ -68,7 +67,16 @@ namespace Telerik.XamarinForms.DataControls.ListView
 
         public double BorderWidth { get; set; }
 
-        public Color BorderColor { get; set; }
+        public static readonly BindableProperty BorderColorProperty =
+            BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(ListViewItemStyle), Color.Default);
+
+        public Color BorderColor
+        {
+            get { return (Color)this.GetValue(BorderColorProperty); }
+            set { this.SetValue(BorderColorProperty, value); }
+        }
+
+        public Location BorderLocation { get; set; }
     }
 
     public class ListViewGroupStyle : BindableObject
