@@ -4,6 +4,8 @@
 // else a plain one of its own. Save writes the values into the appointment and a new one into
 // the calendar's collection.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
@@ -141,7 +143,14 @@ namespace Telerik.XamarinForms.Input
             if (appointment == null)
             {
                 var start = calendar.DisplayDate.Date + (calendar.DayViewSettings?.WorkStartTime ?? TimeSpan.FromHours(8));
-                appointment = new Appointment { StartDate = start, EndDate = start.AddHours(1) };
+                // A new appointment is of the item type of the calendar's collection, where it has one.
+                var itemType = calendar.AppointmentsSource?.GetType().GetInterfaces()
+                    .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>))?.GetGenericArguments()[0];
+                appointment = itemType != null && typeof(IAppointment).IsAssignableFrom(itemType) && !itemType.IsAbstract && itemType.GetConstructor(Type.EmptyTypes) != null
+                    ? (IAppointment)Activator.CreateInstance(itemType)
+                    : new Appointment();
+                appointment.StartDate = start;
+                appointment.EndDate = start.AddHours(1);
             }
 
             this.Appointment = appointment;

@@ -90,5 +90,36 @@ namespace Telerik.XamarinForms.Input
         }
 
         public Style DropDownButtonStyle { get; set; }
+
+        public static readonly BindableProperty DropDownButtonStyleProperty =
+            BindableProperty.Create(nameof(DropDownButtonStyle), typeof(Style), typeof(RadComboBox),
+                propertyChanged: (b, o, n) => ((RadComboBox)b).DropDownButtonStyle = (Style)n);
+
+        public static readonly BindableProperty SelectionModeProperty =
+            BindableProperty.Create(nameof(SelectionMode), typeof(ComboBoxSelectionMode), typeof(RadComboBox), ComboBoxSelectionMode.Single);
+
+        public static readonly BindableProperty BorderColorProperty =
+            BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(RadComboBox), Color.Default);
+
+        public static readonly BindableProperty FocusedBorderColorProperty =
+            BindableProperty.Create(nameof(FocusedBorderColor), typeof(Color), typeof(RadComboBox), Color.Default);
+
+        public ComboBoxSelectionMode SelectionMode
+        {
+            get { return (ComboBoxSelectionMode)this.GetValue(SelectionModeProperty); }
+            set { this.SetValue(SelectionModeProperty, value); }
+        }
+
+        public Color BorderColor
+        {
+            get { return (Color)this.GetValue(BorderColorProperty); }
+            set { this.SetValue(BorderColorProperty, value); }
+        }
+
+        public Color FocusedBorderColor
+        {
+            get { return (Color)this.GetValue(FocusedBorderColorProperty); }
+            set { this.SetValue(FocusedBorderColorProperty, value); }
+        }
     }
 }

@@ -5,7 +5,6 @@ using Telerik.XamarinForms.Primitives;
 namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
 {
     [global::Xamarin.Forms.Xaml.XamlFilePath("Examples\\CalendarControl\\SchedulingUICustomizationExample\\Resources\\CustomSchedulingResources.xaml")]
-    [global::Xamarin.Forms.Xaml.XamlCompilation(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class CustomSchedulingResources : global::Xamarin.Forms.ResourceDictionary
     {
         private void __InitComponentRuntime()

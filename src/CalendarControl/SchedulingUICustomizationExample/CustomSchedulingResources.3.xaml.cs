@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class CustomSchedulingResources : ResourceDictionary
 	{
         object LoadDataTemplate()
@@ -29,23 +28,6 @@ namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
             	root.Content = child;
             }
             return root;
-        }
-
-        /// <summary>
-        /// Mirrors StaticResource lookup: this dictionary first, then application resources. An
-        /// absent key throws KeyNotFoundException instead of returning null, so the casts at the
-        /// call sites never see null.
-        /// </summary>
-        object FindStaticResource (string key)
-        {
-            object value;
-            if (TryGetValue (key, out value))
-                return value;
-
-            if (Application.Current != null && Application.Current.Resources != null && Application.Current.Resources.TryGetValue (key, out value))
-                return value;
-
-            throw new KeyNotFoundException ($"StaticResource not found for key {key}");
         }
 	}
 }

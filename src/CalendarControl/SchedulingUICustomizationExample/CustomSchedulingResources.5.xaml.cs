@@ -6,7 +6,7 @@ namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
 {
 	public partial class CustomSchedulingResources : ResourceDictionary
 	{
-		private sealed partial class pk
+		private sealed partial class PriorityComboBoxItemTemplateLoader
 		{
 			internal object LoadDataTemplate()
 			{
@@ -85,7 +85,7 @@ namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
 			}
 		}
 
-		private sealed partial class pl
+		private sealed partial class PriorityComboBoxItemTemplateLoader
 		{
 			internal object[] parentValues;
 

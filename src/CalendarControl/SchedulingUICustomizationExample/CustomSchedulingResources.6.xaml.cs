@@ -6,7 +6,7 @@ namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
 {
 	public partial class CustomSchedulingResources : global::Xamarin.Forms.ResourceDictionary
 	{
-		private sealed partial class PriorityItemTemplate
+		private sealed partial class PriorityComboBoxSelectedItemTemplateLoader
 		{
 			/// <summary>
 			/// Builds the item visual tree in code: a bordered horizontal row whose left group

@@ -1,0 +1,9 @@
+namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
+{
+    public enum Priority
+    {
+        Low,
+        Normal,
+        High
+    }
+}
