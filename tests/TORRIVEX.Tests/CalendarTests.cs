@@ -131,7 +131,7 @@ namespace TORRIVEX.Tests
         [Fact]
         public void SchedulingUiCustomizationStoresWhatItsDialogEdits()
         {
-            var screen = PhoneStart.App().Do("tap Calendar", "tap Scheduling UICustomization", "tap New appointment",
+            var screen = PhoneStart.App().Do("tap Calendar", "tap Scheduling UI Customization", "tap New appointment",
                 "set Title = Budget Review", "tap Main Hall", "tap High priority", "tap Red", "set StartTime = 16:00", "tap Save");
 
             var appointment = ((SchedulingUICustomizationViewModel)screen.CurrentPage.BindingContext).Appointments.Single(a => a.Title == "Budget Review");

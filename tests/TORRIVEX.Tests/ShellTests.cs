@@ -49,10 +49,10 @@ namespace TORRIVEX.Tests
         [Fact]
         public void AnExampleNotInTheBuildSaysSo()
         {
-            var screen = PhoneStart.App().Do("tap Calendar", "tap Scheduling UI Customization");
+            var screen = PhoneStart.App().Do("tap Map", "tap Hotel Floor Plan");
 
             Assert.IsType<ExamplesView>(screen.CurrentPage);
-            Assert.Contains("Scheduling UI Customization is not in this build yet.", screen.Render());
+            Assert.Contains("Hotel Floor Plan is not in this build yet.", screen.Render());
         }
 
         [Fact]
