@@ -1,5 +1,5 @@
 // Stand-in for the controls' library (which cannot be had): a converter that turns true into false
-// and false into true.
+// and false into true, both ways.
 using System;
 using System.Globalization;
 using Xamarin.Forms;
@@ -10,12 +10,12 @@ namespace Telerik.XamarinForms.Common
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return !(value is bool b && b);
+            return !(value is bool flag && flag);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return !(value is bool b && b);
+            return !(value is bool flag && flag);
         }
     }
 }

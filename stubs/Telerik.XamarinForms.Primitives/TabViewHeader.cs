@@ -1,18 +1,27 @@
-// Stand-in for the controls' library (which cannot be had): the header strip of a tab view; it
-// holds its colour and draws nothing.
+// Stand-in for the controls' library (which cannot be had): the header strip of a tab view. It
+// draws nothing.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
 {
-    public class TabViewHeader : BindableObject
+    public class TabViewHeader : View
     {
-        public static readonly BindableProperty BackgroundColorProperty =
-            BindableProperty.Create(nameof(BackgroundColor), typeof(Color), typeof(TabViewHeader), Color.Default);
+        public static readonly BindableProperty ItemSpacingProperty =
+            BindableProperty.Create(nameof(ItemSpacing), typeof(double), typeof(TabViewHeader));
 
-        public Color BackgroundColor
+        public static readonly BindableProperty IsScrollableProperty =
+            BindableProperty.Create(nameof(IsScrollable), typeof(bool), typeof(TabViewHeader), false);
+
+        public double ItemSpacing
         {
-            get { return (Color)this.GetValue(BackgroundColorProperty); }
-            set { this.SetValue(BackgroundColorProperty, value); }
+            get { return (double)this.GetValue(ItemSpacingProperty); }
+            set { this.SetValue(ItemSpacingProperty, value); }
+        }
+
+        public bool IsScrollable
+        {
+            get { return (bool)this.GetValue(IsScrollableProperty); }
+            set { this.SetValue(IsScrollableProperty, value); }
         }
     }
 }

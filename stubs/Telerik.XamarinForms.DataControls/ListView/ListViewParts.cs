@@ -49,6 +49,8 @@ namespace Telerik.XamarinForms.DataControls.ListView
     {
         public int SpanCount { get; set; } = 2;
 
+        public StackOrientation Orientation { get; set; }
+
         public static readonly BindableProperty SpanCountProperty =
             BindableProperty.Create(nameof(SpanCount), typeof(int), typeof(ListViewGridLayout), 2,
                 propertyChanged: (b, o, n) => ((ListViewGridLayout)b).SpanCount = (int)n);
@@ -65,10 +67,10 @@ namespace Telerik.XamarinForms.DataControls.ListView
             set { this.SetValue(BackgroundColorProperty, value); }
         }
 
-        public double BorderWidth { get; set; }
-
         public static readonly BindableProperty BorderColorProperty =
             BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(ListViewItemStyle), Color.Default);
+
+        public double BorderWidth { get; set; }
 
         public Color BorderColor
         {
