@@ -1,5 +1,6 @@
-// Stand-in for the controls' library (which cannot be had): a check box that holds whether it is
-// checked. It draws nothing; the phone's stand-in shows and sets IsChecked.
+// Stand-in for the controls' library (which cannot be had): a check box that holds its checked
+// state; a tap toggles it. It draws nothing.
+using System;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
@@ -14,6 +15,11 @@ namespace Telerik.XamarinForms.Primitives
 
         public static readonly BindableProperty UncheckedColorProperty =
             BindableProperty.Create(nameof(UncheckedColor), typeof(Color), typeof(RadCheckBox), Color.Default);
+
+        public RadCheckBox()
+        {
+            this.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => this.IsChecked = !this.IsChecked) });
+        }
 
         public bool IsChecked
         {
