@@ -142,7 +142,7 @@ namespace TORRIVEX.Tests
         public void LayoutsSwitchBetweenGridAndLinearAndGroupsCollapse()
         {
             var screen = Open("ListView", "Layouts");
-            var list = FindRecipes(Content(screen));
+            var list = FindList(Content(screen), l => l.GroupDescriptors.Count > 0);
 
             screen.Do("tap Grid");
             Assert.Equal(2, Assert.IsType<ListViewGridLayout>(list.LayoutDefinition).SpanCount);
@@ -169,21 +169,16 @@ namespace TORRIVEX.Tests
             Assert.Equal("Buy groceries", todo.Items[1].Header);
 
             screen.Do("tap Book flights", "tap DoneButton");
-            Assert.True(todo.Items.Single(item => item.Header == "Book flights").IsDone);
+            var done = todo.Items.Single(item => item.Header == "Book flights");
+            Assert.True(done.IsDone);
             Assert.DoesNotContain("Button [\u2714]", screen.Render());
+            var row = ((ViewCell)FindList(Content(screen), l => l.IsItemsReorderEnabled).ItemTemplate.CreateContent()).View;
+            row.BindingContext = done;
+            Assert.Equal(TextDecorations.Strikethrough, ((Grid)row).Children.OfType<Label>().Single(label => label.Text == "Book flights").TextDecorations);
 
             screen.Do("tap Call the plumber", "tap DeleteButton");
             Assert.DoesNotContain(todo.Items, item => item.Header == "Call the plumber");
             Assert.Equal(4, todo.Items.Count);
-        }
-
-        [Fact]
-        public void DoneTextIsStruckThrough()
-        {
-            var converter = new Converters.BoolToTextDecorationsConverter();
-
-            Assert.Equal(TextDecorations.Strikethrough, converter.Convert(true, typeof(TextDecorations), null, null));
-            Assert.Equal(TextDecorations.None, converter.Convert(false, typeof(TextDecorations), null, null));
         }
 
         [Fact]
@@ -266,14 +261,14 @@ namespace TORRIVEX.Tests
             Assert.Contains("ItemText \"Resume.docx\"", screen.Render());
         }
 
-        private static RadListView FindRecipes(Element element)
+        private static RadListView FindList(Element element, System.Func<RadListView, bool> which)
         {
-            if (element is RadListView list && list.GroupDescriptors.Count > 0)
+            if (element is RadListView list && which(list))
             {
                 return list;
             }
 
-            return ((IElementController)element).LogicalChildren.Select(FindRecipes).FirstOrDefault(found => found != null);
+            return ((IElementController)element).LogicalChildren.Select(child => FindList(child, which)).FirstOrDefault(found => found != null);
         }
     }
 }

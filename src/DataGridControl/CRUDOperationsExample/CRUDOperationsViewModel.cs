@@ -63,7 +63,7 @@ namespace TORRIVEX.Examples.DataGridControl.CRUDOperationsExample
                 OrderDate = DateTime.Today,
                 ShippedDate = DateTime.Today
             };
-            await Application.Current.MainPage.Navigation.PushAsync(new ItemView { Title = "Add Order", BindingContext = this });
+            await Navigation.NavigateToAsync(new ItemView { Title = "Add Order", BindingContext = this });
         }
 
         private async void GoToEditItem()
@@ -75,7 +75,7 @@ namespace TORRIVEX.Examples.DataGridControl.CRUDOperationsExample
             }
 
             this.EditedItem = Copy(this.originalItem, new Order());
-            await Application.Current.MainPage.Navigation.PushAsync(new ItemView { Title = "Edit Order", BindingContext = this });
+            await Navigation.NavigateToAsync(new ItemView { Title = "Edit Order", BindingContext = this });
         }
 
         private void DeleteItems()

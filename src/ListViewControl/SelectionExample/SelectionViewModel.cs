@@ -42,7 +42,7 @@ namespace TORRIVEX.Examples.ListViewControl.SelectionExample
             {
                 if (this.UpdateValue(ref this.selectedItem, value) && value != null)
                 {
-                    Application.Current.MainPage.Navigation.PushAsync(new DetailsView { BindingContext = this });
+                    Navigation.NavigateToAsync(new DetailsView { BindingContext = this });
                 }
             }
         }

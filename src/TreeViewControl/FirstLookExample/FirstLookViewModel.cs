@@ -72,7 +72,7 @@ namespace TORRIVEX.Examples.TreeViewControl.FirstLookExample
         private async void NavigateToFolder(TreeViewItemContext context)
         {
             this.Folder = (FolderViewModel)context.Item;
-            await Application.Current.MainPage.Navigation.PushAsync(new DetailsView { BindingContext = this });
+            await Navigation.NavigateToAsync(new DetailsView { BindingContext = this });
         }
 
         private void Remove(FolderViewModel folder)
