@@ -195,6 +195,10 @@ namespace TORRIVEX.Tests
             screen.Do("tap BackButton");
             Assert.IsType<ExamplePage>(screen.CurrentPage);
 
+            // The tapped note is also swiped open: its swipe buttons star and delete too.
+            screen.Do("tap FavoriteButton");
+            Assert.False(notes.Items.Single(note => note.Title == "Meeting").IsFavorite);
+
             screen.Do("tap Meeting", "tap TopDeleteButton");
             Assert.IsType<ExamplePage>(screen.CurrentPage);
             Assert.DoesNotContain(notes.Items, note => note.Title == "Meeting");

@@ -19,6 +19,7 @@ namespace TORRIVEX.Examples.ListViewControl.SelectionExample
             // Must run first: it builds the XAML-declared list and template before the view is
             // used.
             InitializeComponent();
+            this.list.ItemSwipeContentTemplate = new DataTemplate(this.CreateSwipeContent);
         }
     }
 }
