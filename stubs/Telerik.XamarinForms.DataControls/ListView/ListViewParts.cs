@@ -40,6 +40,8 @@ namespace Telerik.XamarinForms.DataControls.ListView
     public class ListViewGridLayout : ListViewLayoutBase
     {
         public int SpanCount { get; set; } = 2;
+
+        public StackOrientation Orientation { get; set; }
     }
 
     public class ListViewItemStyle : BindableObject
@@ -53,10 +55,10 @@ namespace Telerik.XamarinForms.DataControls.ListView
             set { this.SetValue(BackgroundColorProperty, value); }
         }
 
-        public double BorderWidth { get; set; }
-
         public static readonly BindableProperty BorderColorProperty =
             BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(ListViewItemStyle), Color.Default);
+
+        public double BorderWidth { get; set; }
 
         public Color BorderColor
         {
