@@ -59,7 +59,7 @@ namespace TORRIVEX.Tests
         public void ANewStartResumesTheExampleLeftOpen()
         {
             var preferences = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            PhoneStart.App(preferences).Do("tap BusyIndicator", "tap Custom Busy Content");
+            PhoneStart.App(preferences).Do("tap BusyIndicator", "tap Custom Busy Content", "tap AppBarMiddleButton", "back");
 
             var screen = PhoneStart.App(preferences);
 

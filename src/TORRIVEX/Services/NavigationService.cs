@@ -23,7 +23,10 @@ namespace TORRIVEX.Services
         {
             // Going back, by the app bar or by the phone, saves where the user is now.
             ((NavigationPage)Application.Current.MainPage).Popped += (sender, e) =>
-                Save((Navigation.NavigationStack.Last().BindingContext as ExamplesViewModel)?.Control, null);
+            {
+                var shown = Navigation.NavigationStack.Last().BindingContext as ViewModelBase;
+                Save((shown as ExamplesViewModel)?.Control ?? shown?.CatalogueControl, shown?.CatalogueExample);
+            };
 
             var saved = JsonConvert.DeserializeObject<SavedNavigation>(Preferences.Get(SavedNavigationKey, "null"));
             if (saved == null || saved.SchemaVersion != App.SchemaVersion)
