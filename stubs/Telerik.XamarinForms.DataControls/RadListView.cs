@@ -139,6 +139,14 @@ namespace Telerik.XamarinForms.DataControls
             this.ItemTapped?.Invoke(this, new ItemTapEventArgs(item));
         }
 
+        /// <summary>
+        /// Brings the item's row on screen; the phone's stand-in shows every row, so there is
+        /// nothing to move.
+        /// </summary>
+        public void ScrollItemIntoView(object item)
+        {
+        }
+
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();

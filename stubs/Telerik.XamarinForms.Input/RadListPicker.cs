@@ -1,20 +1,24 @@
 // Stand-in for the controls' library (which cannot be had): a picker that holds its items and the
-// selected one. It draws no spinner or popup.
+// selected one. Its popup (see RadPickerBase) lists the items; the one tapped there is taken when
+// the user accepts. It draws no spinner.
 using System.Collections;
+using System.Globalization;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Input
 {
-    public class RadListPicker : View
+    public class RadListPicker : RadPickerBase
     {
         public static readonly BindableProperty ItemsSourceProperty =
             BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(RadListPicker));
 
         public static readonly BindableProperty SelectedItemProperty =
-            BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(RadListPicker), null, BindingMode.TwoWay);
+            BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(RadListPicker), null, BindingMode.TwoWay,
+                propertyChanged: (b, o, n) => ((RadListPicker)b).UpdateDisplay());
 
         public static readonly BindableProperty DisplayMemberPathProperty =
-            BindableProperty.Create(nameof(DisplayMemberPath), typeof(string), typeof(RadListPicker));
+            BindableProperty.Create(nameof(DisplayMemberPath), typeof(string), typeof(RadListPicker), null,
+                propertyChanged: (b, o, n) => ((RadListPicker)b).UpdateDisplay());
 
         public static readonly BindableProperty ItemStyleProperty =
             BindableProperty.Create(nameof(ItemStyle), typeof(Style), typeof(RadListPicker));
@@ -59,6 +63,59 @@ namespace Telerik.XamarinForms.Input
         {
             get { return (Style)this.GetValue(DisplayLabelStyleProperty); }
             set { this.SetValue(DisplayLabelStyleProperty, value); }
+        }
+
+        public static readonly BindableProperty ItemTemplateProperty =
+            BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(RadListPicker));
+
+        public static readonly BindableProperty SelectionHighlightStyleProperty =
+            BindableProperty.Create(nameof(SelectionHighlightStyle), typeof(Style), typeof(RadListPicker));
+
+        private ListSelectorView selector;
+
+        public DataTemplate ItemTemplate
+        {
+            get { return (DataTemplate)this.GetValue(ItemTemplateProperty); }
+            set { this.SetValue(ItemTemplateProperty, value); }
+        }
+
+        public Style SelectionHighlightStyle
+        {
+            get { return (Style)this.GetValue(SelectionHighlightStyleProperty); }
+            set { this.SetValue(SelectionHighlightStyleProperty, value); }
+        }
+
+        protected override bool HasValue => this.SelectedItem != null;
+
+        protected override string FormatValue()
+        {
+            var item = this.SelectedItem;
+            if (!string.IsNullOrEmpty(this.DisplayMemberPath))
+            {
+                foreach (var step in this.DisplayMemberPath.Split('.'))
+                {
+                    item = item?.GetType().GetProperty(step)?.GetValue(item);
+                }
+            }
+
+            return string.Format(CultureInfo.CurrentCulture, this.DisplayStringFormat ?? "{0}", item);
+        }
+
+        protected override View CreateSelector()
+        {
+            this.selector = new ListSelectorView
+            {
+                ItemsSource = this.ItemsSource,
+                ItemTemplate = this.ItemTemplate,
+                DisplayMemberPath = this.DisplayMemberPath,
+                SelectedItem = this.SelectedItem
+            };
+            return this.selector;
+        }
+
+        protected override void Commit()
+        {
+            this.SelectedItem = this.selector?.SelectedItem;
         }
     }
 }

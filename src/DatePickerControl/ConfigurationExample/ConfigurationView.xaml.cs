@@ -12,8 +12,10 @@ namespace TORRIVEX.Examples.DatePickerControl.ConfigurationExample
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ConfigurationView : ContentView
 	{
-		[GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-		private ContentView pageContent;
+		public ConfigurationView()
+		{
+			this.InitializeComponent();
+		}
 
 		private void __InitComponentRuntime()
 		{

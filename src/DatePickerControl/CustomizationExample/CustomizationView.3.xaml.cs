@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.DatePickerControl.CustomizationExample
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CustomizationView : ContentView
     {
         internal static DataTemplate CreateCheckInHeaderTemplate()
