@@ -1,5 +1,4 @@
 using TORRIVEX.Examples.Common;
-using TORRIVEX.Examples.Common.Views;
 using Telerik.XamarinForms.Common;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
