@@ -28,7 +28,7 @@ namespace Telerik.XamarinForms.Input
 
         protected override View CreateSelector()
         {
-            this.selector = new TimeSelectorView { Time = this.Time ?? DateTime.Now.TimeOfDay };
+            this.selector = new TimeSelectorView { Time = this.Time ?? new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0) };
             return this.selector;
         }
 
