@@ -5,10 +5,10 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.TimeSpanPickerControl.ConfigurationExample {
-    [XamlFilePath("Examples\\TimeSpanPickerControl\\ConfigurationExample\\ConfigurationView.xaml")]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ConfigurationView : ContentView {
         private sealed partial class MovieTemplateLoader {
+            internal object[] parentValues;
+
             /// <summary>
             /// Builds the movie list item in code: a separator border that wraps a genre-coloured
             /// border holding title, actors and description labels. Each call returns a new cell

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.TimeSpanPickerControl.CustomizationExample
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CustomizationView : ContentView
     {
         private ListViewTemplateCell CreateMovieItemCell()

@@ -1,5 +1,3 @@
-using Telerik.XamarinForms.DateTimeControls;
-
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
