@@ -63,7 +63,7 @@ namespace TORRIVEX.Examples.ListPickerControl.ConfigurationExample
                 Grid.SetColumn(entry, 1);
                 // Text is black under the light theme and white under the dark theme, and it
                 // follows theme changes at runtime.
-                entry.SetOnAppThemeColor(RadEntry.TextColorProperty, Color.Black, Color.White);
+                entry.SetAppThemeColor(RadEntry.TextColorProperty, Color.Black, Color.White);
                 // OneWay, so typing in the entry never writes back to Value through this binding.
                 entry.SetBinding(RadEntry.TextProperty, new TemplateBinding("Value", BindingMode.OneWay));
                 // A read-only control makes the entry ignore touch rather than disabling it.

@@ -42,6 +42,8 @@ namespace TORRIVEX.Examples.ListPickerControl.CustomizationExample
 
         private sealed partial class jp
         {
+            internal object[] parentValues;
+
             /// <summary>
             /// Builds the closed picker: a "Color:" caption with the chosen colour's large swatch
             /// at the right end.

@@ -1,11 +1,9 @@
-using Telerik.XamarinForms.Input.Picker;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.ListPickerControl.CustomizationExample
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Examples\\ListPickerControl\\CustomizationExample\\CustomizationView.xaml")]
     public partial class CustomizationView : ContentView
     {
         /// <summary>
@@ -17,6 +15,9 @@ namespace TORRIVEX.Examples.ListPickerControl.CustomizationExample
             // Must run first: builds the XAML tree compiled at build time, so named elements exist
             // only afterwards.
             InitializeComponent();
+
+            // The colours' rows are built in code (CustomizationView.3.xaml.cs).
+            this.colorPicker.ItemTemplate = new DataTemplate(() => new jq { parentValues = new object[] { this }, root = this }.LoadDataTemplate());
         }
     }
 }
