@@ -33,24 +33,5 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.ConfigurationExample
                 return grid;
             });
         }
-
-        private Style FindStyle(string key)
-        {
-            object value;
-            // The view's own resources win over application resources; a key found locally with a
-            // non-Style value yields null rather than falling through to the application lookup.
-            if (this.Resources != null && this.Resources.TryGetValue(key, out value))
-            {
-                return value as Style;
-            }
-
-            if (Application.Current != null && Application.Current.Resources != null && Application.Current.Resources.TryGetValue(key, out value))
-            {
-                return value as Style;
-            }
-
-            // A missing key leaves the element with no style.
-            return null;
-        }
     }
 }

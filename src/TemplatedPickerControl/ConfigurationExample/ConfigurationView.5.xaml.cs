@@ -5,9 +5,10 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.TemplatedPickerControl.ConfigurationExample {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ConfigurationView : ContentView {
         private sealed partial class ec {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate() {
                 var grid = new Grid();
                 // Two default star columns split the width evenly between the spinners.

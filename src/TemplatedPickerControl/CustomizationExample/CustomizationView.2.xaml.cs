@@ -4,14 +4,8 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.TemplatedPickerControl.CustomizationExample 
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class CustomizationView : ContentView 
 	{
-		public CustomizationView ()
-		{
-			InitializeComponent ();
-		}
-
 		/// <summary>
 		/// Builds the picker header: two equal-width columns, "Country" in column 0 and "City" in
 		/// column 1, over an accent-colored strip.

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.TemplatedPickerControl.CustomizationExample
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CustomizationView : ContentView
     {
         /// <summary>

@@ -8,6 +8,8 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.CustomizationExample
     {
         private sealed partial class dx
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 Grid parent = new Grid();

@@ -7,6 +7,12 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.CustomizationExample {
         public CustomizationView() {
             InitializeComponent();
 
+            // The popups' headers and selectors are built in code (CustomizationView.2 to .5).
+            this.fromPicker.SelectorSettings.HeaderTemplate = CreateHeaderTemplate();
+            this.destinationPicker.SelectorSettings.HeaderTemplate = new DataTemplate(this.LoadDataTemplate);
+            this.fromPicker.SelectorTemplate = CreateLocationSelectorTemplate();
+            this.destinationPicker.SelectorTemplate = new DataTemplate(() => new dx { parentValues = new object[] { this } }.LoadDataTemplate());
+
             // BindingContext is set after InitializeComponent, so the XAML bindings resolve
             // against this ViewModel.
             BindingContext = new ViewModel();

@@ -9,6 +9,8 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.FirstLookExample
     {
         private sealed partial class ds
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var sizesLayout = new FlexLayout()
@@ -102,6 +104,7 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.FirstLookExample
                     Style = FindStyle("SmallCircleStyle")
                 };
                 circle.SetBinding(VisualElement.BackgroundColorProperty, color + ".Color");
+                circle.AutomationId = color;
 
                 var tapGesture = new TapGestureRecognizer();
                 tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, "SelectColorCommand");

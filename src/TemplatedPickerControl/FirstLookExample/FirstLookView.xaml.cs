@@ -1,11 +1,8 @@
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
-using FFImageLoading.Svg.Forms;
 using Xamarin.Forms.Xaml;
-using TORRIVEX.Styles;
 using Telerik.XamarinForms.Primitives;
 using static Xamarin.Forms.Setter;
-using FFImageLoading.Forms;
 
 namespace TORRIVEX.Examples.TemplatedPickerControl.FirstLookExample
 {
@@ -15,6 +12,10 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.FirstLookExample
         public FirstLookView()
         {
             InitializeComponent();
+
+            // The popup's header and its sizes and colours are built in code (FirstLookView.2.xaml.cs).
+            this.picker.SelectorSettings.HeaderTemplate = this.CreateHeaderTemplate();
+            this.picker.SelectorTemplate = new DataTemplate(() => new ds { parentValues = new object[] { this } }.LoadDataTemplate());
         }
 
         private DataTemplate CreateHeaderTemplate()

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace TORRIVEX.Examples.TemplatedPickerControl.ConfigurationExample
+{
+    public class City
+    {
+        public string Name { get; set; }
+    }
+
+    public class Country
+    {
+        public string Name { get; set; }
+
+        public List<City> Cities { get; set; }
+    }
+}
