@@ -1,13 +1,22 @@
-// Stand-in for the controls' library (which cannot be had): the strip of tab headers, styled by
-// the app.
+// Stand-in for the controls' library (which cannot be had): the header strip of a tab view; it
+// holds its colour and draws nothing.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
 {
-    public class TabViewHeader : View
+    public class TabViewHeader : BindableObject
     {
+        public static readonly BindableProperty BackgroundColorProperty =
+            BindableProperty.Create(nameof(BackgroundColor), typeof(Color), typeof(TabViewHeader), Color.Default);
+
         public static readonly BindableProperty ItemSpacingProperty =
             BindableProperty.Create(nameof(ItemSpacing), typeof(double), typeof(TabViewHeader), 0d);
+
+        public Color BackgroundColor
+        {
+            get { return (Color)this.GetValue(BackgroundColorProperty); }
+            set { this.SetValue(BackgroundColorProperty, value); }
+        }
 
         public double ItemSpacing
         {

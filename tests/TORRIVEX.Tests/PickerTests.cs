@@ -35,8 +35,8 @@ namespace TORRIVEX.Tests
         public void DatePickerCustomizationFooterAcceptsOrDiscards()
         {
             var screen = PhoneStart.App().Do("tap DatePicker", "tap Customization",
-                "tap Select Check In Date", "set DateSelectorView = 2026-06-01", "tap \uE876",
-                "tap Select Check Out Date", "set DateSelectorView = 2026-06-09", "tap \uE877");
+                "tap Select Check In Date", "set DateSelectorView = 2026-06-01", "tap \u2714",
+                "tap Select Check Out Date", "set DateSelectorView = 2026-06-09", "tap \u2716");
 
             var viewModel = (Examples.DatePickerControl.CustomizationExample.CustomizationViewModel)screen.CurrentPage.BindingContext;
             Assert.Equal(new System.DateTime(2026, 6, 1), viewModel.CheckInDate);
@@ -92,16 +92,12 @@ namespace TORRIVEX.Tests
         }
 
         [Fact]
-        public void TimePickerConfigurationSettingsRestyleThePopup()
+        public void TimePickerConfigurationMenuRestylesThePopup()
         {
-            var screen = PhoneStart.App().Do("tap TimePicker", "tap Configuration");
-            var viewModel = (Examples.TimePickerControl.ConfigurationExample.ConfigurationViewModel)screen.CurrentPage.BindingContext;
-            viewModel.ConfirmationButtonText = "Done";
-            viewModel.IsHeaderVisible = false;
-
-            screen.Do("tap 06:30 AM");
+            var screen = PhoneStart.App().Do("tap TimePicker", "tap Configuration", "tap AppBarMiddleButton", "tap Done", "tap False", "back", "tap 06:30 AM");
 
             var text = screen.Render();
+            Assert.Contains("RadTimePicker 06:30 open", text);
             Assert.Contains("RadButton [Done]", text);
             Assert.DoesNotContain("Set Alarm", text);
         }
