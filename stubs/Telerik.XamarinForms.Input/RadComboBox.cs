@@ -1,5 +1,6 @@
 // Stand-in for the controls' library (which cannot be had): a combo box that holds its items, its
-// item templates and its selected item. It draws nothing; the phone's stand-in shows the items.
+// item templates and its selected item, whose text it shows. It draws nothing; the phone's
+// stand-in shows the items.
 using System.Collections;
 using Xamarin.Forms;
 
@@ -11,7 +12,7 @@ namespace Telerik.XamarinForms.Input
             BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(RadComboBox));
 
         public static readonly BindableProperty SelectedItemProperty =
-            BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(RadComboBox), null, BindingMode.TwoWay);
+            BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(RadComboBox), null, BindingMode.TwoWay, propertyChanged: OnSelectedItemChanged);
 
         public static readonly BindableProperty ItemTemplateProperty =
             BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(RadComboBox));
@@ -33,6 +34,9 @@ namespace Telerik.XamarinForms.Input
 
         public static readonly BindableProperty TextColorProperty =
             BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(RadComboBox), Color.Default);
+
+        public static readonly BindableProperty TextProperty =
+            BindableProperty.Create(nameof(Text), typeof(string), typeof(RadComboBox), null, BindingMode.TwoWay);
 
         public IEnumerable ItemsSource
         {
@@ -90,5 +94,19 @@ namespace Telerik.XamarinForms.Input
         }
 
         public Style DropDownButtonStyle { get; set; }
+
+        /// <summary>
+        /// The text in the box: the selected item's.
+        /// </summary>
+        public string Text
+        {
+            get { return (string)this.GetValue(TextProperty); }
+            set { this.SetValue(TextProperty, value); }
+        }
+
+        private static void OnSelectedItemChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            ((RadComboBox)bindable).Text = newValue?.ToString();
+        }
     }
 }
