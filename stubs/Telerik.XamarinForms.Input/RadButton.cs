@@ -6,5 +6,13 @@ namespace Telerik.XamarinForms.Input
 {
     public class RadButton : Button
     {
+        public static readonly BindableProperty BackgroundImageProperty =
+            BindableProperty.Create(nameof(BackgroundImage), typeof(ImageSource), typeof(RadButton));
+
+        public ImageSource BackgroundImage
+        {
+            get { return (ImageSource)this.GetValue(BackgroundImageProperty); }
+            set { this.SetValue(BackgroundImageProperty, value); }
+        }
     }
 }

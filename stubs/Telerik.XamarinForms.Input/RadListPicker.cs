@@ -60,5 +60,13 @@ namespace Telerik.XamarinForms.Input
             get { return (Style)this.GetValue(DisplayLabelStyleProperty); }
             set { this.SetValue(DisplayLabelStyleProperty, value); }
         }
+
+        public string Placeholder { get; set; }
+
+        public Style PlaceholderLabelStyle { get; set; }
+
+        public Style SelectionHighlightStyle { get; set; }
+
+        public PickerPopupSelectorSettings SelectorSettings { get; set; }
     }
 }

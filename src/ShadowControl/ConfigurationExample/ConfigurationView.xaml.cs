@@ -3,7 +3,6 @@ namespace TORRIVEX.Examples.ShadowControl.ConfigurationExample
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlFilePath("Examples\\ShadowControl\\ConfigurationExample\\ConfigurationView.xaml")]
     public partial class ConfigurationView : ContentView
     {
         public ConfigurationView()

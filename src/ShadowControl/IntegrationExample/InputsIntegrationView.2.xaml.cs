@@ -13,6 +13,9 @@ namespace TORRIVEX.Examples.ShadowControl.IntegrationExample
     {
         private sealed partial class NumericInputControlTemplate
         {
+            internal object[] parentValues;
+            internal InputsIntegrationView root;
+
             /// <summary>
             /// Builds the numeric input's visual tree in code: column 0 holds the shadowed entry,
             /// columns 1 and 2 the shadowed decrease and increase buttons. The returned grid is the

@@ -11,6 +11,13 @@ namespace TORRIVEX.Examples.ShadowControl.IntegrationExample
 	[XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class InputsIntegrationView : ContentView
     {
+        private RadListPicker genrePicker;
+
+        public InputsIntegrationView()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Builds the whole view in code. The resource dictionary is assigned before any child is
         /// created, so the keyed styles and the implicit RadShadow style exist when the shadows are
@@ -98,7 +105,7 @@ namespace TORRIVEX.Examples.ShadowControl.IntegrationExample
 
             var numericInput = new RadNumericInput();
             var numericInputTemplate = new ControlTemplate();
-            var numericInputTemplateLoader = new gc
+            var numericInputTemplateLoader = new NumericInputControlTemplate
             {
                 parentValues = new object[] { numericInputTemplate, numericInput, stackLayout, scrollView, this },
                 root = this

@@ -31,6 +31,7 @@ namespace Telerik.XamarinForms.DataControls.ListView
 
     public class ListViewLinearLayout : ListViewLayoutBase
     {
+        public StackOrientation Orientation { get; set; } = StackOrientation.Vertical;
     }
 
     public class ListViewGridLayout : ListViewLayoutBase
