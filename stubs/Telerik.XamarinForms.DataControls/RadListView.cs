@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
+using System.Linq;
 using Telerik.XamarinForms.DataControls.ListView;
 using Xamarin.Forms;
 
@@ -51,6 +52,8 @@ namespace Telerik.XamarinForms.DataControls
         public static readonly BindableProperty GroupHeaderTemplateProperty =
             BindableProperty.Create(nameof(GroupHeaderTemplate), typeof(DataTemplate), typeof(RadListView));
 
+        private ObservableCollection<FilterDescriptorBase> filterDescriptors;
+
         public RadListView()
         {
             this.GroupDescriptors = new ObservableCollection<GroupDescriptorBase>();
@@ -60,7 +63,8 @@ namespace Telerik.XamarinForms.DataControls
 
         public IEnumerable ItemsSource
         {
-            get { return (IEnumerable)this.GetValue(ItemsSourceProperty); }
+            // The items shown: those that every filter descriptor passes.
+            get { return this.Filtered((IEnumerable)this.GetValue(ItemsSourceProperty)); }
             set { this.SetValue(ItemsSourceProperty, value); }
         }
 
@@ -125,6 +129,39 @@ namespace Telerik.XamarinForms.DataControls
         }
 
         public ObservableCollection<GroupDescriptorBase> GroupDescriptors { get; }
+
+        public ObservableCollection<FilterDescriptorBase> FilterDescriptors
+        {
+            get
+            {
+                if (this.filterDescriptors == null)
+                {
+                    this.filterDescriptors = new ObservableCollection<FilterDescriptorBase>();
+                    this.filterDescriptors.CollectionChanged += (sender, e) => this.InheritFilterContext();
+                    this.BindingContextChanged += (sender, e) => this.InheritFilterContext();
+                }
+
+                return this.filterDescriptors;
+            }
+        }
+
+        private IEnumerable Filtered(IEnumerable source)
+        {
+            if (source == null || this.filterDescriptors == null || this.filterDescriptors.Count == 0)
+            {
+                return source;
+            }
+
+            return source.Cast<object>().Where(item => this.filterDescriptors.All(filter => filter.PassesFilter(item))).ToList();
+        }
+
+        private void InheritFilterContext()
+        {
+            foreach (var descriptor in this.filterDescriptors)
+            {
+                SetInheritedBindingContext(descriptor, this.BindingContext);
+            }
+        }
 
         /// <summary>
         /// What a tap on an item does: selects it (unless selection is off) and raises ItemTapped.

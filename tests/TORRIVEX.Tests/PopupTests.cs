@@ -78,5 +78,42 @@ namespace TORRIVEX.Tests
             Assert.Contains("RadComboBox (placeholder: Choose Value)", text);
             Assert.Contains("Progressive House", text);
         }
+
+        [Fact]
+        public void SideDrawerRecipesFiltersByTheCategoryChosenInTheDrawer()
+        {
+            var screen = PhoneStart.App().Do("tap SideDrawer", "tap Recipes");
+            Assert.DoesNotContain("reader@mail.example", screen.Render());
+
+            screen.Do("tap OpenMenu");
+            Assert.Contains("RadSideDrawer open", screen.Render());
+
+            screen.Do("tap Salads", "tap OpenMenu");
+            var text = screen.Render();
+            Assert.DoesNotContain("RadSideDrawer open", text);
+            Assert.Contains("Greek Salad", text);
+            Assert.Contains("Caesar Salad", text);
+            Assert.DoesNotContain("Pancakes", text);
+            Assert.DoesNotContain("Brownies", text);
+        }
+
+        [Fact]
+        public void SideDrawerSettingsOpensTheDrawerFromTheChosenSideWithTheChosenTransition()
+        {
+            var screen = PhoneStart.App().Do("tap SideDrawer", "tap Settings", "tap Reveal", "tap Right", "tap OpenMenu");
+            var drawer = Find<RadSideDrawer>(Example(screen)).Single();
+            var right = Find<Button>(drawer.MainContent).Single(b => b.Text == "Right");
+            var top = Find<Button>(drawer.MainContent).Single(b => b.Text == "Top");
+
+            Assert.True(drawer.IsOpen);
+            Assert.Equal(SideDrawerLocation.Right, drawer.DrawerLocation);
+            Assert.Equal(SideDrawerTransitionType.Reveal, drawer.DrawerTransitionType);
+            Assert.Equal(Color.FromHex("#FF6E40"), right.BackgroundColor);
+            Assert.Equal(Color.FromHex("#5A595B"), top.BackgroundColor);
+            var text = screen.Render();
+            Assert.Contains("RadSideDrawer open", text);
+            Assert.Contains("Label \"Reveal\"\n", text);
+            Assert.Contains("Inbox", text);
+        }
     }
 }

@@ -53,6 +53,8 @@ namespace Telerik.XamarinForms.DataControls.ListView
         public double BorderWidth { get; set; }
 
         public Color BorderColor { get; set; }
+
+        public Location BorderLocation { get; set; }
     }
 
     public class ListViewGroupStyle : BindableObject
