@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.PopupControl.ContextMenuExample
 {
-	[XamlFilePath("Examples\\PopupControl\\ContextMenuExample\\ContextMenuView.xaml")]
 	public partial class ContextMenuView : ContentView
 	{
 		/// <summary>

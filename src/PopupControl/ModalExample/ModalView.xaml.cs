@@ -1,4 +1,3 @@
-using TORRIVEX.Resources.Strings;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -59,6 +58,8 @@ namespace TORRIVEX.Examples.PopupControl.ModalExample
                 popup.AnimationType = PopupAnimationType.Zoom;
 			}
 
+			// The popup's content binds to the view model that asked for it.
+			popup.BindingContext = viewModel;
 			popup.IsOpen = true;
 		}
 
