@@ -329,7 +329,8 @@ namespace Phone
 
         void Rows(Element list, List<(object Item, int Group, int Index)> items, int depth, Walk walk)
         {
-            var template = Get(list, "ItemTemplate") as DataTemplate ?? Get(list, "ItemTemplateSelector") as DataTemplate;
+            // A stand-in that shows its own rows (groups, tree nodes, grid rows) names them ShownItems, with ShownItemTemplate.
+            var template = Get(list, "ShownItemTemplate") as DataTemplate ?? Get(list, "ItemTemplate") as DataTemplate ?? Get(list, "ItemTemplateSelector") as DataTemplate;
             var selected = Get(list, "SelectedItem");
             var many = (Get(list, "SelectedItems") as IEnumerable)?.Cast<object>().ToList();
             foreach (var (item, group, index) in items.Take(MaxRows))
@@ -373,7 +374,7 @@ namespace Phone
 
         static List<(object, int, int)> Items(Element e)
         {
-            if (!(Get(e, "ItemsSource") is IEnumerable source) || source is string)
+            if (!((Get(e, "ShownItems") ?? Get(e, "ItemsSource")) is IEnumerable source) || source is string)
                 return null;
             var items = new List<(object, int, int)>();
             var group = 0;
@@ -537,7 +538,8 @@ namespace Phone
                 listView.NotifyRowTapped(line.Group, line.Index, line.Cell);
                 return;
             }
-            var mode = Get(list, "SelectionMode")?.ToString();
+            // A stand-in that shows its own rows selects in its TapItem (a row may be a group, not an item).
+            var mode = Get(list, "ShownItems") == null ? Get(list, "SelectionMode")?.ToString() : "None";
             var many = Get(list, "SelectedItems");
             if (mode == "Multiple" && many is ICollection<object> set && !set.Remove(line.Item))
                 set.Add(line.Item);

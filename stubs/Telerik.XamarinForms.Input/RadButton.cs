@@ -6,6 +6,15 @@ namespace Telerik.XamarinForms.Input
 {
     public class RadButton : Button
     {
+        public static readonly BindableProperty BorderThicknessProperty =
+            BindableProperty.Create(nameof(BorderThickness), typeof(Thickness), typeof(RadButton), default(Thickness));
+
+        public Thickness BorderThickness
+        {
+            get { return (Thickness)this.GetValue(BorderThicknessProperty); }
+            set { this.SetValue(BorderThicknessProperty, value); }
+        }
+
         public static readonly BindableProperty BackgroundImageProperty =
             BindableProperty.Create(nameof(BackgroundImage), typeof(ImageSource), typeof(RadButton));
 

@@ -1,5 +1,5 @@
-// Stand-in for the controls' library (which cannot be had): a combo box that holds its items, their
-// templates and the selected item. It draws no drop-down.
+// Stand-in for the controls' library (which cannot be had): a combo box that holds its items, its
+// item templates and its selected item. It draws nothing; the phone's stand-in shows the items.
 using System.Collections;
 using Xamarin.Forms;
 
@@ -19,17 +19,20 @@ namespace Telerik.XamarinForms.Input
         public static readonly BindableProperty SelectedItemTemplateProperty =
             BindableProperty.Create(nameof(SelectedItemTemplate), typeof(DataTemplate), typeof(RadComboBox));
 
-        public static readonly BindableProperty PlaceholderProperty =
-            BindableProperty.Create(nameof(Placeholder), typeof(string), typeof(RadComboBox));
+        public static readonly BindableProperty DisplayMemberPathProperty =
+            BindableProperty.Create(nameof(DisplayMemberPath), typeof(string), typeof(RadComboBox));
 
-        public static readonly BindableProperty PlaceholderColorProperty =
-            BindableProperty.Create(nameof(PlaceholderColor), typeof(Color), typeof(RadComboBox), Color.Default);
+        public static readonly BindableProperty FontSizeProperty =
+            BindableProperty.Create(nameof(FontSize), typeof(double), typeof(RadComboBox), -1d);
 
         public static readonly BindableProperty IsClearButtonVisibleProperty =
             BindableProperty.Create(nameof(IsClearButtonVisible), typeof(bool), typeof(RadComboBox), true);
 
         public static readonly BindableProperty DropDownHeightProperty =
             BindableProperty.Create(nameof(DropDownHeight), typeof(double), typeof(RadComboBox), -1d);
+
+        public static readonly BindableProperty TextColorProperty =
+            BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(RadComboBox), Color.Default);
 
         public IEnumerable ItemsSource
         {
@@ -55,16 +58,23 @@ namespace Telerik.XamarinForms.Input
             set { this.SetValue(SelectedItemTemplateProperty, value); }
         }
 
-        public string Placeholder
+        public string DisplayMemberPath
         {
-            get { return (string)this.GetValue(PlaceholderProperty); }
-            set { this.SetValue(PlaceholderProperty, value); }
+            get { return (string)this.GetValue(DisplayMemberPathProperty); }
+            set { this.SetValue(DisplayMemberPathProperty, value); }
         }
 
-        public Color PlaceholderColor
+        [TypeConverter(typeof(FontSizeConverter))]
+        public double FontSize
         {
-            get { return (Color)this.GetValue(PlaceholderColorProperty); }
-            set { this.SetValue(PlaceholderColorProperty, value); }
+            get { return (double)this.GetValue(FontSizeProperty); }
+            set { this.SetValue(FontSizeProperty, value); }
+        }
+
+        public Color TextColor
+        {
+            get { return (Color)this.GetValue(TextColorProperty); }
+            set { this.SetValue(TextColorProperty, value); }
         }
 
         public bool IsClearButtonVisible
@@ -77,6 +87,26 @@ namespace Telerik.XamarinForms.Input
         {
             get { return (double)this.GetValue(DropDownHeightProperty); }
             set { this.SetValue(DropDownHeightProperty, value); }
+        }
+
+        public Style DropDownButtonStyle { get; set; }
+
+        public static readonly BindableProperty PlaceholderProperty =
+            BindableProperty.Create(nameof(Placeholder), typeof(string), typeof(RadComboBox));
+
+        public string Placeholder
+        {
+            get { return (string)this.GetValue(PlaceholderProperty); }
+            set { this.SetValue(PlaceholderProperty, value); }
+        }
+
+        public static readonly BindableProperty PlaceholderColorProperty =
+            BindableProperty.Create(nameof(PlaceholderColor), typeof(Color), typeof(RadComboBox), Color.Default);
+
+        public Color PlaceholderColor
+        {
+            get { return (Color)this.GetValue(PlaceholderColorProperty); }
+            set { this.SetValue(PlaceholderColorProperty, value); }
         }
     }
 }

@@ -1,49 +1,37 @@
-// Stand-in for the controls' library (which cannot be had): a tab view that holds its tabs, its
-// header strip and the selected tab, and shows that tab's content. It draws no tabs.
-using System.Collections.Generic;
+// Stand-in for the controls' library (which cannot be had): a tab view that holds its tabs and its
+// selected tab, and shows the selected tab's content. It draws no header; the phone's stand-in
+// lists the tabs as the rows of ItemsSource, and tapping one selects it.
+using System.Collections;
 using System.Collections.ObjectModel;
-using Telerik.XamarinForms.Common;
+using System.Linq;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
 {
     [ContentProperty(nameof(Items))]
-    public class RadTabView : View
+    public class RadTabView : ContentView
     {
         public static readonly BindableProperty SelectedItemProperty =
             BindableProperty.Create(nameof(SelectedItem), typeof(TabViewItem), typeof(RadTabView), null, BindingMode.TwoWay, propertyChanged: OnSelectedItemChanged);
 
         public static readonly BindableProperty HeaderProperty =
-            BindableProperty.Create(nameof(Header), typeof(TabViewHeader), typeof(RadTabView), propertyChanged: OnHeaderChanged);
-
-        public static readonly BindableProperty IsContentSwipingEnabledProperty =
-            BindableProperty.Create(nameof(IsContentSwipingEnabled), typeof(bool), typeof(RadTabView), true);
+            BindableProperty.Create(nameof(Header), typeof(TabViewHeader), typeof(RadTabView));
 
         public RadTabView()
         {
-            var items = new ObservableCollection<TabViewItem>();
-            items.CollectionChanged += (sender, e) =>
+            this.Items = new ObservableCollection<TabViewItem>();
+            this.Items.CollectionChanged += (sender, e) =>
             {
-                foreach (TabViewItem item in e.NewItems ?? new TabViewItem[0])
+                if (this.SelectedItem == null)
                 {
-                    StandInContent.Adopt(this, null, item);
-                }
-
-                if (this.SelectedItem == null && items.Count > 0)
-                {
-                    this.SelectedItem = items[0];
+                    this.SelectedItem = this.Items.FirstOrDefault();
                 }
             };
-            this.Items = items;
-            this.Header = new TabViewHeader();
         }
 
-        /// <summary>
-        /// The selected tab's content, shown before the header strip.
-        /// </summary>
-        public View SelectedContent => this.SelectedItem?.Content;
+        public ObservableCollection<TabViewItem> Items { get; }
 
-        public IList<TabViewItem> Items { get; }
+        public IEnumerable ItemsSource => this.Items;
 
         public TabViewItem SelectedItem
         {
@@ -57,40 +45,17 @@ namespace Telerik.XamarinForms.Primitives
             set { this.SetValue(HeaderProperty, value); }
         }
 
-        public bool IsContentSwipingEnabled
-        {
-            get { return (bool)this.GetValue(IsContentSwipingEnabledProperty); }
-            set { this.SetValue(IsContentSwipingEnabledProperty, value); }
-        }
-
-        protected override void OnBindingContextChanged()
-        {
-            base.OnBindingContextChanged();
-            StandInContent.Inherit(this, this.Header);
-            foreach (var item in this.Items)
-            {
-                StandInContent.Inherit(this, item);
-            }
-        }
-
-        private static void OnHeaderChanged(BindableObject bindable, object oldValue, object newValue)
-        {
-            StandInContent.Adopt((Element)bindable, oldValue, newValue);
-        }
-
         private static void OnSelectedItemChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            if (oldValue is TabViewItem oldItem)
+            var tabView = (RadTabView)bindable;
+            foreach (var item in tabView.Items)
             {
-                oldItem.IsSelected = false;
+                item.IsSelected = item == newValue;
             }
 
-            if (newValue is TabViewItem newItem)
-            {
-                newItem.IsSelected = true;
-            }
-
-            ((RadTabView)bindable).OnPropertyChanged(nameof(SelectedContent));
+            tabView.Content = (newValue as TabViewItem)?.Content;
         }
+
+        public bool IsContentSwipingEnabled { get; set; } = true;
     }
 }

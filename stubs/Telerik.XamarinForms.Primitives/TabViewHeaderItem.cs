@@ -1,10 +1,45 @@
-// Stand-in for the controls' library (which cannot be had): the header of one tab, styled by the
-// app. It draws nothing.
+// Stand-in for the controls' library (which cannot be had): the header of one tab, as styles
+// target it; it holds its colours and draws nothing.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
 {
-    public class TabViewHeaderItem : Label
+    public class TabViewHeaderItem : View
     {
+        public static readonly BindableProperty SelectedColorProperty =
+            BindableProperty.Create(nameof(SelectedColor), typeof(Color), typeof(TabViewHeaderItem), Color.Default);
+
+        public static readonly BindableProperty TextColorProperty =
+            BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(TabViewHeaderItem), Color.Default);
+
+        public Color SelectedColor
+        {
+            get { return (Color)this.GetValue(SelectedColorProperty); }
+            set { this.SetValue(SelectedColorProperty, value); }
+        }
+
+        public Color TextColor
+        {
+            get { return (Color)this.GetValue(TextColorProperty); }
+            set { this.SetValue(TextColorProperty, value); }
+        }
+
+        public static readonly BindableProperty PaddingProperty =
+            BindableProperty.Create(nameof(Padding), typeof(Thickness), typeof(TabViewHeaderItem), default(Thickness));
+
+        public Thickness Padding
+        {
+            get { return (Thickness)this.GetValue(PaddingProperty); }
+            set { this.SetValue(PaddingProperty, value); }
+        }
+
+        public static readonly BindableProperty FontSizeProperty =
+            BindableProperty.Create(nameof(FontSize), typeof(double), typeof(TabViewHeaderItem), 14d);
+
+        public double FontSize
+        {
+            get { return (double)this.GetValue(FontSizeProperty); }
+            set { this.SetValue(FontSizeProperty, value); }
+        }
     }
 }

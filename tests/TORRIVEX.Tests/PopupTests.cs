@@ -56,7 +56,7 @@ namespace TORRIVEX.Tests
         [Fact]
         public void ShadowIntegrationPopupTabOpensAndClosesItsPopup()
         {
-            var screen = PhoneStart.App().Do("tap Shadow", "tap Integration", "tap Popup", "tap Popup");
+            var screen = PhoneStart.App().Do("tap Shadow", "tap Integration", "tap Popup", "tap RadButton");
 
             Assert.Contains("Telerik UI for Xamarin", screen.Render());
 
