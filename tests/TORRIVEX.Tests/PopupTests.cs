@@ -115,5 +115,73 @@ namespace TORRIVEX.Tests
             Assert.Contains("Label \"Reveal\"\n", text);
             Assert.Contains("Inbox", text);
         }
+
+        [Fact]
+        public void PopupConfigurationSettingsReachTheViewModel()
+        {
+            var screen = PhoneStart.App().Do(
+                "tap Popup",
+                "tap Configuration",
+                "set IsModalChb = true",
+                "set OutsideBgColorPicker = Pink",
+                "set PlacementPicker = Top",
+                "set AnimationTypePicker = Zoom",
+                "set AnimationDurationSlider = 1200.6",
+                "set AnimationEasingPicker = SpringOut",
+                "set HorizontalOffsetSlider = 40.2",
+                "set VerticalOffsetSlider = 75");
+            var viewModel = Assert.IsType<Examples.PopupControl.ConfigurationExample.ConfigurationViewModel>(screen.CurrentPage.BindingContext);
+
+            Assert.True(viewModel.IsModal);
+            Assert.Equal(Color.Pink, viewModel.OutsideBackgroundColor);
+            Assert.Equal(PlacementMode.Top, viewModel.Placement);
+            Assert.Equal(PopupAnimationType.Zoom, viewModel.AnimationType);
+            Assert.Equal(1201, viewModel.AnimationDuration);
+            Assert.Same(Easing.SpringOut, viewModel.AnimationEasing);
+            Assert.Equal(40, viewModel.HorizontalOffset);
+            Assert.Equal(75, viewModel.VerticalOffset);
+            Assert.Contains("Label \"1201\"", screen.Render());
+        }
+
+        [Fact]
+        public void PopupContextMenuOpensTheRowsMenuAndItsCommandShowsItsStatus()
+        {
+            var screen = PhoneStart.App().Do("tap Popup", "tap Context Menu", "tap Documents");
+            var drive = (Examples.PopupControl.ContextMenuExample.ExampleViewModel)((Grid)((ContentView)Example(screen)).Content).BindingContext;
+            var documents = (Examples.PopupControl.ContextMenuExample.FolderViewModel)drive.Source[0];
+            Assert.Contains("ItemText \"Invoices\"", screen.Render());
+
+            screen.Do("tap \u22EF");
+            Assert.True(documents.IsPopupOpen);
+            Assert.Contains("Copy Link", screen.Render());
+
+            screen.Do("tap Copy Link");
+            Assert.False(documents.IsPopupOpen);
+            Assert.Contains("Alert \"Documents\" \"Link copied\"", screen.Render());
+
+            screen.Do("tap OK", "tap \u22EF", "back");
+            Assert.False(documents.IsPopupOpen);
+            Assert.Contains("ItemText \"Invoices\"", screen.Render());
+        }
+
+        [Fact]
+        public void PopupModalInvitesTheChosenContactsAndClosesBackToThem()
+        {
+            var screen = PhoneStart.App().Do("tap Popup", "tap Modal", "tap Ava Johnson", "tap Mia Brown", "tap Liam Garcia", "tap Mia Brown", "tap Emma Davis");
+            var viewModel = Assert.IsType<Examples.PopupControl.ModalExample.ModalViewModel>(screen.CurrentPage.BindingContext);
+            Assert.Equal(new[] { "Ava Johnson", "Liam Garcia", "Emma Davis" }, viewModel.Contacts.Where(c => c.IsSelected).Select(c => c.Name));
+
+            screen.Do("tap SendInvitesBtn");
+            var text = screen.Render();
+            Assert.Contains("You have successfully invited your friends!", text);
+            Assert.Contains("Label \"+1\"", text);
+            Assert.Equal("Popup_Contact_1.png", viewModel.FirstSelectedPersonImage);
+            Assert.Equal("Popup_Contact_4.png", viewModel.SecondSelectedPersonImage);
+
+            screen.Do("tap Back to Contacts");
+            text = screen.Render();
+            Assert.DoesNotContain("You have successfully invited", text);
+            Assert.Contains("RadButton [Send Invites]", text);
+        }
     }
 }

@@ -12,6 +12,15 @@ namespace TORRIVEX.Examples.PopupControl.ContextMenuExample
 		{
 			// Builds the controls declared in XAML; must run before touching named elements.
 			InitializeComponent();
+
+			// The rows with their menu button and the menu itself are built in code
+			// (ContextMenuView.6 and .4): the tree's descriptors and the rows' popups take them.
+			this.Resources["popupContent"] = new DataTemplate(new ContextMenuTemplate(this).LoadDataTemplate);
+			var itemTemplate = this.CreateItemTemplate();
+			foreach (var descriptor in treeView.Descriptors)
+			{
+				descriptor.ItemTemplate = itemTemplate;
+			}
 		}
 	}
 }

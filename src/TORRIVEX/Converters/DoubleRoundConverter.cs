@@ -5,7 +5,8 @@ using Xamarin.Forms;
 namespace TORRIVEX.Converters
 {
     /// <summary>
-    /// Rounds a number to the count of decimals given as parameter (none by default).
+    /// Rounds a number to the count of decimals given as parameter (none by default), both ways, so
+    /// a slider hands whole numbers to its source.
     /// </summary>
     public class DoubleRoundConverter : IValueConverter
     {
@@ -17,7 +18,7 @@ namespace TORRIVEX.Converters
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return value;
+            return this.Convert(value, targetType, parameter, culture);
         }
     }
 }
