@@ -1,5 +1,6 @@
-// Stand-in for the controls' library (which cannot be had): an expander that holds its header, its
-// content and whether it is expanded. It draws no animation.
+// Stand-in for the controls' library (which cannot be had): an expander that holds its header
+// and its content, shown only while it is expanded; tapping the header toggles it. It draws
+// nothing.
 using Telerik.XamarinForms.Common;
 using Xamarin.Forms;
 
@@ -9,17 +10,23 @@ namespace Telerik.XamarinForms.Primitives
     public class RadExpander : View
     {
         public static readonly BindableProperty HeaderProperty =
-            BindableProperty.Create(nameof(Header), typeof(View), typeof(RadExpander), propertyChanged: OnPartChanged);
+            BindableProperty.Create(nameof(Header), typeof(object), typeof(RadExpander), propertyChanged: OnContentChanged);
 
         public static readonly BindableProperty ContentProperty =
-            BindableProperty.Create(nameof(Content), typeof(View), typeof(RadExpander), propertyChanged: OnPartChanged);
+            BindableProperty.Create(nameof(Content), typeof(View), typeof(RadExpander), propertyChanged: OnContentChanged);
 
         public static readonly BindableProperty IsExpandedProperty =
-            BindableProperty.Create(nameof(IsExpanded), typeof(bool), typeof(RadExpander), false, BindingMode.TwoWay);
+            BindableProperty.Create(nameof(IsExpanded), typeof(bool), typeof(RadExpander), false, BindingMode.TwoWay, propertyChanged: OnIsExpandedChanged);
 
-        public View Header
+        public static readonly BindableProperty IsAnimationEnabledProperty =
+            BindableProperty.Create(nameof(IsAnimationEnabled), typeof(bool), typeof(RadExpander), true);
+
+        public static readonly BindableProperty AnimationDurationProperty =
+            BindableProperty.Create(nameof(AnimationDuration), typeof(int), typeof(RadExpander), 300);
+
+        public object Header
         {
-            get { return (View)this.GetValue(HeaderProperty); }
+            get { return (object)this.GetValue(HeaderProperty); }
             set { this.SetValue(HeaderProperty, value); }
         }
 
@@ -35,15 +42,47 @@ namespace Telerik.XamarinForms.Primitives
             set { this.SetValue(IsExpandedProperty, value); }
         }
 
+        public bool IsAnimationEnabled
+        {
+            get { return (bool)this.GetValue(IsAnimationEnabledProperty); }
+            set { this.SetValue(IsAnimationEnabledProperty, value); }
+        }
+
+        public int AnimationDuration
+        {
+            get { return (int)this.GetValue(AnimationDurationProperty); }
+            set { this.SetValue(AnimationDurationProperty, value); }
+        }
+
+        public RadExpander()
+        {
+            // A tap on the header toggles the content.
+            this.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => this.IsExpanded = !this.IsExpanded) });
+        }
+
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
-            StandInContent.Inherit(this, this.Header, this.Content);
+            StandInContent.Inherit(this, this.Header as BindableObject, this.Content);
         }
 
-        private static void OnPartChanged(BindableObject bindable, object oldValue, object newValue)
+        private void ShowContent()
+        {
+            if (this.Content != null)
+            {
+                this.Content.IsVisible = this.IsExpanded;
+            }
+        }
+
+        private static void OnContentChanged(BindableObject bindable, object oldValue, object newValue)
         {
             StandInContent.Adopt((Element)bindable, oldValue, newValue);
+            ((RadExpander)bindable).ShowContent();
+        }
+
+        private static void OnIsExpandedChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            ((RadExpander)bindable).ShowContent();
         }
     }
 }

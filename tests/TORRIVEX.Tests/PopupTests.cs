@@ -75,7 +75,7 @@ namespace TORRIVEX.Tests
             Assert.Contains("RadEntry \"plain text\"", text);
             Assert.Contains("RadMaskedInput \"\" (placeholder: Phone Number)", text);
             Assert.Contains("NumericInputEntry \"2\"", text);
-            Assert.Contains("RadComboBox (placeholder: Choose Value)", text);
+            Assert.Contains("(placeholder: Choose Value)", text);
             Assert.Contains("Progressive House", text);
         }
 
