@@ -146,7 +146,11 @@ namespace Telerik.XamarinForms.Primitives
                 }
 
                 var content = this.PopupContent;
-                content.Parent = null;
+                if (content != null)
+                {
+                    content.Parent = null;
+                }
+
                 this.host = new HostPage(this)
                 {
                     Title = navigation.NavigationStack.LastOrDefault()?.Title,
