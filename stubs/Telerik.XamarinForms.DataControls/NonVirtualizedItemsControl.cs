@@ -1,5 +1,6 @@
-// Stand-in for the controls' library (which cannot be had): a row or column of all its items, each
-// made from its template. It draws nothing; the phone's stand-in shows the items.
+// Stand-in for the controls' library (which cannot be had): a plain items control that shows each
+// item through its template, in a row or a column. It draws nothing; the phone's stand-in shows
+// the rows.
 using System.Collections;
 using Xamarin.Forms;
 
@@ -13,11 +14,11 @@ namespace Telerik.XamarinForms.DataControls
         public static readonly BindableProperty ItemTemplateProperty =
             BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(NonVirtualizedItemsControl));
 
-        public static readonly BindableProperty OrientationProperty =
-            BindableProperty.Create(nameof(Orientation), typeof(StackOrientation), typeof(NonVirtualizedItemsControl), StackOrientation.Vertical);
-
         public static readonly BindableProperty SelectionModeProperty =
             BindableProperty.Create(nameof(SelectionMode), typeof(SelectionMode), typeof(NonVirtualizedItemsControl), SelectionMode.Single);
+
+        public static readonly BindableProperty OrientationProperty =
+            BindableProperty.Create(nameof(Orientation), typeof(StackOrientation), typeof(NonVirtualizedItemsControl), StackOrientation.Vertical);
 
         public IEnumerable ItemsSource
         {
@@ -31,16 +32,16 @@ namespace Telerik.XamarinForms.DataControls
             set { this.SetValue(ItemTemplateProperty, value); }
         }
 
-        public StackOrientation Orientation
-        {
-            get { return (StackOrientation)this.GetValue(OrientationProperty); }
-            set { this.SetValue(OrientationProperty, value); }
-        }
-
         public SelectionMode SelectionMode
         {
             get { return (SelectionMode)this.GetValue(SelectionModeProperty); }
             set { this.SetValue(SelectionModeProperty, value); }
+        }
+
+        public StackOrientation Orientation
+        {
+            get { return (StackOrientation)this.GetValue(OrientationProperty); }
+            set { this.SetValue(OrientationProperty, value); }
         }
     }
 }

@@ -1,15 +1,26 @@
-// Stand-in for the controls' library (which cannot be had): the settings of a picker's popup
-// (header text and styles). They hold their values.
+// Stand-in for the controls' library (which cannot be had): the look of a picker's popup: its
+// header and its accept and cancel buttons. It holds the styles and the header's text.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Input
 {
     public class PickerPopupSelectorSettings : BindableObject
     {
-        public string HeaderLabelText { get; set; }
+        public static readonly BindableProperty HeaderLabelTextProperty =
+            BindableProperty.Create(nameof(HeaderLabelText), typeof(string), typeof(PickerPopupSelectorSettings));
 
-        public Style HeaderStyle { get; set; }
+        public string HeaderLabelText
+        {
+            get { return (string)this.GetValue(HeaderLabelTextProperty); }
+            set { this.SetValue(HeaderLabelTextProperty, value); }
+        }
 
         public Style HeaderLabelStyle { get; set; }
+
+        public Style AcceptButtonStyle { get; set; }
+
+        public Style CancelButtonStyle { get; set; }
+
+        public Style HeaderStyle { get; set; }
     }
 }
