@@ -72,6 +72,8 @@ namespace Telerik.XamarinForms.DataControls
         private object swipedItem;
         private View swipeContent;
 
+        private ObservableCollection<FilterDescriptorBase> filterDescriptors;
+
         public RadListView()
         {
             this.GroupDescriptors = new ObservableCollection<GroupDescriptorBase>();
@@ -81,7 +83,8 @@ namespace Telerik.XamarinForms.DataControls
 
         public IEnumerable ItemsSource
         {
-            get { return (IEnumerable)this.GetValue(ItemsSourceProperty); }
+            // The items shown: those that every filter descriptor passes.
+            get { return this.Filtered((IEnumerable)this.GetValue(ItemsSourceProperty)); }
             set { this.SetValue(ItemsSourceProperty, value); }
         }
 
@@ -146,6 +149,21 @@ namespace Telerik.XamarinForms.DataControls
         }
 
         public ObservableCollection<GroupDescriptorBase> GroupDescriptors { get; }
+
+        public ObservableCollection<FilterDescriptorBase> FilterDescriptors
+        {
+            get
+            {
+                if (this.filterDescriptors == null)
+                {
+                    this.filterDescriptors = new ObservableCollection<FilterDescriptorBase>();
+                    this.filterDescriptors.CollectionChanged += (sender, e) => this.InheritFilterContext();
+                    this.BindingContextChanged += (sender, e) => this.InheritFilterContext();
+                }
+
+                return this.filterDescriptors;
+            }
+        }
 
         public DataTemplate HeaderTemplate
         {
@@ -355,6 +373,24 @@ namespace Telerik.XamarinForms.DataControls
 
                 var template = this.list.ItemTemplate ?? this.list.ItemTemplateSelector;
                 return template is DataTemplateSelector selector ? selector.SelectTemplate(item, container) : template;
+            }
+        }
+
+        private IEnumerable Filtered(IEnumerable source)
+        {
+            if (source == null || this.filterDescriptors == null || this.filterDescriptors.Count == 0)
+            {
+                return source;
+            }
+
+            return source.Cast<object>().Where(item => this.filterDescriptors.All(filter => filter.PassesFilter(item))).ToList();
+        }
+
+        private void InheritFilterContext()
+        {
+            foreach (var descriptor in this.filterDescriptors)
+            {
+                SetInheritedBindingContext(descriptor, this.BindingContext);
             }
         }
     }

@@ -2,6 +2,7 @@
 // item templates and its selected item, whose text it shows. It draws nothing; the phone's
 // stand-in shows the items.
 using System.Collections;
+using System.Linq;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Input
@@ -37,6 +38,19 @@ namespace Telerik.XamarinForms.Input
 
         public static readonly BindableProperty TextProperty =
             BindableProperty.Create(nameof(Text), typeof(string), typeof(RadComboBox), null, BindingMode.TwoWay);
+
+        public RadComboBox()
+        {
+            // A typed text that names an item selects that item.
+            this.PropertyChanged += (sender, e) =>
+            {
+                var match = e.PropertyName == nameof(this.Text) ? this.ItemsSource?.Cast<object>().FirstOrDefault(item => item?.ToString() == this.Text) : null;
+                if (match != null)
+                {
+                    this.SelectedItem = match;
+                }
+            };
+        }
 
         public IEnumerable ItemsSource
         {
@@ -138,6 +152,24 @@ namespace Telerik.XamarinForms.Input
         private static void OnSelectedItemChanged(BindableObject bindable, object oldValue, object newValue)
         {
             ((RadComboBox)bindable).Text = newValue?.ToString();
+        }
+
+        public static readonly BindableProperty PlaceholderProperty =
+            BindableProperty.Create(nameof(Placeholder), typeof(string), typeof(RadComboBox));
+
+        public string Placeholder
+        {
+            get { return (string)this.GetValue(PlaceholderProperty); }
+            set { this.SetValue(PlaceholderProperty, value); }
+        }
+
+        public static readonly BindableProperty PlaceholderColorProperty =
+            BindableProperty.Create(nameof(PlaceholderColor), typeof(Color), typeof(RadComboBox), Color.Default);
+
+        public Color PlaceholderColor
+        {
+            get { return (Color)this.GetValue(PlaceholderColorProperty); }
+            set { this.SetValue(PlaceholderColorProperty, value); }
         }
     }
 }

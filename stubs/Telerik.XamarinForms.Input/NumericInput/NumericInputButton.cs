@@ -1,10 +1,8 @@
-// Stand-in for the controls' library (which cannot be had): the decrease or increase button in a
-// numeric input's template.
-using Xamarin.Forms;
-
+// Stand-in for the controls' library (which cannot be had): the increase or decrease button of a
+// numeric input's template; it clicks and runs its command as a button does.
 namespace Telerik.XamarinForms.Input.NumericInput
 {
-    public class NumericInputButton : Button
+    public class NumericInputButton : RadButton
     {
     }
 }
