@@ -6,5 +6,31 @@ namespace Telerik.XamarinForms.Input
 {
     public class RadButton : Button
     {
+        public static readonly BindableProperty BorderThicknessProperty =
+            BindableProperty.Create(nameof(BorderThickness), typeof(Thickness), typeof(RadButton), default(Thickness));
+
+        public static readonly BindableProperty HorizontalContentAlignmentProperty =
+            BindableProperty.Create(nameof(HorizontalContentAlignment), typeof(TextAlignment), typeof(RadButton), TextAlignment.Center);
+
+        public static readonly BindableProperty VerticalContentAlignmentProperty =
+            BindableProperty.Create(nameof(VerticalContentAlignment), typeof(TextAlignment), typeof(RadButton), TextAlignment.Center);
+
+        public Thickness BorderThickness
+        {
+            get { return (Thickness)this.GetValue(BorderThicknessProperty); }
+            set { this.SetValue(BorderThicknessProperty, value); }
+        }
+
+        public TextAlignment HorizontalContentAlignment
+        {
+            get { return (TextAlignment)this.GetValue(HorizontalContentAlignmentProperty); }
+            set { this.SetValue(HorizontalContentAlignmentProperty, value); }
+        }
+
+        public TextAlignment VerticalContentAlignment
+        {
+            get { return (TextAlignment)this.GetValue(VerticalContentAlignmentProperty); }
+            set { this.SetValue(VerticalContentAlignmentProperty, value); }
+        }
     }
 }

@@ -138,8 +138,8 @@ namespace TORRIVEX.Examples.ComboBoxControl.CustomizationExample
                     new On { Platform = new[] { "Android", "UWP" }, Value = 244d },
                 },
             };
-            colorsCombo.ItemTemplate = new DataTemplate(LoadColorItemTemplate);
-            colorsCombo.SelectedItemTemplate = new DataTemplate(LoadColorSelectedItemTemplate);
+            colorsCombo.ItemTemplate = CreateColorItemTemplate();
+            colorsCombo.SelectedItemTemplate = CreateColorItemTemplate();
             layout.Children.Add(colorsCombo);
 
             layout.Children.Add(new Label { Text = "Size:", Style = titleStyle });
@@ -161,8 +161,8 @@ namespace TORRIVEX.Examples.ComboBoxControl.CustomizationExample
                     new On { Platform = new[] { "Android", "UWP" }, Value = 145d },
                 },
             };
-            sizesCombo.ItemTemplate = new DataTemplate(LoadSizeItemTemplate);
-            sizesCombo.SelectedItemTemplate = new DataTemplate(LoadSizeSelectedItemTemplate);
+            sizesCombo.ItemTemplate = CreateTextItemTemplate();
+            sizesCombo.SelectedItemTemplate = new DataTemplate(CreateStoreItemView);
             layout.Children.Add(sizesCombo);
 
             layout.Children.Add(new Label { Text = "Show Availability in stores:", Style = titleStyle });
@@ -191,11 +191,11 @@ namespace TORRIVEX.Examples.ComboBoxControl.CustomizationExample
                     new On { Platform = new[] { "Android" }, Value = 248d },
                 },
             };
-            StoresCombo.HeaderTemplate = new DataTemplate(LoadStoreHeaderTemplate);
-            StoresCombo.ItemTemplate = new DataTemplate(LoadStoreItemTemplate);
-            StoresCombo.SelectedItemTemplate = new DataTemplate(LoadStoreSelectedItemTemplate);
-            StoresCombo.TokenTemplate = new DataTemplate(LoadStoreTokenTemplate);
-            StoresCombo.ShowMoreTemplate = new DataTemplate(LoadStoreShowMoreTemplate);
+            StoresCombo.HeaderTemplate = new DataTemplate(CreateSelectAllView);
+            StoresCombo.ItemTemplate = CreateStoreItemTemplate();
+            StoresCombo.SelectedItemTemplate = CreateStoreItemTemplate();
+            StoresCombo.TokenTemplate = CreateTokenTemplate();
+            StoresCombo.ShowMoreTemplate = new DataTemplate(CreateShowMoreView);
             layout.Children.Add(StoresCombo);
 
             Content = layout;

@@ -2,11 +2,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using Telerik.XamarinForms.Primitives;
-using Telerik.XamarinForms.Primitives.ComboBoxPrimitives;
 using Telerik.XamarinForms.Common;
 using Telerik.XamarinForms.Input;
-
-using TORRIVEX.Messaging;
 
 namespace TORRIVEX.Examples.ComboBoxControl.CustomizationExample
 {

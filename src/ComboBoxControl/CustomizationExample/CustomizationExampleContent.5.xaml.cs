@@ -60,5 +60,29 @@ namespace TORRIVEX.Examples.ComboBoxControl.CustomizationExample
 
             return layout;
         }
+
+        /// <summary>
+        /// The "+N" chip for the stores that no longer fit as tokens: the ShowMoreTemplate of
+        /// CustomizationExampleContent.2.xaml, which is not loaded.
+        /// </summary>
+        private static View CreateShowMoreView()
+        {
+            var label = new Label
+            {
+                VerticalOptions = LayoutOptions.Center,
+                FontSize = 14
+            };
+            label.SetBinding(Label.TextProperty, new Binding(".", stringFormat: "+{0}"));
+            label.SetAppThemeColor(Label.TextColorProperty, Color.FromHex("#007AFF"), Color.FromHex("#D8EBFF"));
+
+            var border = new RadBorder
+            {
+                Margin = new Thickness(1),
+                BorderThickness = new Thickness(0),
+                Content = label
+            };
+            border.SetAppThemeColor(VisualElement.BackgroundColorProperty, Color.FromHex("#D8EBFF"), Color.FromHex("#2196F3"));
+            return border;
+        }
     }
 }

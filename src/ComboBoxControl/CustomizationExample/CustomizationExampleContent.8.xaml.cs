@@ -1,7 +1,6 @@
 using Telerik.XamarinForms.Input;
 using TelerikUI = global::Telerik.XamarinForms;
 using TORRIVEX.Services;
-using Telerik.XamarinForms.ComboBoxInternal;
 using Telerik.XamarinForms.Common;
 using Telerik.XamarinForms.Primitives;
 
@@ -11,14 +10,8 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.ComboBoxControl.CustomizationExample
 {
-    [XamlFilePath("Examples\\ComboBoxControl\\CustomizationExample\\CustomizationExampleContent.xaml")]
     public partial class CustomizationExampleContent : global::Xamarin.Forms.ContentView
     {
-        public CustomizationExampleContent()
-        {
-            this.LoadFromXaml(typeof(CustomizationExampleContent));
-        }
-
         private DataTemplate CreateTokenTemplate()
         {
             // The factory runs once per token, so each chip gets its own views and gesture
