@@ -20,7 +20,7 @@ namespace Telerik.XamarinForms.Input
             BindableProperty.Create("ItemsSource", typeof(IEnumerable), typeof(RadAutoCompleteView), propertyChanged: OnSearchChanged);
 
         public static readonly BindableProperty TextProperty =
-            BindableProperty.Create(nameof(Text), typeof(string), typeof(RadAutoCompleteView), null, BindingMode.TwoWay);
+            BindableProperty.Create(nameof(Text), typeof(string), typeof(RadAutoCompleteView), null, BindingMode.TwoWay, propertyChanged: OnSearchChanged);
 
         public static readonly BindableProperty TextSearchPathProperty =
             BindableProperty.Create(nameof(TextSearchPath), typeof(string), typeof(RadAutoCompleteView), null, propertyChanged: OnSearchChanged);
@@ -253,12 +253,19 @@ namespace Telerik.XamarinForms.Input
 
         /// <summary>
         /// Matches the typed text, once it is SearchThreshold long, against TextSearchPath as
-        /// CompletionMode says; suggests the matches unless SuggestMode only appends, and appends
-        /// the first match's rest to the text unless it only suggests.
+        /// CompletionMode says; suggests the matches unless SuggestMode only appends, and, showing
+        /// plain text, appends the first match's rest to the text unless it only suggests.
         /// </summary>
         private void Search()
         {
-            if (this.choosing || this.suggestions == null)
+            if (this.suggestions == null)
+            {
+                return;
+            }
+
+            this.tokens.DisplayMemberPath = this.TextSearchPath;
+            this.tokens.IsVisible = this.Tokens.Count > 0;
+            if (this.choosing)
             {
                 return;
             }
@@ -272,11 +279,10 @@ namespace Telerik.XamarinForms.Input
             this.suggestions.DisplayMemberPath = this.TextSearchPath;
             this.suggestions.ItemsSource = matches;
             this.suggestions.IsVisible = this.ShowSuggestionView && this.SuggestMode != SuggestMode.Append && matches.Length > 0;
-            this.tokens.DisplayMemberPath = this.TextSearchPath;
-            this.tokens.IsVisible = this.Tokens.Count > 0;
 
             var first = matches.Length > 0 ? StandInItems.TextOf(matches[0], this.TextSearchPath) : null;
-            if (this.SuggestMode != SuggestMode.Suggest && this.CompletionMode == CompletionMode.StartsWith && first != null && first.Length > text.Length)
+            if (this.SuggestMode != SuggestMode.Suggest && this.DisplayMode == SuggestionsDisplayMode.Plain
+                && this.CompletionMode == CompletionMode.StartsWith && first != null && first.Length > text.Length)
             {
                 this.choosing = true;
                 this.Text = text + first.Substring(text.Length);
