@@ -219,7 +219,7 @@ namespace TORRIVEX.Examples.NumericInputControl.FirstLookExample
             };
             // TemplateBinding resolves against the templated RadNumericInput, so the button runs
             // that input's decrement command rather than the page's binding context.
-            decrementButton.SetBinding(Button.CommandProperty, new TemplateBinding("DecrementButtonCommand"));
+            decrementButton.SetBinding(Button.CommandProperty, new TemplateBinding("DecreaseCommand"));
 
             var entry = new NumericInputEntry()
             {
@@ -235,7 +235,7 @@ namespace TORRIVEX.Examples.NumericInputControl.FirstLookExample
                 HeightRequest = (OnPlatform<double>)this.Resources["Height"],
                 Text = "+",
             };
-            incrementButton.SetBinding(Button.CommandProperty, new TemplateBinding("IncrementButtonCommand"));
+            incrementButton.SetBinding(Button.CommandProperty, new TemplateBinding("IncreaseCommand"));
 
             return new StackLayout()
             {

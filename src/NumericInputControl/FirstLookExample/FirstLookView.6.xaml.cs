@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.NumericInputControl.FirstLookExample
 {
-    [XamlFilePath("Examples\\NumericInputControl\\FirstLookExample\\FirstLookView.xaml")]
     public partial class FirstLookView : ContentView
     {
         /// <summary>

@@ -1,0 +1,8 @@
+namespace TORRIVEX.Examples.NumericInputControl.FirstLookExample
+{
+    public enum Gender
+    {
+        Male,
+        Female
+    }
+}
