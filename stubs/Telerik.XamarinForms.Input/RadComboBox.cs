@@ -36,6 +36,9 @@ namespace Telerik.XamarinForms.Input
         public static readonly BindableProperty DropDownHeightProperty =
             BindableProperty.Create(nameof(DropDownHeight), typeof(double), typeof(RadComboBox), -1d);
 
+        public static readonly BindableProperty TextColorProperty =
+            BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(RadComboBox), Color.Default);
+
         public static readonly BindableProperty SelectedIndexProperty =
             BindableProperty.Create(nameof(SelectedIndex), typeof(int), typeof(RadComboBox), -1, BindingMode.TwoWay, propertyChanged: OnSelectedIndexChanged);
 
@@ -143,6 +146,12 @@ namespace Telerik.XamarinForms.Input
         {
             get { return (double)this.GetValue(FontSizeProperty); }
             set { this.SetValue(FontSizeProperty, value); }
+        }
+
+        public Color TextColor
+        {
+            get { return (Color)this.GetValue(TextColorProperty); }
+            set { this.SetValue(TextColorProperty, value); }
         }
 
         public bool IsClearButtonVisible
