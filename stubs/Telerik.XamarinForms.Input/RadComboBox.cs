@@ -401,13 +401,15 @@ namespace Telerik.XamarinForms.Input
         }
 
         /// <summary>
-        /// Typing searches the items by SearchTextPath (else DisplayMemberPath) as SearchMode says,
-        /// opens the drop-down and, with one item to choose, chooses the first match.
+        /// Typing focuses the combo box and searches the items by SearchTextPath (else
+        /// DisplayMemberPath) as SearchMode says, opens the drop-down and, with one item to choose,
+        /// chooses the first match.
         /// </summary>
         private static void OnTextChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var comboBox = (RadComboBox)bindable;
             var text = (string)newValue;
+            comboBox.SetValue(IsFocusedPropertyKey, true);
             comboBox.SearchText = text;
             if (string.IsNullOrEmpty(text) || comboBox.ItemsSource == null)
             {

@@ -1,0 +1,261 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Phone;
+using Telerik.XamarinForms.ImageEditor;
+using Telerik.XamarinForms.Input;
+using Telerik.XamarinForms.Primitives;
+using TORRIVEX.Views;
+using Xamarin.Forms;
+using Xunit;
+
+namespace TORRIVEX.Tests
+{
+    public class InputTests
+    {
+        [Fact]
+        public void ComboBoxConfigurationSettingsChangeTheComboAtOnce()
+        {
+            var screen = PhoneStart.App().Do("tap ComboBox", "tap Configuration");
+            var combo = All<RadComboBox>(screen).Single();
+            var switches = All<Switch>(screen);
+            var pickers = All<Picker>(screen);
+
+            switches[3].IsToggled = true;
+            pickers[2].SelectedItem = SearchMode.Contains;
+            pickers[3].SelectedItem = "Country";
+            screen.Do("set RadComboBox = garia");
+            Assert.True(combo.IsEditable);
+            Assert.Equal("Sofia", ((dynamic)combo.SelectedItem).Name);
+
+            pickers[1].SelectedItem = ComboBoxSelectionMode.Multiple;
+            screen.Do("tap Tokyo", "tap Paris", "set Switch = true");
+            Assert.Equal(new[] { "Tokyo", "Paris" }, combo.SelectedItems.Cast<dynamic>().Select(c => (string)c.Name));
+            Assert.True(combo.IsDropDownOpen);
+        }
+
+        [Fact]
+        public void ComboBoxCustomizationSelectsAllStoresAndRemovesATokensStore()
+        {
+            var screen = PhoneStart.App().Do("tap ComboBox", "tap Customization", "tap Select All Stores");
+            var viewModel = (Examples.ComboBoxControl.CustomizationExample.CustomizationViewModel)screen.CurrentPage.BindingContext;
+            Assert.Equal(6, viewModel.SelectedStores.Count);
+            Assert.True(viewModel.SelectAllChecked);
+
+            screen.Do("set Find Store = Lon", "tap \u2715");
+            Assert.Equal(5, viewModel.SelectedStores.Count);
+            Assert.DoesNotContain(viewModel.Stores[0], viewModel.SelectedStores);
+            Assert.Contains("[Lon]don", screen.Render());
+
+            screen.Do("tap Select All Stores");
+            Assert.Equal(6, viewModel.SelectedStores.Count);
+            screen.Do("tap Select All Stores");
+            Assert.Empty(viewModel.SelectedStores);
+        }
+
+        [Fact]
+        public void ComboBoxFindJobsShowsTheNotificationAndClosesIt()
+        {
+            var screen = PhoneStart.App().Do("tap ComboBox", "tap First Look", "tap Find Jobs");
+            var popup = RadPopup.GetPopup(All<RadBorder>(screen).Last());
+            Assert.True(popup.IsOpen);
+            Assert.Equal("'Find Jobs' is disabled", screen.Run("tap Find Jobs"));
+
+            Thread.Sleep(1700);
+            screen.Run("tap Job Search");
+            Assert.False(popup.IsOpen);
+            Assert.DoesNotContain("(disabled)", screen.Render());
+        }
+
+        [Fact]
+        public void AutoCompleteSuggestsCitiesAndShowsTheChosenOneByTheFormatter()
+        {
+            var screen = PhoneStart.App().Do("tap AutoCompleteView", "tap Configuration",
+                "set DisplayTextFormatterPicker = Population", "set CompletionModePicker = Contains", "set RadAutoCompleteView = fi");
+            var search = All<RadAutoCompleteView>(screen).Single();
+            Assert.Equal(new[] { "Sofia" }, Suggestions(search).Select(c => (string)c.Name));
+
+            screen.Do("set RadAutoCompleteView = ai");
+            Assert.Equal(new[] { "Shanghai", "Cairo", "Mumbai", "Buenos Aires" }, Suggestions(search).Select(c => (string)c.Name));
+
+            screen.Do("tap Cairo");
+            Assert.Equal("20,076,000", search.Text);
+            Assert.False(search.SuggestionView.IsVisible);
+        }
+
+        [Fact]
+        public void AutoCompleteSendingShowsTheBannerThenEmptiesBothFieldsAndCancelEmptiesThemAtOnce()
+        {
+            var screen = PhoneStart.App().Do("tap AutoCompleteView", "tap First Look",
+                "set To: = al", "tap Alice Johnson", "set Cc/Bcc: = ch", "tap Chris Wilson", "tap sendMailButton");
+            var fields = All<RadAutoCompleteView>(screen);
+            Assert.Contains("Email sent.", screen.Render());
+            Assert.Single(fields[0].Tokens);
+            Assert.Single(fields[1].Tokens);
+
+            Thread.Sleep(2200);
+            screen.Run("tap Subject:");
+            Assert.DoesNotContain("Email sent.", screen.Render());
+            Assert.Empty(fields[0].Tokens);
+            Assert.Empty(fields[1].Tokens);
+
+            screen.Do("set To: = ad", "tap Adam Smith", "tap cancelMailButton");
+            Assert.Empty(fields[0].Tokens);
+        }
+
+        [Fact]
+        public void RemoteSearchShowsTheChosenMoviesDetails()
+        {
+            var screen = PhoneStart.App().Do("tap AutoCompleteView", "tap Remote Search", "set Search for a movie = orbit", "tap Orbit of Glass");
+
+            var text = screen.Render();
+            Assert.Contains("Lena Novak, Idris Vale", text);
+            Assert.Contains("The crew of a mining station", text);
+        }
+
+        [Fact]
+        public void EntrySettingsChangeTheTopEntry()
+        {
+            var screen = PhoneStart.App().Do("tap Entry", "tap Configuration",
+                "set entry = Hello world", "set keyboardPicker = Email", "set textColorPicker = Red",
+                "set fontSizePicker = Large", "set Enter WaterMarkText = Your name");
+            var entry = All<RadEntry>(screen).First();
+            Assert.Equal("Hello", entry.Text);
+            Assert.Equal(Keyboard.Email, entry.Keyboard);
+            Assert.Equal(Color.Red, entry.TextColor);
+            Assert.Equal(Device.GetNamedSize(NamedSize.Large, typeof(RadEntry)), entry.FontSize);
+            Assert.Equal("Your name", entry.WatermarkText);
+
+            screen.Do("set maxLengthNumeric = 8", "set entry = Hello world", "set Switch = true");
+            Assert.Equal("Hello wo", entry.Text);
+            Assert.True(entry.IsPassword);
+        }
+
+        [Fact]
+        public void EntryRegisterCreatesTheAccountOnceEveryFieldIsFilled()
+        {
+            var screen = PhoneStart.App().Do("tap Entry", "tap First Look", "set FirstNameEntry = Ann", "tap RadButton");
+            Assert.Contains("Please fill in every field.", screen.Render());
+
+            screen.Do("tap OK", "set UsernameEntry = ann_from_the_north", "set EmailAddressEntry = ann@example.com",
+                "set PhoneEntry = 555 0100", "set PasswordEntry = secret", "tap RadButton");
+            Assert.Contains("Welcome, Ann! The account ann_from_t (ann@example.com, 555 0100) is created.", screen.Render());
+        }
+
+        [Fact]
+        public void NumericInputCalculatesTheDailyCalories()
+        {
+            var screen = PhoneStart.App().Do("tap NumericInput", "tap First Look", "tap Female", "set AgeNumeric = 40", "tap +", "tap CALCULATE");
+
+            Assert.Contains("Calories: 2065", screen.Render());
+            screen.Do("tap Male", "set WeightNumeric = 0");
+            Assert.Equal("'CALCULATE' is disabled", screen.Run("tap CALCULATE"));
+        }
+
+        [Fact]
+        public void RestaurantReviewTakesTheRatingsAndCancelAndSendGoBack()
+        {
+            var screen = PhoneStart.App().Do("tap Rating", "tap Restaurant Review", "set RadShapeRating = 4");
+            var viewModel = (Examples.RatingControl.RestaurantReviewExample.RestaurantReviewViewModel)screen.CurrentPage.BindingContext;
+            var ratings = All<RadShapeRating>(screen);
+            ratings[1].Value = 3;
+            ratings[2].Value = 5;
+            Assert.Equal((4d, 3d, 5d), (viewModel.FoodRating, viewModel.AmbienceRating, viewModel.ServiceRating));
+
+            screen.Do("tap SEND");
+            Assert.IsType<ExamplesView>(screen.CurrentPage);
+            screen.Do("tap Restaurant Review", "tap CANCEL");
+            Assert.IsType<ExamplesView>(screen.CurrentPage);
+        }
+
+        [Fact]
+        public void ThemingShowsTheRatingsMarkedForTheTheme()
+        {
+            var screen = PhoneStart.App().Do("tap Rating", "tap Theming", "set RadShapeRating = 5");
+            var ratings = All<RadShapeRating>(screen);
+
+            Assert.Equal(new[] { 5d, 2d, 3d, 4d }, ratings.Select(r => r.Value));
+            Assert.Equal(new[] { Geometries.Star, Geometries.Circle, Geometries.Diamond, Geometries.Heart }, ratings.Select(r => r.ItemShape));
+            Assert.All(ratings, rating => Assert.Equal("TelerikTheme", ThemesBehavior.GetStyleClass(rating)));
+        }
+
+        [Fact]
+        public void CustomToolbarCropsToTheChosenShapeLoadsAPickedPhotoAndSavesIt()
+        {
+            var photo = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jpg");
+            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 1, 2, 3 });
+            var screen = PhoneStart.App().Do("tap ImageEditor", "tap Custom Toolbar", "tap Crop", "tap Circle");
+            var crop = All<CropToolbarItem>(screen).Single();
+            Assert.IsType<Xamarin.Forms.Shapes.EllipseGeometry>(crop.Tool.Geometry);
+
+            screen.Do("tap Apply");
+            Assert.Equal(new[] { "Crop to ellipse, ratio 1" }, All<RadImageEditor>(screen).Single().Edits);
+
+            var input = Console.In;
+            Console.SetIn(new StringReader(photo + "\n"));
+            try
+            {
+                screen.Do("tap \u25A6");
+            }
+            finally
+            {
+                Console.SetIn(input);
+            }
+
+            screen.Do("tap Save");
+            Assert.Equal(File.ReadAllBytes(photo), File.ReadAllBytes(SavedPath(screen)));
+            screen.Do("tap OK", "tap Discard");
+            Assert.IsType<ExamplesView>(screen.CurrentPage);
+        }
+
+        [Fact]
+        public void FirstLookSavesTheEditorsImageAndDiscardGoesBack()
+        {
+            File.WriteAllBytes("image_editor_first_look.jpg", new byte[] { 0xFF, 0xD8, 9 });
+            var screen = PhoneStart.App().Do("tap ImageEditor", "tap First Look", "tap Save");
+
+            Assert.Equal(new byte[] { 0xFF, 0xD8, 9 }, File.ReadAllBytes(SavedPath(screen)));
+            screen.Do("tap OK", "tap Discard");
+            Assert.IsType<ExamplesView>(screen.CurrentPage);
+        }
+
+        private static string SavedPath(Screen screen)
+        {
+            const string Saved = "The image is saved to ";
+            var text = screen.Render();
+            var start = text.IndexOf(Saved, StringComparison.Ordinal);
+            Assert.True(start >= 0, text);
+            start += Saved.Length;
+            return text.Substring(start, text.IndexOf('"', start) - start);
+        }
+
+        private static IEnumerable<dynamic> Suggestions(RadAutoCompleteView search)
+        {
+            var suggestions = (StandInItems)search.SuggestionView;
+            return suggestions.IsVisible ? suggestions.ItemsSource.Cast<dynamic>() : Enumerable.Empty<dynamic>();
+        }
+
+        // The example's elements of a type, in the order the screen shows them.
+        private static List<T> All<T>(Screen screen) where T : Element
+        {
+            var found = new List<T>();
+            void Walk(Element element)
+            {
+                if (element is T match)
+                {
+                    found.Add(match);
+                }
+
+                foreach (var child in ((IElementController)element).LogicalChildren)
+                {
+                    Walk(child);
+                }
+            }
+
+            Walk(((ContentPage)screen.CurrentPage).Content);
+            return found;
+        }
+    }
+}
