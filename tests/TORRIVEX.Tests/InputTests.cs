@@ -171,14 +171,14 @@ namespace TORRIVEX.Tests
         }
 
         [Fact]
-        public void ThemingShowsTheRatingsMarkedForTheTheme()
+        public void RatingsFollowTheChosenTheme()
         {
             var screen = PhoneStart.App().Do("tap Rating", "tap Theming", "set RadShapeRating = 5");
             var ratings = All<RadShapeRating>(screen);
-
             Assert.Equal(new[] { 5d, 2d, 3d, 4d }, ratings.Select(r => r.Value));
-            Assert.Equal(new[] { Geometries.Star, Geometries.Circle, Geometries.Diamond, Geometries.Heart }, ratings.Select(r => r.ItemShape));
-            Assert.All(ratings, rating => Assert.Equal("TelerikTheme", ThemesBehavior.GetStyleClass(rating)));
+
+            screen.Do("tap AppBarRightButton", "tap Change Theme", "tap Ocean", "back");
+            Assert.All(ratings, rating => Assert.Equal(Color.FromHex("#E3F4F9"), rating.BackgroundColor));
         }
 
         [Fact]
