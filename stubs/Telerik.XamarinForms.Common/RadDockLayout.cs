@@ -1,5 +1,6 @@
 // Stand-in for the controls' library (which cannot be had): a layout that docks each child to a
-// side, the last one filling the rest. It holds its children and draws nothing.
+// side of the space left by the children before it; the last child fills the rest. It draws
+// nothing and measures nothing.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Common

@@ -1,19 +1,89 @@
-// Stand-in for the controls' library (which cannot be had): the shapes a rating can be made of,
-// each drawn in a 1 x 1 box.
-using Xamarin.Forms.Shapes;
+// Stand-in for the controls' library (which cannot be had): ready-made path geometries, in
+// relative coordinates (0 to 1 across the shape's box).
+using System;
+using Telerik.XamarinForms.Common;
+using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Input
 {
     public static class Geometries
     {
-        public static Geometry Star { get; } = Parse("M0.5,0 L0.62,0.35 L1,0.38 L0.7,0.6 L0.8,1 L0.5,0.76 L0.2,1 L0.3,0.6 L0,0.38 L0.38,0.35 Z");
+        /// <summary>
+        /// A five-pointed star, point up: outer and inner corners by turns.
+        /// </summary>
+        public static readonly RadPathGeometry Star = CreateStar();
 
-        public static Geometry Circle { get; } = new EllipseGeometry(new Xamarin.Forms.Point(0.5, 0.5), 0.5, 0.5);
+        /// <summary>
+        /// A heart: two half circles on top, straight sides down to the tip.
+        /// </summary>
+        public static readonly RadPathGeometry Heart = CreateHeart();
 
-        public static Geometry Diamond { get; } = Parse("M0.5,0 L1,0.5 L0.5,1 L0,0.5 Z");
+        /// <summary>
+        /// A circle filling the box.
+        /// </summary>
+        public static readonly RadPathGeometry Circle = CreateCircle();
 
-        public static Geometry Heart { get; } = Parse("M0.5,1 L0.08,0.55 C-0.1,0.3 0.1,0 0.3,0.05 C0.4,0.08 0.47,0.15 0.5,0.25 C0.53,0.15 0.6,0.08 0.7,0.05 C0.9,0 1.1,0.3 0.92,0.55 Z");
+        /// <summary>
+        /// A diamond: the middles of the box's sides joined.
+        /// </summary>
+        public static readonly RadPathGeometry Diamond = CreateDiamond();
 
-        private static Geometry Parse(string data) => (Geometry)new PathGeometryConverter().ConvertFromInvariantString(data);
+        private static RadPathGeometry CreateStar()
+        {
+            var figure = new RadPathFigure { IsClosed = true };
+            for (var corner = 0; corner < 10; corner++)
+            {
+                var radius = corner % 2 == 0 ? 0.5 : 0.2;
+                var angle = -Math.PI / 2 + corner * Math.PI / 5;
+                var point = new Point(0.5 + radius * Math.Cos(angle), 0.5 + radius * Math.Sin(angle));
+                if (corner == 0)
+                {
+                    figure.StartPoint = point;
+                }
+                else
+                {
+                    figure.Segments.Add(new RadLineSegment { Point = point });
+                }
+            }
+
+            var geometry = new RadPathGeometry();
+            geometry.Figures.Add(figure);
+            return geometry;
+        }
+
+        private static RadPathGeometry CreateHeart()
+        {
+            var figure = new RadPathFigure { StartPoint = new Point(0.5, 1), IsClosed = true };
+            figure.Segments.Add(new RadLineSegment { Point = new Point(0.0, 0.25) });
+            figure.Segments.Add(new RadArcSegment { Center = new Point(0.25, 0.25), Size = new Size(0.5, 0.5), StartAngle = 180, SweepAngle = 180 });
+            figure.Segments.Add(new RadArcSegment { Center = new Point(0.75, 0.25), Size = new Size(0.5, 0.5), StartAngle = 180, SweepAngle = 180 });
+            figure.Segments.Add(new RadLineSegment { Point = new Point(0.5, 1) });
+
+            var geometry = new RadPathGeometry();
+            geometry.Figures.Add(figure);
+            return geometry;
+        }
+
+        private static RadPathGeometry CreateCircle()
+        {
+            var figure = new RadPathFigure { StartPoint = new Point(1, 0.5), IsClosed = true };
+            figure.Segments.Add(new RadArcSegment { Center = new Point(0.5, 0.5), Size = new Size(1, 1), StartAngle = 0, SweepAngle = 360 });
+
+            var geometry = new RadPathGeometry();
+            geometry.Figures.Add(figure);
+            return geometry;
+        }
+
+        private static RadPathGeometry CreateDiamond()
+        {
+            var figure = new RadPathFigure { StartPoint = new Point(0.5, 0), IsClosed = true };
+            figure.Segments.Add(new RadLineSegment { Point = new Point(1, 0.5) });
+            figure.Segments.Add(new RadLineSegment { Point = new Point(0.5, 1) });
+            figure.Segments.Add(new RadLineSegment { Point = new Point(0, 0.5) });
+
+            var geometry = new RadPathGeometry();
+            geometry.Figures.Add(figure);
+            return geometry;
+        }
     }
 }

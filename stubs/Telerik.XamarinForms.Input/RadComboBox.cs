@@ -1,6 +1,7 @@
 // Stand-in for the controls' library (which cannot be had): a combo box that holds its items, its
-// item templates and its selected item. It draws nothing; the phone's stand-in shows the items.
-// Editable, it searches its items for the typed text; with many chosen, it shows them as tokens.
+// item templates and its selected item, whose text it shows. It draws nothing; the phone's
+// stand-in shows the items. Editable, it searches its items for the typed text; with many chosen,
+// it shows them as tokens.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -110,6 +111,7 @@ namespace Telerik.XamarinForms.Input
 
         private View headerView;
         private StandInItems tokens;
+        private bool showingSelection;
 
         public IEnumerable ItemsSource
         {
@@ -214,7 +216,7 @@ namespace Telerik.XamarinForms.Input
         }
 
         /// <summary>
-        /// The typed text; only an editable combo box takes it.
+        /// The selected item's text, or the typed text, which only an editable combo box takes.
         /// </summary>
         public string Text
         {
@@ -375,10 +377,14 @@ namespace Telerik.XamarinForms.Input
             }
         }
 
+        // The box shows the selected item's text; that text is no search.
         private static void OnSelectedItemChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var comboBox = (RadComboBox)bindable;
             comboBox.SelectedIndex = comboBox.IndexOf(newValue);
+            comboBox.showingSelection = true;
+            comboBox.Text = newValue == null ? null : StandInItems.TextOf(newValue, comboBox.DisplayMemberPath);
+            comboBox.showingSelection = false;
         }
 
         private static void OnSelectedItemsChanged(BindableObject bindable, object oldValue, object newValue)
@@ -397,7 +403,7 @@ namespace Telerik.XamarinForms.Input
         private static object CoerceText(BindableObject bindable, object value)
         {
             var comboBox = (RadComboBox)bindable;
-            return comboBox.IsEditable ? value : comboBox.Text;
+            return comboBox.IsEditable || comboBox.showingSelection ? value : comboBox.Text;
         }
 
         /// <summary>
@@ -409,6 +415,11 @@ namespace Telerik.XamarinForms.Input
         {
             var comboBox = (RadComboBox)bindable;
             var text = (string)newValue;
+            if (comboBox.showingSelection)
+            {
+                return;
+            }
+
             comboBox.SetValue(IsFocusedPropertyKey, true);
             comboBox.SearchText = text;
             if (string.IsNullOrEmpty(text) || comboBox.ItemsSource == null)

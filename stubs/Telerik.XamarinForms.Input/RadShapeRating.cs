@@ -1,7 +1,7 @@
 // Stand-in for the controls' library (which cannot be had): a rating made of shapes; its value is
 // the number of shapes the user tapped up to. It holds its shape and colours and draws nothing.
+using Telerik.XamarinForms.Common;
 using Xamarin.Forms;
-using Xamarin.Forms.Shapes;
 
 namespace Telerik.XamarinForms.Input
 {
@@ -14,7 +14,7 @@ namespace Telerik.XamarinForms.Input
             BindableProperty.Create(nameof(ItemsCount), typeof(int), typeof(RadShapeRating), 5);
 
         public static readonly BindableProperty ItemShapeProperty =
-            BindableProperty.Create(nameof(ItemShape), typeof(Geometry), typeof(RadShapeRating), Geometries.Star);
+            BindableProperty.Create(nameof(ItemShape), typeof(RadPathGeometry), typeof(RadShapeRating), Geometries.Star);
 
         public static readonly BindableProperty ItemFillProperty =
             BindableProperty.Create(nameof(ItemFill), typeof(Color), typeof(RadShapeRating), Color.Default);
@@ -43,9 +43,9 @@ namespace Telerik.XamarinForms.Input
             set { this.SetValue(ItemsCountProperty, value); }
         }
 
-        public Geometry ItemShape
+        public RadPathGeometry ItemShape
         {
-            get { return (Geometry)this.GetValue(ItemShapeProperty); }
+            get { return (RadPathGeometry)this.GetValue(ItemShapeProperty); }
             set { this.SetValue(ItemShapeProperty, value); }
         }
 

@@ -1,43 +1,37 @@
-// Stand-in for the controls' library (which cannot be had): a tab view that holds its tabs and its
-// selected tab, and shows the selected tab's content. It draws no header; the phone's stand-in
-// lists the tabs as the rows of ItemsSource, and tapping one selects it.
-using System.Collections;
+// Stand-in for the controls' library (which cannot be had): a tab view. It holds its items, one of
+// which is selected: only the selected item's content is shown, and a tap on an item's header
+// selects it. It draws nothing.
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
+using Telerik.XamarinForms.Common;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
 {
-    [ContentProperty(nameof(Items))]
-    public class RadTabView : ContentView
+    public enum TabViewHeaderPosition
     {
+        Top,
+        Bottom
+    }
+
+    [ContentProperty(nameof(Items))]
+    public class RadTabView : Layout<View>
+    {
+        public static readonly BindableProperty HeaderProperty =
+            BindableProperty.Create(nameof(Header), typeof(TabViewHeader), typeof(RadTabView), propertyChanged: OnHeaderChanged);
+
+        public static readonly BindableProperty HeaderPositionProperty =
+            BindableProperty.Create(nameof(HeaderPosition), typeof(TabViewHeaderPosition), typeof(RadTabView), TabViewHeaderPosition.Top);
+
+        public static readonly BindableProperty IsContentSwipingEnabledProperty =
+            BindableProperty.Create(nameof(IsContentSwipingEnabled), typeof(bool), typeof(RadTabView), true);
+
+        public static readonly BindableProperty IsContentPreservedProperty =
+            BindableProperty.Create(nameof(IsContentPreserved), typeof(bool), typeof(RadTabView), false);
+
         public static readonly BindableProperty SelectedItemProperty =
             BindableProperty.Create(nameof(SelectedItem), typeof(TabViewItem), typeof(RadTabView), null, BindingMode.TwoWay, propertyChanged: OnSelectedItemChanged);
-
-        public static readonly BindableProperty HeaderProperty =
-            BindableProperty.Create(nameof(Header), typeof(TabViewHeader), typeof(RadTabView));
-
-        public RadTabView()
-        {
-            this.Items = new ObservableCollection<TabViewItem>();
-            this.Items.CollectionChanged += (sender, e) =>
-            {
-                if (this.SelectedItem == null)
-                {
-                    this.SelectedItem = this.Items.FirstOrDefault();
-                }
-            };
-        }
-
-        public ObservableCollection<TabViewItem> Items { get; }
-
-        public IEnumerable ItemsSource => this.Items;
-
-        public TabViewItem SelectedItem
-        {
-            get { return (TabViewItem)this.GetValue(SelectedItemProperty); }
-            set { this.SetValue(SelectedItemProperty, value); }
-        }
 
         public TabViewHeader Header
         {
@@ -45,15 +39,92 @@ namespace Telerik.XamarinForms.Primitives
             set { this.SetValue(HeaderProperty, value); }
         }
 
-        private static void OnSelectedItemChanged(BindableObject bindable, object oldValue, object newValue)
+        public TabViewHeaderPosition HeaderPosition
         {
-            var tabView = (RadTabView)bindable;
-            foreach (var item in tabView.Items)
+            get { return (TabViewHeaderPosition)this.GetValue(HeaderPositionProperty); }
+            set { this.SetValue(HeaderPositionProperty, value); }
+        }
+
+        public bool IsContentSwipingEnabled
+        {
+            get { return (bool)this.GetValue(IsContentSwipingEnabledProperty); }
+            set { this.SetValue(IsContentSwipingEnabledProperty, value); }
+        }
+
+        public bool IsContentPreserved
+        {
+            get { return (bool)this.GetValue(IsContentPreservedProperty); }
+            set { this.SetValue(IsContentPreservedProperty, value); }
+        }
+
+        public TabViewItem SelectedItem
+        {
+            get { return (TabViewItem)this.GetValue(SelectedItemProperty); }
+            set { this.SetValue(SelectedItemProperty, value); }
+        }
+
+        public RadTabView()
+        {
+            this.Items = new ObservableCollection<TabViewItem>();
+            this.Items.CollectionChanged += this.OnItemsChanged;
+        }
+
+        public ObservableCollection<TabViewItem> Items { get; }
+
+        internal void Select(TabViewItem item)
+        {
+            if (item.IsEnabled)
             {
-                item.IsSelected = item == newValue;
+                this.SelectedItem = item;
+            }
+        }
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            StandInContent.Inherit(this, this.Header);
+        }
+
+        protected override void LayoutChildren(double x, double y, double width, double height)
+        {
+        }
+
+        private void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            foreach (var item in e.OldItems?.Cast<TabViewItem>() ?? Enumerable.Empty<TabViewItem>())
+            {
+                this.Children.Remove(item);
             }
 
-            tabView.Content = (newValue as TabViewItem)?.Content;
+            foreach (var item in e.NewItems?.Cast<TabViewItem>() ?? Enumerable.Empty<TabViewItem>())
+            {
+                this.Children.Add(item);
+            }
+
+            if (this.SelectedItem == null || !this.Items.Contains(this.SelectedItem))
+            {
+                this.SelectedItem = this.Items.FirstOrDefault(i => i.IsEnabled);
+            }
+
+            this.ShowSelection();
+        }
+
+        private void ShowSelection()
+        {
+            foreach (var item in this.Items)
+            {
+                item.IsSelected = item == this.SelectedItem;
+            }
+        }
+
+        private static void OnHeaderChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            StandInContent.Adopt((Element)bindable, oldValue, newValue);
+        }
+
+        private static void OnSelectedItemChanged(BindableObject bindable, object oldValue, object newValue)
+        {
+            ((RadTabView)bindable).ShowSelection();
         }
     }
 }
