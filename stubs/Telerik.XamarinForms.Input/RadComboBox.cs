@@ -216,7 +216,8 @@ namespace Telerik.XamarinForms.Input
         }
 
         /// <summary>
-        /// The selected item's text, or the typed text, which only an editable combo box takes.
+        /// The selected item's text, or the typed text, which only an editable combo box takes; not
+        /// editable, it takes an item's text only.
         /// </summary>
         public string Text
         {
@@ -403,13 +404,13 @@ namespace Telerik.XamarinForms.Input
         private static object CoerceText(BindableObject bindable, object value)
         {
             var comboBox = (RadComboBox)bindable;
-            return comboBox.IsEditable || comboBox.showingSelection ? value : comboBox.Text;
+            return comboBox.IsEditable || comboBox.showingSelection || comboBox.ItemShown((string)value) != null ? value : comboBox.Text;
         }
 
         /// <summary>
-        /// Typing focuses the combo box and searches the items by SearchTextPath (else
-        /// DisplayMemberPath) as SearchMode says, opens the drop-down and, with one item to choose,
-        /// chooses the first match.
+        /// Not editable, the text of an item chooses it. Editable, typing focuses the combo box and
+        /// searches the items by SearchTextPath (else DisplayMemberPath) as SearchMode says, opens
+        /// the drop-down and, with one item to choose, chooses the first match.
         /// </summary>
         private static void OnTextChanged(BindableObject bindable, object oldValue, object newValue)
         {
@@ -417,6 +418,12 @@ namespace Telerik.XamarinForms.Input
             var text = (string)newValue;
             if (comboBox.showingSelection)
             {
+                return;
+            }
+
+            if (!comboBox.IsEditable)
+            {
+                comboBox.Choose(comboBox.ItemShown(text));
                 return;
             }
 
@@ -433,6 +440,24 @@ namespace Telerik.XamarinForms.Input
             if (match != null && comboBox.SelectionMode == ComboBoxSelectionMode.Single)
             {
                 comboBox.SelectedItem = match;
+            }
+        }
+
+        // The item whose shown text is the text.
+        private object ItemShown(string text)
+        {
+            return this.ItemsSource?.Cast<object>().FirstOrDefault(item => string.Equals(StandInItems.TextOf(item, this.DisplayMemberPath), text, StringComparison.OrdinalIgnoreCase));
+        }
+
+        private void Choose(object item)
+        {
+            if (this.SelectionMode == ComboBoxSelectionMode.Single)
+            {
+                this.SelectedItem = item;
+            }
+            else if (!this.SelectedItems.Contains(item))
+            {
+                this.SelectedItems.Add(item);
             }
         }
 
