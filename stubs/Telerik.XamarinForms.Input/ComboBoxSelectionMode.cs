@@ -1,5 +1,4 @@
-// Stand-in for the controls' library (which cannot be had): one item or many chosen in a combo
-// box.
+// Stand-in for the controls' library (which cannot be had): how many items a combo box selects.
 namespace Telerik.XamarinForms.Input
 {
     public enum ComboBoxSelectionMode
