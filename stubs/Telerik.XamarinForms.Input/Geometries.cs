@@ -18,6 +18,16 @@ namespace Telerik.XamarinForms.Input
         /// </summary>
         public static readonly RadPathGeometry Heart = CreateHeart();
 
+        /// <summary>
+        /// A circle filling the box.
+        /// </summary>
+        public static readonly RadPathGeometry Circle = CreateCircle();
+
+        /// <summary>
+        /// A diamond: the middles of the box's sides joined.
+        /// </summary>
+        public static readonly RadPathGeometry Diamond = CreateDiamond();
+
         private static RadPathGeometry CreateStar()
         {
             var figure = new RadPathFigure { IsClosed = true };
@@ -48,6 +58,28 @@ namespace Telerik.XamarinForms.Input
             figure.Segments.Add(new RadArcSegment { Center = new Point(0.25, 0.25), Size = new Size(0.5, 0.5), StartAngle = 180, SweepAngle = 180 });
             figure.Segments.Add(new RadArcSegment { Center = new Point(0.75, 0.25), Size = new Size(0.5, 0.5), StartAngle = 180, SweepAngle = 180 });
             figure.Segments.Add(new RadLineSegment { Point = new Point(0.5, 1) });
+
+            var geometry = new RadPathGeometry();
+            geometry.Figures.Add(figure);
+            return geometry;
+        }
+
+        private static RadPathGeometry CreateCircle()
+        {
+            var figure = new RadPathFigure { StartPoint = new Point(1, 0.5), IsClosed = true };
+            figure.Segments.Add(new RadArcSegment { Center = new Point(0.5, 0.5), Size = new Size(1, 1), StartAngle = 0, SweepAngle = 360 });
+
+            var geometry = new RadPathGeometry();
+            geometry.Figures.Add(figure);
+            return geometry;
+        }
+
+        private static RadPathGeometry CreateDiamond()
+        {
+            var figure = new RadPathFigure { StartPoint = new Point(0.5, 0), IsClosed = true };
+            figure.Segments.Add(new RadLineSegment { Point = new Point(1, 0.5) });
+            figure.Segments.Add(new RadLineSegment { Point = new Point(0.5, 1) });
+            figure.Segments.Add(new RadLineSegment { Point = new Point(0, 0.5) });
 
             var geometry = new RadPathGeometry();
             geometry.Figures.Add(figure);

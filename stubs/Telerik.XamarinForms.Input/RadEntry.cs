@@ -1,5 +1,6 @@
 // Stand-in for the controls' library (which cannot be had): a text entry with a watermark and a
-// border style; it edits its text as a Xamarin.Forms entry does.
+// border style; it edits its text as a Xamarin.Forms entry does, and keeps no more of it than
+// MaxLength allows.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Input
@@ -11,6 +12,12 @@ namespace Telerik.XamarinForms.Input
 
         public static readonly BindableProperty BorderStyleProperty =
             BindableProperty.Create(nameof(BorderStyle), typeof(BorderStyle), typeof(RadEntry));
+
+        public static readonly BindableProperty WatermarkTextColorProperty =
+            BindableProperty.Create(nameof(WatermarkTextColor), typeof(Color), typeof(RadEntry), Color.Default);
+
+        public static readonly BindableProperty PaddingProperty =
+            BindableProperty.Create(nameof(Padding), typeof(Thickness), typeof(RadEntry), default(Thickness));
 
         public string WatermarkText
         {
@@ -24,13 +31,26 @@ namespace Telerik.XamarinForms.Input
             set { this.SetValue(BorderStyleProperty, value); }
         }
 
-        public static readonly BindableProperty WatermarkTextColorProperty =
-            BindableProperty.Create(nameof(WatermarkTextColor), typeof(Color), typeof(RadEntry), Color.Default);
-
         public Color WatermarkTextColor
         {
             get { return (Color)this.GetValue(WatermarkTextColorProperty); }
             set { this.SetValue(WatermarkTextColorProperty, value); }
+        }
+
+        public Thickness Padding
+        {
+            get { return (Thickness)this.GetValue(PaddingProperty); }
+            set { this.SetValue(PaddingProperty, value); }
+        }
+
+        protected override void OnPropertyChanged(string propertyName = null)
+        {
+            base.OnPropertyChanged(propertyName);
+            if ((propertyName == TextProperty.PropertyName || propertyName == MaxLengthProperty.PropertyName)
+                && this.MaxLength >= 0 && this.Text != null && this.Text.Length > this.MaxLength)
+            {
+                this.Text = this.Text.Substring(0, this.MaxLength);
+            }
         }
     }
 }

@@ -16,6 +16,9 @@ namespace Telerik.XamarinForms.Primitives
         public static readonly BindableProperty UncheckedColorProperty =
             BindableProperty.Create(nameof(UncheckedColor), typeof(Color), typeof(RadCheckBox), Color.Default);
 
+        public static readonly BindableProperty IndeterminateColorProperty =
+            BindableProperty.Create(nameof(IndeterminateColor), typeof(Color), typeof(RadCheckBox), Color.Default);
+
         public RadCheckBox()
         {
             this.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => this.IsChecked = !this.IsChecked) });
@@ -37,6 +40,12 @@ namespace Telerik.XamarinForms.Primitives
         {
             get { return (Color)this.GetValue(UncheckedColorProperty); }
             set { this.SetValue(UncheckedColorProperty, value); }
+        }
+
+        public Color IndeterminateColor
+        {
+            get { return (Color)this.GetValue(IndeterminateColorProperty); }
+            set { this.SetValue(IndeterminateColorProperty, value); }
         }
     }
 }
