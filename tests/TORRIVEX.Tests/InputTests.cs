@@ -58,15 +58,18 @@ namespace TORRIVEX.Tests
         [Fact]
         public void ComboBoxFindJobsShowsTheNotificationAndClosesIt()
         {
-            var screen = PhoneStart.App().Do("tap ComboBox", "tap First Look", "tap Find Jobs");
-            var popup = RadPopup.GetPopup(All<RadBorder>(screen).Last());
-            Assert.True(popup.IsOpen);
-            Assert.Equal("'Find Jobs' is disabled", screen.Run("tap Find Jobs"));
+            var screen = PhoneStart.App().Do("tap ComboBox", "tap First Look");
+            var viewModel = (Examples.ComboBoxControl.FirstLookExample.FirstLookViewModel)screen.CurrentPage.BindingContext;
+            screen.Do("tap Find Jobs");
+            Assert.True(viewModel.IsJobSearchNotificationOpen);
+            Assert.Contains("Job Search started", screen.Render());
+            Assert.False(viewModel.SearchJobButtonCommand.CanExecute(null));
 
             Thread.Sleep(1700);
             screen.Run("tap Job Search");
-            Assert.False(popup.IsOpen);
-            Assert.DoesNotContain("(disabled)", screen.Render());
+            Assert.False(viewModel.IsJobSearchNotificationOpen);
+            Assert.DoesNotContain("Job Search started", screen.Render());
+            Assert.True(viewModel.SearchJobButtonCommand.CanExecute(null));
         }
 
         [Fact]
