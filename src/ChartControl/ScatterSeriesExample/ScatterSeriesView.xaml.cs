@@ -2,7 +2,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.ChartControl.ScatterSeriesExample
 {
-    [XamlFilePath("Examples\\ChartControl\\ScatterSeriesExample\\ScatterSeriesView.xaml")]
     public partial class ScatterSeriesView : Views.GalleryExampleViewBase
     {
         public ScatterSeriesView()

@@ -1,0 +1,9 @@
+// Stand-in for the controls' library (which cannot be had): a categorical series drawn as a line.
+using Xamarin.Forms;
+
+namespace Telerik.XamarinForms.Chart
+{
+    public class LineSeries : CategoricalSeries
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the controls' library (which cannot be had): a scatter series drawn as a smooth area.
+using Xamarin.Forms;
+
+namespace Telerik.XamarinForms.Chart
+{
+    public class ScatterSplineAreaSeries : ScatterSeries
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the controls' library (which cannot be had): a categorical series drawn as a smooth line.
+using Xamarin.Forms;
+
+namespace Telerik.XamarinForms.Chart
+{
+    public class SplineSeries : CategoricalSeries
+    {
+    }
+}
