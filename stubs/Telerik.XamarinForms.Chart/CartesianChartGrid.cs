@@ -11,6 +11,9 @@ namespace Telerik.XamarinForms.Chart
         public static readonly BindableProperty MajorLineThicknessProperty =
             BindableProperty.Create(nameof(MajorLineThickness), typeof(double), typeof(CartesianChartGrid));
 
+        public static readonly BindableProperty MajorLineColorProperty =
+            BindableProperty.Create(nameof(MajorLineColor), typeof(Color), typeof(CartesianChartGrid), Color.Default);
+
         public GridLineVisibility MajorLinesVisibility
         {
             get { return (GridLineVisibility)this.GetValue(MajorLinesVisibilityProperty); }
@@ -21,6 +24,12 @@ namespace Telerik.XamarinForms.Chart
         {
             get { return (double)this.GetValue(MajorLineThicknessProperty); }
             set { this.SetValue(MajorLineThicknessProperty, value); }
+        }
+
+        public Color MajorLineColor
+        {
+            get { return (Color)this.GetValue(MajorLineColorProperty); }
+            set { this.SetValue(MajorLineColorProperty, value); }
         }
     }
 }

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Chart
 {
-    public class CategoricalAxis : CartesianAxis
+    public class CategoricalAxis : Axis
     {
     }
 }

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Chart
 {
-    public class DateTimeContinuousAxis : CartesianAxis
+    public class DateTimeContinuousAxis : Axis
     {
         public static readonly BindableProperty MajorStepProperty =
             BindableProperty.Create(nameof(MajorStep), typeof(double), typeof(DateTimeContinuousAxis));

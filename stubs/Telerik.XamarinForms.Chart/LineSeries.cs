@@ -3,7 +3,7 @@ using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Chart
 {
-    public class LineSeries : CategoricalSeries
+    public class LineSeries : CategoricalStrokedSeries
     {
     }
 }

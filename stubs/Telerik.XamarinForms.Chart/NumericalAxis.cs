@@ -3,7 +3,7 @@ using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Chart
 {
-    public class NumericalAxis : CartesianAxis
+    public class NumericalAxis : Axis
     {
         public static readonly BindableProperty MinimumProperty =
             BindableProperty.Create(nameof(Minimum), typeof(double), typeof(NumericalAxis));

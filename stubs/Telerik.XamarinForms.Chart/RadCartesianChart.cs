@@ -6,23 +6,23 @@ namespace Telerik.XamarinForms.Chart
     public class RadCartesianChart : RadChartBase
     {
         public static readonly BindableProperty HorizontalAxisProperty =
-            BindableProperty.Create(nameof(HorizontalAxis), typeof(CartesianAxis), typeof(RadCartesianChart));
+            BindableProperty.Create(nameof(HorizontalAxis), typeof(Axis), typeof(RadCartesianChart));
 
         public static readonly BindableProperty VerticalAxisProperty =
-            BindableProperty.Create(nameof(VerticalAxis), typeof(CartesianAxis), typeof(RadCartesianChart));
+            BindableProperty.Create(nameof(VerticalAxis), typeof(Axis), typeof(RadCartesianChart));
 
         public static readonly BindableProperty GridProperty =
             BindableProperty.Create(nameof(Grid), typeof(CartesianChartGrid), typeof(RadCartesianChart));
 
-        public CartesianAxis HorizontalAxis
+        public Axis HorizontalAxis
         {
-            get { return (CartesianAxis)this.GetValue(HorizontalAxisProperty); }
+            get { return (Axis)this.GetValue(HorizontalAxisProperty); }
             set { this.SetValue(HorizontalAxisProperty, value); }
         }
 
-        public CartesianAxis VerticalAxis
+        public Axis VerticalAxis
         {
-            get { return (CartesianAxis)this.GetValue(VerticalAxisProperty); }
+            get { return (Axis)this.GetValue(VerticalAxisProperty); }
             set { this.SetValue(VerticalAxisProperty, value); }
         }
 

@@ -3,7 +3,7 @@ using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Chart
 {
-    public class SplineSeries : CategoricalSeries
+    public class SplineSeries : CategoricalStrokedSeries
     {
     }
 }

@@ -1,16 +1,9 @@
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ChartsTabView : ContentView
     {
-        public ChartsTabView()
-        {
-            InitializeComponent();
-        }
-
         private ControlTemplate CreateTabHeaderTemplate()
         {
             // The factory runs each time the template is applied, so every header gets its own

@@ -6,11 +6,6 @@ namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
 {
     public partial class ChartsTabView : ContentView
     {
-        public ChartsTabView()
-        {
-            InitializeComponent();
-        }
-
         private ControlTemplate CreateTabTemplate()
         {
             return new ControlTemplate(() =>

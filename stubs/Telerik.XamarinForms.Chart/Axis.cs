@@ -3,33 +3,42 @@ using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Chart
 {
-    public abstract class CartesianAxis : Element
+    public abstract class Axis : Element
     {
         public static readonly BindableProperty LineColorProperty =
-            BindableProperty.Create(nameof(LineColor), typeof(Color), typeof(CartesianAxis), Color.Default);
+            BindableProperty.Create(nameof(LineColor), typeof(Color), typeof(Axis), Color.Default);
+
+        public static readonly BindableProperty LabelTextColorProperty =
+            BindableProperty.Create(nameof(LabelTextColor), typeof(Color), typeof(Axis), Color.Default);
 
         public static readonly BindableProperty MajorTickThicknessProperty =
-            BindableProperty.Create(nameof(MajorTickThickness), typeof(double), typeof(CartesianAxis));
+            BindableProperty.Create(nameof(MajorTickThickness), typeof(double), typeof(Axis));
 
         public static readonly BindableProperty MajorTickBackgroundColorProperty =
-            BindableProperty.Create(nameof(MajorTickBackgroundColor), typeof(Color), typeof(CartesianAxis), Color.Default);
+            BindableProperty.Create(nameof(MajorTickBackgroundColor), typeof(Color), typeof(Axis), Color.Default);
 
         public static readonly BindableProperty ShowLabelsProperty =
-            BindableProperty.Create(nameof(ShowLabels), typeof(bool), typeof(CartesianAxis), true);
+            BindableProperty.Create(nameof(ShowLabels), typeof(bool), typeof(Axis), true);
 
         public static readonly BindableProperty LabelFitModeProperty =
-            BindableProperty.Create(nameof(LabelFitMode), typeof(AxisLabelFitMode), typeof(CartesianAxis));
+            BindableProperty.Create(nameof(LabelFitMode), typeof(AxisLabelFitMode), typeof(Axis));
 
         public static readonly BindableProperty LabelFormatProperty =
-            BindableProperty.Create(nameof(LabelFormat), typeof(string), typeof(CartesianAxis));
+            BindableProperty.Create(nameof(LabelFormat), typeof(string), typeof(Axis));
 
         public static readonly BindableProperty PlotModeProperty =
-            BindableProperty.Create(nameof(PlotMode), typeof(AxisPlotMode), typeof(CartesianAxis));
+            BindableProperty.Create(nameof(PlotMode), typeof(AxisPlotMode), typeof(Axis));
 
         public Color LineColor
         {
             get { return (Color)this.GetValue(LineColorProperty); }
             set { this.SetValue(LineColorProperty, value); }
+        }
+
+        public Color LabelTextColor
+        {
+            get { return (Color)this.GetValue(LabelTextColorProperty); }
+            set { this.SetValue(LabelTextColorProperty, value); }
         }
 
         public double MajorTickThickness
