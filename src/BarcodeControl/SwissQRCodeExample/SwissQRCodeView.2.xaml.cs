@@ -7,13 +7,9 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.BarcodeControl.SwissQRCodeExample
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SwissQRCodeView : ContentView
     {
-        public SwissQRCodeView()
-        {
-            InitializeComponent();
-        }
+        // The constructor, which this piece repeated, is built from SwissQRCodeView.xaml.cs.
 
         /// <summary>
         /// Builds the whole view in code; the theme-dependent colours come from the light and dark
@@ -54,10 +50,10 @@ namespace TORRIVEX.Examples.BarcodeControl.SwissQRCodeExample
             var gridColumnHeaderStyle = new DataGridColumnHeaderStyle { IsOptionsButtonVisible = false };
             Resources.Add("gridColumnHeaderStyle", gridColumnHeaderStyle);
 
-            var gridHeaderContentTemplate = new DataTemplate(LoadHeaderContent);
+            var gridHeaderContentTemplate = this.CreateHeaderLabelTemplate();
             Resources.Add("gridHeaderContentTemplate", gridHeaderContentTemplate);
 
-            var gridHeaderTotalContentTemplate = new DataTemplate(LoadHeaderTotalContent);
+            var gridHeaderTotalContentTemplate = this.CreateAlignedHeaderLabelTemplate();
             Resources.Add("gridHeaderTotalContentTemplate", gridHeaderTotalContentTemplate);
 
             var rootGrid = new Grid { RowSpacing = 0 };
@@ -158,36 +154,36 @@ namespace TORRIVEX.Examples.BarcodeControl.SwissQRCodeExample
             var numberColumn = CreateColumn("Item No", "No", gridColumnHeaderStyle, gridHeaderContentTemplate);
             numberColumn.SetValue(DataGridColumn.WidthProperty, OnMobile(35d));
             numberColumn.SetValue(DataGridColumn.SizeModeProperty, OnMobile(DataGridColumnSizeMode.Fixed));
-            numberColumn.SetValue(DataGridColumn.CellContentTemplateProperty, new DataTemplate(LoadNumberCell));
+            numberColumn.SetValue(DataGridColumn.CellContentTemplateProperty, this.CreateNoCellTemplate());
             dataGrid.Columns.Add(numberColumn);
 
             var descriptionColumn = CreateColumn("Description", "Name", gridColumnHeaderStyle, gridHeaderContentTemplate);
             descriptionColumn.SetValue(DataGridColumn.WidthProperty, OnMobile(120d));
             descriptionColumn.SetValue(DataGridColumn.SizeModeProperty, OnMobile(DataGridColumnSizeMode.Fixed));
-            descriptionColumn.SetValue(DataGridColumn.CellContentTemplateProperty, new DataTemplate(LoadDescriptionCell));
+            descriptionColumn.SetValue(DataGridColumn.CellContentTemplateProperty, this.CreateNameCellTemplate());
             dataGrid.Columns.Add(descriptionColumn);
 
             var quantityTypeColumn = CreateColumn("Qty Type", "QuantityType", gridColumnHeaderStyle, gridHeaderContentTemplate);
             quantityTypeColumn.SetValue(DataGridColumn.WidthProperty, OnMobile(40d));
             quantityTypeColumn.SetValue(DataGridColumn.SizeModeProperty, OnMobile(DataGridColumnSizeMode.Fixed));
-            quantityTypeColumn.SetValue(DataGridColumn.CellContentTemplateProperty, new DataTemplate(LoadQuantityTypeCell));
+            quantityTypeColumn.SetValue(DataGridColumn.CellContentTemplateProperty, this.CreateQuantityTypeCellTemplate());
             dataGrid.Columns.Add(quantityTypeColumn);
 
             var quantityColumn = CreateColumn("Qty", "Quantity", gridColumnHeaderStyle, gridHeaderContentTemplate);
             quantityColumn.SetValue(DataGridColumn.WidthProperty, OnMobile(35d));
             quantityColumn.SetValue(DataGridColumn.SizeModeProperty, OnMobile(DataGridColumnSizeMode.Fixed));
-            quantityColumn.SetValue(DataGridColumn.CellContentTemplateProperty, new DataTemplate(LoadQuantityCell));
+            quantityColumn.SetValue(DataGridColumn.CellContentTemplateProperty, this.CreateQuantityCellTemplate());
             dataGrid.Columns.Add(quantityColumn);
 
             var priceColumn = CreateColumn("Unit Price", "Price", gridColumnHeaderStyle, gridHeaderContentTemplate);
             priceColumn.SetValue(DataGridColumn.WidthProperty, OnMobile(48d));
             priceColumn.SetValue(DataGridColumn.SizeModeProperty, OnMobile(DataGridColumnSizeMode.Fixed));
-            priceColumn.SetValue(DataGridColumn.CellContentTemplateProperty, new DataTemplate(LoadPriceCell));
+            priceColumn.SetValue(DataGridColumn.CellContentTemplateProperty, this.CreatePriceCellTemplate());
             dataGrid.Columns.Add(priceColumn);
 
             var totalColumn = CreateColumn("Total", "Total", gridColumnHeaderStyle, gridHeaderTotalContentTemplate);
             totalColumn.SetValue(DataGridColumn.SizeModeProperty, DataGridColumnSizeMode.Stretch);
-            totalColumn.SetValue(DataGridColumn.CellContentTemplateProperty, new DataTemplate(LoadTotalCell));
+            totalColumn.SetValue(DataGridColumn.CellContentTemplateProperty, this.CreateTotalCellTemplate());
             dataGrid.Columns.Add(totalColumn);
 
             detailsGrid.Children.Add(dataGrid);

@@ -6,10 +6,8 @@ namespace TORRIVEX.Examples.BarcodeControl.SwissQRCodeExample
     {
         private const string GridContentLabelStyleKey = "gridContentLabelStyle";
 
-        public SwissQRCodeView()
-        {
-            InitializeComponent();
-        }
+        // The constructor and FindStyle, which this piece repeated, are built from
+        // SwissQRCodeView.xaml.cs and SwissQRCodeView.3.xaml.cs.
 
         private DataTemplate CreatePriceCellTemplate()
         {
@@ -46,26 +44,6 @@ namespace TORRIVEX.Examples.BarcodeControl.SwissQRCodeExample
 
                 return label;
             });
-        }
-
-        /// <summary>
-        /// The view's own resources win over application resources with the same key. Null leaves
-        /// the label unstyled, and a non-Style value under the key throws on the cast.
-        /// </summary>
-        private Style FindStyle(string key)
-        {
-            object value;
-            if (this.Resources != null && this.Resources.TryGetValue(key, out value))
-            {
-                return (Style)value;
-            }
-
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out value))
-            {
-                return (Style)value;
-            }
-
-            return null;
         }
     }
 }

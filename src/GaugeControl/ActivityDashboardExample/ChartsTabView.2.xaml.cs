@@ -4,6 +4,8 @@ namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
 {
     public partial class ChartsTabView : ContentView
     {
+        // The constructor, which this piece repeated, is built from ChartsTabView.xaml.cs.
+
         private ControlTemplate CreateTabHeaderTemplate()
         {
             // The factory runs each time the template is applied, so every header gets its own

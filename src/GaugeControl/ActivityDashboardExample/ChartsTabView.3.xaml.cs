@@ -6,6 +6,8 @@ namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
 {
     public partial class ChartsTabView : ContentView
     {
+        // The constructor, which this piece repeated, is built from ChartsTabView.xaml.cs.
+
         private ControlTemplate CreateTabTemplate()
         {
             return new ControlTemplate(() =>
