@@ -27,6 +27,8 @@ namespace Telerik.XamarinForms.DataControls.ListView
         public double HorizontalItemSpacing { get; set; }
 
         public double ItemLength { get; set; } = -1;
+
+        public StackOrientation Orientation { get; set; } = StackOrientation.Vertical;
     }
 
     public class ListViewLinearLayout : ListViewLayoutBase
@@ -52,6 +54,8 @@ namespace Telerik.XamarinForms.DataControls.ListView
         public double BorderWidth { get; set; }
 
         public Color BorderColor { get; set; }
+
+        public BorderLocation BorderLocation { get; set; } = BorderLocation.All;
     }
 
     public class ListViewGroupStyle : BindableObject
