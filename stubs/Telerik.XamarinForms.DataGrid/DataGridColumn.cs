@@ -1,10 +1,16 @@
-// Stand-in for the controls' library (which cannot be had): a column of a data grid: its header and how its cells are drawn.
+// Stand-in for the controls' library (which cannot be had): a column of the grid: its header, its
+// footer's aggregates, and the text it shows for an item.
+using System.Collections.ObjectModel;
+using Telerik.XamarinForms.Common.Data;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.DataGrid
 {
     public abstract class DataGridColumn : BindableObject
     {
+        public static readonly BindableProperty IsVisibleProperty =
+            BindableProperty.Create(nameof(IsVisible), typeof(bool), typeof(DataGridColumn), true);
+
         public static readonly BindableProperty HeaderTextProperty =
             BindableProperty.Create(nameof(HeaderText), typeof(string), typeof(DataGridColumn));
 
@@ -17,16 +23,20 @@ namespace Telerik.XamarinForms.DataGrid
         public static readonly BindableProperty CellContentTemplateProperty =
             BindableProperty.Create(nameof(CellContentTemplate), typeof(DataTemplate), typeof(DataGridColumn));
 
-        public static readonly BindableProperty HeaderStyleProperty =
-            BindableProperty.Create(nameof(HeaderStyle), typeof(DataGridColumnHeaderStyle), typeof(DataGridColumn));
-
-        public static readonly BindableProperty HeaderContentTemplateProperty =
-            BindableProperty.Create(nameof(HeaderContentTemplate), typeof(DataTemplate), typeof(DataGridColumn));
-
         public string HeaderText
         {
             get { return (string)this.GetValue(HeaderTextProperty); }
             set { this.SetValue(HeaderTextProperty, value); }
+        }
+
+        public DataGridColumnHeaderStyle HeaderStyle { get; set; }
+
+        public DataGridColumnFooterStyle FooterStyle { get; set; }
+
+        public bool IsVisible
+        {
+            get { return (bool)this.GetValue(IsVisibleProperty); }
+            set { this.SetValue(IsVisibleProperty, value); }
         }
 
         public double Width
@@ -47,16 +57,10 @@ namespace Telerik.XamarinForms.DataGrid
             set { this.SetValue(CellContentTemplateProperty, value); }
         }
 
-        public DataGridColumnHeaderStyle HeaderStyle
-        {
-            get { return (DataGridColumnHeaderStyle)this.GetValue(HeaderStyleProperty); }
-            set { this.SetValue(HeaderStyleProperty, value); }
-        }
+        public DataTemplate HeaderContentTemplate { get; set; }
 
-        public DataTemplate HeaderContentTemplate
-        {
-            get { return (DataTemplate)this.GetValue(HeaderContentTemplateProperty); }
-            set { this.SetValue(HeaderContentTemplateProperty, value); }
-        }
+        public ObservableCollection<PropertyAggregateDescriptor> AggregateDescriptors { get; } = new ObservableCollection<PropertyAggregateDescriptor>();
+
+        public abstract string CellText(object item);
     }
 }

@@ -1,4 +1,6 @@
-// Stand-in for the controls' library (which cannot be had): a tab view that holds its tabs and which one is selected. It draws nothing: its tabs are its items, shown by their headers' text, and its child is the selected tab's content.
+// Stand-in for the controls' library (which cannot be had): a tab view that holds its tabs and its
+// selected tab, and shows the selected tab's content. It draws no header; the phone's stand-in
+// lists the tabs as the rows of ItemsSource, and tapping one selects it.
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -6,10 +8,30 @@ using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
 {
-    public class RadTabView : Layout<View>
+    [ContentProperty(nameof(Items))]
+    public class RadTabView : ContentView
     {
         public static readonly BindableProperty SelectedItemProperty =
-            BindableProperty.Create(nameof(SelectedItem), typeof(TabViewItem), typeof(RadTabView), default(TabViewItem), BindingMode.TwoWay, propertyChanged: OnSelectedItemChanged);
+            BindableProperty.Create(nameof(SelectedItem), typeof(TabViewItem), typeof(RadTabView), null, BindingMode.TwoWay, propertyChanged: OnSelectedItemChanged);
+
+        public static readonly BindableProperty HeaderProperty =
+            BindableProperty.Create(nameof(Header), typeof(TabViewHeader), typeof(RadTabView));
+
+        public RadTabView()
+        {
+            this.Items = new ObservableCollection<TabViewItem>();
+            this.Items.CollectionChanged += (sender, e) =>
+            {
+                if (this.SelectedItem == null)
+                {
+                    this.SelectedItem = this.Items.FirstOrDefault();
+                }
+            };
+        }
+
+        public ObservableCollection<TabViewItem> Items { get; }
+
+        public IEnumerable ItemsSource => this.Items;
 
         public TabViewItem SelectedItem
         {
@@ -17,51 +39,21 @@ namespace Telerik.XamarinForms.Primitives
             set { this.SetValue(SelectedItemProperty, value); }
         }
 
-        public RadTabView()
+        public TabViewHeader Header
         {
-            this.Items = new ObservableCollection<TabViewItem>();
-            this.Items.CollectionChanged += (sender, e) =>
-            {
-                if (this.SelectedItem == null || !this.Items.Contains(this.SelectedItem))
-                {
-                    this.SelectedItem = this.Items.FirstOrDefault();
-                }
-                else
-                {
-                    this.Update();
-                }
-            };
-        }
-
-        public ObservableCollection<TabViewItem> Items { get; }
-
-        /// <summary>
-        /// The tabs as a list, so that the phone's stand-in shows them and a pick selects one.
-        /// </summary>
-        public IEnumerable ItemsSource => this.Items;
-
-        protected override void LayoutChildren(double x, double y, double width, double height)
-        {
+            get { return (TabViewHeader)this.GetValue(HeaderProperty); }
+            set { this.SetValue(HeaderProperty, value); }
         }
 
         private static void OnSelectedItemChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            ((RadTabView)bindable).Update();
-        }
-
-        private void Update()
-        {
-            this.Children.Clear();
-            foreach (var item in this.Items)
+            var tabView = (RadTabView)bindable;
+            foreach (var item in tabView.Items)
             {
-                item.IsSelected = item == this.SelectedItem;
-                item.Header.IsSelected = item.IsSelected;
+                item.IsSelected = item == newValue;
             }
 
-            if (this.SelectedItem?.Content != null)
-            {
-                this.Children.Add(this.SelectedItem.Content);
-            }
+            tabView.Content = (newValue as TabViewItem)?.Content;
         }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the controls' library (which cannot be had): the header of a tab: its text, drawn through its control template, and whether its tab is selected.
+// Stand-in for the controls' library (which cannot be had): the header of one tab, as styles
+// target it; it holds its text and colours, and draws nothing but its control template.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
@@ -8,19 +9,28 @@ namespace Telerik.XamarinForms.Primitives
         public static readonly BindableProperty TextProperty =
             BindableProperty.Create(nameof(Text), typeof(string), typeof(TabViewHeaderItem));
 
-        public static readonly BindableProperty IsSelectedProperty =
-            BindableProperty.Create(nameof(IsSelected), typeof(bool), typeof(TabViewHeaderItem));
+        public static readonly BindableProperty SelectedColorProperty =
+            BindableProperty.Create(nameof(SelectedColor), typeof(Color), typeof(TabViewHeaderItem), Color.Default);
+
+        public static readonly BindableProperty TextColorProperty =
+            BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(TabViewHeaderItem), Color.Default);
+
+        public Color SelectedColor
+        {
+            get { return (Color)this.GetValue(SelectedColorProperty); }
+            set { this.SetValue(SelectedColorProperty, value); }
+        }
+
+        public Color TextColor
+        {
+            get { return (Color)this.GetValue(TextColorProperty); }
+            set { this.SetValue(TextColorProperty, value); }
+        }
 
         public string Text
         {
             get { return (string)this.GetValue(TextProperty); }
             set { this.SetValue(TextProperty, value); }
-        }
-
-        public bool IsSelected
-        {
-            get { return (bool)this.GetValue(IsSelectedProperty); }
-            set { this.SetValue(IsSelectedProperty, value); }
         }
     }
 }

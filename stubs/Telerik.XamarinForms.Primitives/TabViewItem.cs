@@ -1,29 +1,22 @@
-// Stand-in for the controls' library (which cannot be had): a tab: its header and its content.
+// Stand-in for the controls' library (which cannot be had): a tab of a tab view: its header text
+// and its content.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Primitives
 {
-    public class TabViewItem : Element
+    [ContentProperty(nameof(Content))]
+    public class TabViewItem : BindableObject
     {
-        public static readonly BindableProperty HeaderProperty =
-            BindableProperty.Create(nameof(Header), typeof(TabViewHeaderItem), typeof(TabViewItem));
-
-        public static readonly BindableProperty ContentProperty =
-            BindableProperty.Create(nameof(Content), typeof(View), typeof(TabViewItem));
+        public static readonly BindableProperty HeaderTextProperty =
+            BindableProperty.Create(nameof(HeaderText), typeof(string), typeof(TabViewItem));
 
         public static readonly BindableProperty IsSelectedProperty =
-            BindableProperty.Create(nameof(IsSelected), typeof(bool), typeof(TabViewItem));
+            BindableProperty.Create(nameof(IsSelected), typeof(bool), typeof(TabViewItem), false);
 
-        public TabViewHeaderItem Header
+        public string HeaderText
         {
-            get { return (TabViewHeaderItem)this.GetValue(HeaderProperty); }
-            set { this.SetValue(HeaderProperty, value); }
-        }
-
-        public View Content
-        {
-            get { return (View)this.GetValue(ContentProperty); }
-            set { this.SetValue(ContentProperty, value); }
+            get { return (string)this.GetValue(HeaderTextProperty); }
+            set { this.SetValue(HeaderTextProperty, value); }
         }
 
         public bool IsSelected
@@ -32,6 +25,10 @@ namespace Telerik.XamarinForms.Primitives
             set { this.SetValue(IsSelectedProperty, value); }
         }
 
-        public override string ToString() => this.Header?.Text;
+        public View Content { get; set; }
+
+        public TabViewHeaderItem Header { get; set; }
+
+        public override string ToString() => this.HeaderText ?? this.Header?.Text;
     }
 }

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Input;
-using TORRIVEX.Views;
-using Xamarin.Forms;
 
 namespace TORRIVEX.Examples.BarcodeControl.PDF417Example
 {
@@ -30,14 +27,8 @@ namespace TORRIVEX.Examples.BarcodeControl.PDF417Example
             this.fullName = "John Smith";
             this.phoneNumber = "+1 617 555 0134";
             this.OrderNumber = "TX-4170-2086";
-            this.AppBarMiddleButtonCommand = new Command(async () =>
-                await Application.Current.MainPage.Navigation.PushModalAsync(new ExamplePage { Content = new PDF417ConfigurationView(), BindingContext = this }));
             this.ComposeValue();
         }
-
-        public bool HasConfiguration => true;
-
-        public ICommand AppBarMiddleButtonCommand { get; }
 
         public List<string> CountrySource { get; }
 

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Input;
 using Telerik.XamarinForms.Barcode;
-using TORRIVEX.Views;
-using Xamarin.Forms;
 
 namespace TORRIVEX.Examples.BarcodeControl.QRCodeExample
 {
@@ -24,16 +21,6 @@ namespace TORRIVEX.Examples.BarcodeControl.QRCodeExample
         private ECIMode eciMode = ECIMode.UTF8;
         private FNC1Mode fnc1Mode = FNC1Mode.None;
         private string applicationIndicator;
-
-        public QRCodeViewModel()
-        {
-            this.AppBarMiddleButtonCommand = new Command(async () =>
-                await Application.Current.MainPage.Navigation.PushModalAsync(new ExamplePage { Content = new QRCodeConfigurationView(), BindingContext = this }));
-        }
-
-        public bool HasConfiguration => true;
-
-        public ICommand AppBarMiddleButtonCommand { get; }
 
         /// <summary>
         /// 0 lets the code take the smallest version that fits the text.

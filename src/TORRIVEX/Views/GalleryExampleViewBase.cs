@@ -1,12 +1,14 @@
 using System.Collections.Generic;
 using System.Linq;
+using TORRIVEX.ViewModels;
 using Xamarin.Forms;
 
 namespace TORRIVEX.Views
 {
     /// <summary>
     /// Base of the gallery examples: the view's keyed DataTemplates are the gallery's items, and the
-    /// one picked is shown under the header, bound to the example's view model.
+    /// one picked is shown under the header, bound to the example's view model. The themed views of
+    /// the template shown are the example's themed views, so they take the theme the user picks.
     /// </summary>
     public class GalleryExampleViewBase : ContentView
     {
@@ -63,6 +65,12 @@ namespace TORRIVEX.Views
             }
         }
 
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            this.HandOnThemedViews();
+        }
+
         private static void OnHeaderContentChanged(BindableObject bindable, object oldValue, object newValue)
         {
             ((GalleryExampleViewBase)bindable).header.Content = (View)newValue;
@@ -73,6 +81,22 @@ namespace TORRIVEX.Views
             var view = (GalleryExampleViewBase)bindable;
             var template = newValue != null && view.Resources != null && view.Resources.TryGetValue((string)newValue, out var value) ? value as DataTemplate : null;
             view.item.Content = template?.CreateContent() as View;
+            view.HandOnThemedViews();
+        }
+
+        private void HandOnThemedViews()
+        {
+            if (this.BindingContext is ViewModelBase viewModel)
+            {
+                viewModel.ThemedViews = ThemedViews(this).ToList();
+                ThemesViewModel.ApplyChosen(viewModel.ThemedViews);
+            }
+        }
+
+        private static IEnumerable<VisualElement> ThemedViews(Element element)
+        {
+            var themed = element is VisualElement visual && ThemesBehavior.GetStyleClass(visual) == "TelerikTheme" ? new[] { visual } : Enumerable.Empty<VisualElement>();
+            return themed.Concat(((IElementController)element).LogicalChildren.SelectMany(ThemedViews));
         }
     }
 }
