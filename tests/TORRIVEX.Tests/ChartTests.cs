@@ -38,18 +38,23 @@ namespace TORRIVEX.Tests
         }
 
         [Fact]
-        public void ThemingShowsTheBarsAndThePieOfTheExpectedSales()
+        public void TheThemingChartsFollowTheThemePicked()
         {
             var screen = PhoneStart.App().Do("tap Chart", "tap Theming");
+            var view = ((ExamplePage)screen.CurrentPage).Content;
 
             Assert.Contains("Expected Sales per Year", screen.Render());
-            var chart = Descendants(((ExamplePage)screen.CurrentPage).Content).OfType<RadCartesianChart>().Single();
-            Assert.Equal(new[] { "Hybrid", "Electric", "Petrol" }, chart.Series.Select(s => s.DisplayName));
+            var bars = Descendants(view).OfType<RadCartesianChart>().Single();
+            Assert.Equal(new[] { "Hybrid", "Electric", "Petrol" }, bars.Series.Select(s => s.DisplayName));
+
+            screen.Do("tap AppBarRightButton", "tap Change Theme", "tap Ocean", "back");
+
+            Assert.Equal(Color.FromHex("#E3F4F9"), bars.BackgroundColor);
 
             screen.Do("tap pieChart");
 
-            Assert.Contains("PieSeries", screen.Render());
             Assert.Contains("2026: 51", screen.Render());
+            Assert.Equal(Color.FromHex("#E3F4F9"), Descendants(view).OfType<RadPieChart>().Single().BackgroundColor);
         }
 
         [Fact]
@@ -144,7 +149,7 @@ namespace TORRIVEX.Tests
             Assert.True(viewModel.IsValid);
             Assert.Null(viewModel.ErrorMessage);
             var text = screen.Render();
-            Assert.Contains("2 Desk lamp 3 pcs x 39.50 = 118.50", text);
+            Assert.Contains("2 | Desk lamp | pcs | 3 | 39.50 | 118.50", text);
             Assert.Contains("538.30", text);
             Assert.Contains("\n538.30\nCHF\n", viewModel.Value);
         }

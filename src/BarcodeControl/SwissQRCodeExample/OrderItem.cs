@@ -17,7 +17,5 @@ namespace TORRIVEX.Examples.BarcodeControl.SwissQRCodeExample
         public decimal Price { get; set; }
 
         public decimal Total => this.Quantity * this.Price;
-
-        public override string ToString() => $"{this.No} {this.Name} {this.Quantity} {this.QuantityType} x {this.Price:0.00} = {this.Total:0.00}";
     }
 }
