@@ -1,4 +1,5 @@
-// Stand-in for the controls' library (which cannot be had): an arc of an ellipse of a size about a centre, from a start angle through a sweep angle.
+// Stand-in for the controls' library (which cannot be had): an arc of the ellipse of Size around
+// Center, from StartAngle through SweepAngle degrees.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Common
@@ -7,6 +8,7 @@ namespace Telerik.XamarinForms.Common
     {
         public Point Center { get; set; }
 
+        [TypeConverter(typeof(SizeTypeConverter))]
         public Size Size { get; set; }
 
         public double StartAngle { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for the controls' library (which cannot be had): a straight segment to a point.
+// Stand-in for the controls' library (which cannot be had): a straight segment to Point.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Common

@@ -1,5 +1,6 @@
-// Stand-in for the controls' library (which cannot be had): one figure of a shape: segments drawn on from its start point.
-using System.Collections.ObjectModel;
+// Stand-in for the controls' library (which cannot be had): one figure of a path geometry, a start
+// point and the segments drawn from it.
+using System.Collections.Generic;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Common
@@ -9,6 +10,8 @@ namespace Telerik.XamarinForms.Common
     {
         public Point StartPoint { get; set; }
 
-        public ObservableCollection<RadPathSegment> Segments { get; } = new ObservableCollection<RadPathSegment>();
+        public bool IsClosed { get; set; }
+
+        public IList<RadPathSegment> Segments { get; } = new List<RadPathSegment>();
     }
 }

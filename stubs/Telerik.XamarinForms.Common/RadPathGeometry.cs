@@ -1,5 +1,6 @@
-// Stand-in for the controls' library (which cannot be had): a shape made of figures, in coordinates relative to its box.
-using System.Collections.ObjectModel;
+// Stand-in for the controls' library (which cannot be had): a path geometry, figures in relative
+// coordinates (0 to 1 across the shape's box).
+using System.Collections.Generic;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Common
@@ -7,6 +8,6 @@ namespace Telerik.XamarinForms.Common
     [ContentProperty(nameof(Figures))]
     public class RadPathGeometry
     {
-        public ObservableCollection<RadPathFigure> Figures { get; } = new ObservableCollection<RadPathFigure>();
+        public IList<RadPathFigure> Figures { get; } = new List<RadPathFigure>();
     }
 }

@@ -1,6 +1,4 @@
-// Stand-in for the controls' library (which cannot be had): a segment of a figure.
-using Xamarin.Forms;
-
+// Stand-in for the controls' library (which cannot be had): a segment of a path figure.
 namespace Telerik.XamarinForms.Common
 {
     public abstract class RadPathSegment

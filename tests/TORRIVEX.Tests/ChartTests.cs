@@ -69,7 +69,11 @@ namespace TORRIVEX.Tests
             Assert.Contains("selected: MOVE", text);
             Assert.Contains("Sat: 0.95", text);
 
-            screen.Do("set RadTabView = STAND");
+            // The rings' own STAND label comes first on the screen, so the tab's header is tapped
+            // by its gesture, as the phone's finger on it would.
+            var tabView = Descendants(((ExamplePage)screen.CurrentPage).Content).OfType<Telerik.XamarinForms.Primitives.RadTabView>().Single();
+            var header = tabView.Items.Select(item => item.Header).Single(h => h.Text == "STAND");
+            header.GestureRecognizers.OfType<TapGestureRecognizer>().Single().Command.Execute(null);
 
             text = screen.Render();
             Assert.Contains("selected: STAND", text);
