@@ -31,6 +31,14 @@ namespace Telerik.XamarinForms.DataControls.ListView
         public double GroupHeaderLength { get; set; }
 
         public StackOrientation Orientation { get; set; }
+
+        public static readonly BindableProperty OrientationProperty =
+            BindableProperty.Create(nameof(Orientation), typeof(Telerik.XamarinForms.Common.Orientation), typeof(ListViewLayoutBase), Telerik.XamarinForms.Common.Orientation.Vertical,
+                propertyChanged: (b, o, n) => ((ListViewLayoutBase)b).Orientation = (Telerik.XamarinForms.Common.Orientation)n == Telerik.XamarinForms.Common.Orientation.Horizontal ? StackOrientation.Horizontal : StackOrientation.Vertical);
+
+        public static readonly BindableProperty ItemLengthProperty =
+            BindableProperty.Create(nameof(ItemLength), typeof(double), typeof(ListViewLayoutBase), -1d,
+                propertyChanged: (b, o, n) => ((ListViewLayoutBase)b).ItemLength = (double)n);
     }
 
     public class ListViewLinearLayout : ListViewLayoutBase
@@ -42,6 +50,10 @@ namespace Telerik.XamarinForms.DataControls.ListView
         public int SpanCount { get; set; } = 2;
 
         public StackOrientation Orientation { get; set; }
+
+        public static readonly BindableProperty SpanCountProperty =
+            BindableProperty.Create(nameof(SpanCount), typeof(int), typeof(ListViewGridLayout), 2,
+                propertyChanged: (b, o, n) => ((ListViewGridLayout)b).SpanCount = (int)n);
     }
 
     public class ListViewItemStyle : BindableObject
