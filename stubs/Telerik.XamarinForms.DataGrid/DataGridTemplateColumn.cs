@@ -7,8 +7,6 @@ namespace Telerik.XamarinForms.DataGrid
 {
     public class DataGridTemplateColumn : DataGridColumn
     {
-        public DataTemplate CellContentTemplate { get; set; }
-
         public override string CellText(object item)
         {
             if (!(this.CellContentTemplate?.CreateContent() is View content))

@@ -49,10 +49,10 @@ namespace TORRIVEX.Tests
         [Fact]
         public void AnExampleNotInTheBuildSaysSo()
         {
-            var screen = PhoneStart.App().Do("tap Map", "tap Hotel Floor Plan");
+            var screen = PhoneStart.App().Do("tap Rating", "tap Restaurant Review");
 
             Assert.IsType<ExamplesView>(screen.CurrentPage);
-            Assert.Contains("Hotel Floor Plan is not in this build yet.", screen.Render());
+            Assert.Contains("Restaurant Review is not in this build yet.", screen.Render());
         }
 
         [Fact]
