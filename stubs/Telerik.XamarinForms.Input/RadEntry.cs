@@ -23,5 +23,14 @@ namespace Telerik.XamarinForms.Input
             get { return (BorderStyle)this.GetValue(BorderStyleProperty); }
             set { this.SetValue(BorderStyleProperty, value); }
         }
+
+        public static readonly BindableProperty WatermarkTextColorProperty =
+            BindableProperty.Create(nameof(WatermarkTextColor), typeof(Color), typeof(RadEntry), Color.Default);
+
+        public Color WatermarkTextColor
+        {
+            get { return (Color)this.GetValue(WatermarkTextColorProperty); }
+            set { this.SetValue(WatermarkTextColorProperty, value); }
+        }
     }
 }
