@@ -11,7 +11,23 @@ namespace Telerik.XamarinForms.DataGrid
         public static readonly BindableProperty IsVisibleProperty =
             BindableProperty.Create(nameof(IsVisible), typeof(bool), typeof(DataGridColumn), true);
 
-        public string HeaderText { get; set; }
+        public static readonly BindableProperty HeaderTextProperty =
+            BindableProperty.Create(nameof(HeaderText), typeof(string), typeof(DataGridColumn));
+
+        public static readonly BindableProperty WidthProperty =
+            BindableProperty.Create(nameof(Width), typeof(double), typeof(DataGridColumn));
+
+        public static readonly BindableProperty SizeModeProperty =
+            BindableProperty.Create(nameof(SizeMode), typeof(DataGridColumnSizeMode), typeof(DataGridColumn));
+
+        public static readonly BindableProperty CellContentTemplateProperty =
+            BindableProperty.Create(nameof(CellContentTemplate), typeof(DataTemplate), typeof(DataGridColumn));
+
+        public string HeaderText
+        {
+            get { return (string)this.GetValue(HeaderTextProperty); }
+            set { this.SetValue(HeaderTextProperty, value); }
+        }
 
         public DataGridColumnHeaderStyle HeaderStyle { get; set; }
 
@@ -22,6 +38,26 @@ namespace Telerik.XamarinForms.DataGrid
             get { return (bool)this.GetValue(IsVisibleProperty); }
             set { this.SetValue(IsVisibleProperty, value); }
         }
+
+        public double Width
+        {
+            get { return (double)this.GetValue(WidthProperty); }
+            set { this.SetValue(WidthProperty, value); }
+        }
+
+        public DataGridColumnSizeMode SizeMode
+        {
+            get { return (DataGridColumnSizeMode)this.GetValue(SizeModeProperty); }
+            set { this.SetValue(SizeModeProperty, value); }
+        }
+
+        public DataTemplate CellContentTemplate
+        {
+            get { return (DataTemplate)this.GetValue(CellContentTemplateProperty); }
+            set { this.SetValue(CellContentTemplateProperty, value); }
+        }
+
+        public DataTemplate HeaderContentTemplate { get; set; }
 
         public ObservableCollection<PropertyAggregateDescriptor> AggregateDescriptors { get; } = new ObservableCollection<PropertyAggregateDescriptor>();
 

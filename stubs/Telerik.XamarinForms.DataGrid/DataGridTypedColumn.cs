@@ -12,7 +12,14 @@ namespace Telerik.XamarinForms.DataGrid
         public static readonly BindableProperty CellContentStyleProperty =
             BindableProperty.Create(nameof(CellContentStyle), typeof(DataGridTextCellStyle), typeof(DataGridTypedColumn));
 
-        public string PropertyName { get; set; }
+        public static readonly BindableProperty PropertyNameProperty =
+            BindableProperty.Create(nameof(PropertyName), typeof(string), typeof(DataGridTypedColumn));
+
+        public string PropertyName
+        {
+            get { return (string)this.GetValue(PropertyNameProperty); }
+            set { this.SetValue(PropertyNameProperty, value); }
+        }
 
         public string CellContentFormat { get; set; }
 

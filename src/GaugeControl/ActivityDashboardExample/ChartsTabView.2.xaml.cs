@@ -1,15 +1,10 @@
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ChartsTabView : ContentView
     {
-        public ChartsTabView()
-        {
-            InitializeComponent();
-        }
+        // The constructor, which this piece repeated, is built from ChartsTabView.xaml.cs.
 
         private ControlTemplate CreateTabHeaderTemplate()
         {

@@ -6,10 +6,7 @@ namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
 {
     public partial class ChartsTabView : ContentView
     {
-        public ChartsTabView()
-        {
-            InitializeComponent();
-        }
+        // The constructor, which this piece repeated, is built from ChartsTabView.xaml.cs.
 
         private ControlTemplate CreateTabTemplate()
         {
