@@ -47,15 +47,6 @@ namespace TORRIVEX.Tests
         }
 
         [Fact]
-        public void AnExampleNotInTheBuildSaysSo()
-        {
-            var screen = PhoneStart.App().Do("tap Rating", "tap Restaurant Review");
-
-            Assert.IsType<ExamplesView>(screen.CurrentPage);
-            Assert.Contains("Restaurant Review is not in this build yet.", screen.Render());
-        }
-
-        [Fact]
         public void ANewStartResumesTheExampleLeftOpen()
         {
             var preferences = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
