@@ -117,11 +117,12 @@ namespace TORRIVEX.Tests
         }
 
         [Fact]
-        public void PopupConfigurationSettingsReachTheViewModel()
+        public void PopupConfigurationSettingsSetHowThePopupOpens()
         {
             var screen = PhoneStart.App().Do(
                 "tap Popup",
                 "tap Configuration",
+                "tap AppBarMiddleButton",
                 "set IsModalChb = true",
                 "set OutsideBgColorPicker = Pink",
                 "set PlacementPicker = Top",
@@ -130,17 +131,25 @@ namespace TORRIVEX.Tests
                 "set AnimationEasingPicker = SpringOut",
                 "set HorizontalOffsetSlider = 40.2",
                 "set VerticalOffsetSlider = 75");
-            var viewModel = Assert.IsType<Examples.PopupControl.ConfigurationExample.ConfigurationViewModel>(screen.CurrentPage.BindingContext);
-
-            Assert.True(viewModel.IsModal);
-            Assert.Equal(Color.Pink, viewModel.OutsideBackgroundColor);
-            Assert.Equal(PlacementMode.Top, viewModel.Placement);
-            Assert.Equal(PopupAnimationType.Zoom, viewModel.AnimationType);
-            Assert.Equal(1201, viewModel.AnimationDuration);
-            Assert.Same(Easing.SpringOut, viewModel.AnimationEasing);
-            Assert.Equal(40, viewModel.HorizontalOffset);
-            Assert.Equal(75, viewModel.VerticalOffset);
             Assert.Contains("Label \"1201\"", screen.Render());
+
+            screen.Do("tap AppBarLeftButton");
+            var popup = RadPopup.GetPopup(Find<Button>(((ContentPage)screen.CurrentPage).Content).Single(button => button.Text == "Open Popup"));
+            screen.Do("tap Open Popup");
+
+            Assert.True(popup.IsOpen);
+            Assert.Contains("This is the popup.", screen.Render());
+            Assert.True(popup.IsModal);
+            Assert.Equal(Color.Pink, popup.OutsideBackgroundColor);
+            Assert.Equal(PlacementMode.Top, popup.Placement);
+            Assert.Equal(PopupAnimationType.Zoom, popup.AnimationType);
+            Assert.Equal(1201, popup.AnimationDuration);
+            Assert.Same(Easing.SpringOut, popup.AnimationEasing);
+            Assert.Equal(40, popup.HorizontalOffset);
+            Assert.Equal(75, popup.VerticalOffset);
+
+            screen.Do("tap Close Popup");
+            Assert.False(popup.IsOpen);
         }
 
         [Fact]
