@@ -162,6 +162,7 @@ namespace TORRIVEX.Tests
         {
             var screen = PhoneStart.App().Do("tap Rating", "tap Restaurant Review", "set RadShapeRating = 4");
             var viewModel = (Examples.RatingControl.RestaurantReviewExample.RestaurantReviewViewModel)screen.CurrentPage.BindingContext;
+            Assert.Null(viewModel.Title);
             var ratings = All<RadShapeRating>(screen);
             ratings[1].Value = 3;
             ratings[2].Value = 5;

@@ -64,7 +64,9 @@ namespace TORRIVEX.Services
 
             var viewModelType = example.ViewModelType(control);
             var viewModel = viewModelType != null ? Activator.CreateInstance(viewModelType) : new ViewModelBase();
-            if (viewModel is ViewModelBase examplesViewModel && string.IsNullOrEmpty(examplesViewModel.Title))
+            // The example page's app bar shows the title; an example that is a page of its own shows
+            // its own, and its view model's Title may be its data.
+            if (viewModel is ViewModelBase examplesViewModel && string.IsNullOrEmpty(examplesViewModel.Title) && !typeof(Page).IsAssignableFrom(viewType))
             {
                 examplesViewModel.Title = example.DisplayName;
             }
