@@ -296,6 +296,9 @@ namespace Phone
             if (row != null)
                 (line.List, line.Item, line.Group, line.Index, line.Cell) = (row.List, row.Item, row.Group, row.Index, row.Cell);
             line.Names.AddRange(new[] { e.AutomationId, e.StyleId, walk.Names.TryGetValue(e, out var field) ? field : null });
+            // A button that shows only an icon is shown with the name to tap it by.
+            if (e is Button button && !(button.Text ?? "").Any(char.IsLetterOrDigit) && line.Names.FirstOrDefault(n => !string.IsNullOrEmpty(n)) is string name)
+                line.Text += " (" + name + ")";
             line.Shown.AddRange(new[] { "Text", "Title", "Header", "Detail" }.Concat(Placeholders).Select(n => Get(e, n) as string));
             line.Shown.Add(Formatted(e));
             walk.Lines.Add(line);
