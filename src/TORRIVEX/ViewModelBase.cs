@@ -99,7 +99,7 @@ namespace TORRIVEX
 
         public bool CanChangeTheme => this.ThemedViews.Any();
 
-        public bool HasCode => InfoViewModel.ReadXaml(this.CodeType) != null;
+        public bool HasCode => InfoViewModel.HasXaml(this.CodeType);
 
         public bool HasDocumentation => this.CatalogueControl != null;
 

@@ -57,17 +57,27 @@ namespace TORRIVEX.ViewModels
         /// </summary>
         public static string ReadXaml(Type view)
         {
-            var resource = view?.Assembly.GetCustomAttributes<XamlResourceIdAttribute>().FirstOrDefault(a => a.Type == view);
-            var stream = resource == null ? null : view.Assembly.GetManifestResourceStream(resource.ResourceId);
-            if (stream == null)
+            var resource = XamlResource(view);
+            if (resource == null)
             {
                 return null;
             }
 
-            using (var reader = new StreamReader(stream))
+            using (var reader = new StreamReader(view.Assembly.GetManifestResourceStream(resource)))
             {
                 return reader.ReadToEnd();
             }
+        }
+
+        /// <summary>
+        /// Whether the app carries the XAML of the view, without reading it.
+        /// </summary>
+        public static bool HasXaml(Type view) => XamlResource(view) != null;
+
+        private static string XamlResource(Type view)
+        {
+            var resource = view?.Assembly.GetCustomAttributes<XamlResourceIdAttribute>().FirstOrDefault(a => a.Type == view)?.ResourceId;
+            return resource != null && view.Assembly.GetManifestResourceInfo(resource) != null ? resource : null;
         }
     }
 }

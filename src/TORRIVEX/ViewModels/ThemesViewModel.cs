@@ -44,11 +44,7 @@ namespace TORRIVEX.ViewModels
                     theme.IsSelected = theme == value;
                 }
 
-                foreach (var view in this.themedViews)
-                {
-                    view.BackgroundColor = value.Color1;
-                }
-
+                Paint(this.themedViews, value);
                 this.OnPropertyChanged();
             }
         }
@@ -62,10 +58,15 @@ namespace TORRIVEX.ViewModels
             var chosen = AllThemes.First(theme => theme.IsSelected);
             if (chosen != AllThemes[0])
             {
-                foreach (var view in views)
-                {
-                    view.BackgroundColor = chosen.Color1;
-                }
+                Paint(views, chosen);
+            }
+        }
+
+        private static void Paint(IEnumerable<VisualElement> views, Theme theme)
+        {
+            foreach (var view in views)
+            {
+                view.BackgroundColor = theme.Color1;
             }
         }
     }
