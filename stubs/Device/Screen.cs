@@ -31,6 +31,14 @@ namespace Phone
             ("IsChecked", "checked", "unchecked"), ("IsToggled", "on", "off"), ("IsOpen", "open", "closed"),
             ("IsExpanded", "expanded", "collapsed"), ("IsBusy", "busy", "not busy"), ("IsRunning", "running", "stopped"),
         };
+        // What a setting changes where the control draws nothing: shown in a line under it.
+        static readonly Dictionary<string, string[]> SettingsShown = new Dictionary<string, string[]>
+        {
+            ["RadPopup"] = new[] { "IsModal", "Placement", "AnimationType", "AnimationDuration", "AnimationEasing", "HorizontalOffset", "VerticalOffset", "OutsideBackgroundColor" },
+            ["RadShadow"] = new[] { "Color", "ShadowOpacity", "OffsetX", "OffsetY", "BlurRadius", "CornerRadius" },
+            ["RadSideDrawer"] = new[] { "DrawerLocation", "DrawerTransitionType" },
+        };
+        static readonly MethodInfo getContext = typeof(BindableObject).GetMethod("GetContext", Declared);
         static readonly MethodInfo sendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", Declared);
         static readonly object NullItem = new object();
         static readonly Dictionary<Type, Dictionary<string, PropertyInfo>> props = new Dictionary<Type, Dictionary<string, PropertyInfo>>();
@@ -130,7 +138,7 @@ namespace Phone
 
         public string Tap(string words) => Do(() =>
         {
-            var line = Find(words);
+            var line = Find(words, tap: true);
             if (line == null)
                 return $"nothing named '{words.Trim()}' on this screen";
             if (line.Tap != null)
@@ -282,6 +290,9 @@ namespace Phone
                 walk.Lines.Add(Tappable(0, "ToolbarItem [" + item.Text + "]", item.Text, ((IMenuItemController)item).Activate));
             walk.Seen.Add(page);
             CollectNames(page, walk.Names);
+            // The window an open popup shows in holds the popup, which lives elsewhere: shown first, with its settings.
+            foreach (var held in walk.Names.Keys.Where(k => Get(k, "IsOpen") is true && !Within(k, page)).ToList())
+                Visit(held, 0, walk, null);
             Children(page, 0, walk, null);
             return walk.Lines;
         }
@@ -296,12 +307,21 @@ namespace Phone
             if (row != null)
                 (line.List, line.Item, line.Group, line.Index, line.Cell) = (row.List, row.Item, row.Group, row.Index, row.Cell);
             line.Names.AddRange(new[] { e.AutomationId, e.StyleId, walk.Names.TryGetValue(e, out var field) ? field : null });
-            // A button that shows only an icon is shown with the name to tap it by.
-            if (e is Button button && !(button.Text ?? "").Any(char.IsLetterOrDigit) && line.Names.FirstOrDefault(n => !string.IsNullOrEmpty(n)) is string name)
+            // A button that shows only an icon is shown with the name to tap it by: its own, else its command's.
+            if (e is Button button && !(button.Text ?? "").Any(char.IsLetterOrDigit)
+                && (line.Names.FirstOrDefault(n => !string.IsNullOrEmpty(n)) ?? BindingPath(button, Button.CommandProperty)) is string name)
+            {
+                line.Names.Add(name);
                 line.Text += " (" + name + ")";
+            }
             line.Shown.AddRange(new[] { "Text", "Title", "Header", "Detail" }.Concat(Placeholders).Select(n => Get(e, n) as string));
             line.Shown.Add(Formatted(e));
             walk.Lines.Add(line);
+            if (Settings(e) is string settings)
+            {
+                line.Text = line.Text ?? e.GetType().Name;
+                walk.Lines.Add(new Line { Depth = depth + 1, Text = "(" + settings + ")" });
+            }
             var inner = line.Text != null ? depth + 1 : depth;
             if (items != null)
                 Rows(e, items, inner, walk);
@@ -431,6 +451,32 @@ namespace Phone
             return (type.Split('`')[0] + " " + string.Join(" ", parts)).TrimEnd();
         }
 
+        // The settings of a popup, shadow or side drawer, a themed view's background, why a barcode is not valid.
+        static string Settings(Element e)
+        {
+            if (SettingsShown.TryGetValue(e.GetType().Name, out var names))
+                return string.Join(", ", names.Select(n => n + ": " + (Get(e, n) is object v ? Show(v) : "none")));
+            if (e.GetValue(TORRIVEX.Views.ThemesBehavior.StyleClassProperty) != null && e is VisualElement visual)
+                return "BackgroundColor: " + Show(visual.BackgroundColor);
+            if (Get(e, "IsValid") is false && Prop(e.GetType(), "ErrorMessage") != null)
+                return "not valid: " + Get(e, "ErrorMessage");
+            return null;
+        }
+
+        static bool Within(Element e, Element ancestor)
+        {
+            for (; e != null; e = e.Parent)
+                if (e == ancestor)
+                    return true;
+            return false;
+        }
+
+        static string BindingPath(BindableObject o, BindableProperty property)
+        {
+            var context = getContext?.Invoke(o, new object[] { property });
+            return (context?.GetType().GetField("Binding")?.GetValue(context) as Binding)?.Path;
+        }
+
         static string Formatted(Element e) => Get(e, "FormattedText") is FormattedString f ? string.Concat(f.Spans.Select(s => s.Text)) : null;
 
         static string Show(object value)
@@ -439,6 +485,8 @@ namespace Phone
             {
                 case DateTime d: return d.ToString(d.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
                 case TimeSpan t: return t.ToString(t.Seconds == 0 ? @"hh\:mm" : @"hh\:mm\:ss", CultureInfo.InvariantCulture);
+                case Color c: return c.IsDefault ? "Default" : c.ToHex();
+                case Easing easing: return typeof(Easing).GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(f => f.GetValue(null) == easing)?.Name ?? "custom";
                 case IFormattable f: return f.ToString(null, CultureInfo.InvariantCulture);
                 default: return value.ToString();
             }
@@ -468,15 +516,44 @@ namespace Phone
                         names[value] = f.Name;
         }
 
-        // The first line named or showing WORDS; else the first whose text holds them; else one of that type.
-        Line Find(string words)
+        // The lines named or showing WORDS; else those whose text holds them; else those of that type. WORDS may
+        // end in #N for the N-th of them; a tap takes one that answers a tap before one that does not.
+        Line Find(string words, bool tap = false)
         {
             var w = (words ?? "").Trim();
+            var hash = w.LastIndexOf('#');
+            if (hash <= 0 || !int.TryParse(w.Substring(hash + 1), NumberStyles.None, CultureInfo.InvariantCulture, out var n) || n < 1)
+                n = 1;
+            else
+                w = w.Substring(0, hash).Trim();
             var lines = Lines();
             bool Same(string s) => s != null && string.Equals(s.Trim(), w, StringComparison.OrdinalIgnoreCase);
-            return lines.FirstOrDefault(l => l.Names.Any(Same) || l.Shown.Any(Same))
-                ?? lines.FirstOrDefault(l => w != "" && l.Shown.Any(s => s != null && s.IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0))
-                ?? lines.FirstOrDefault(l => l.Element != null && Same(l.Element.GetType().Name));
+            var found = lines.Where(l => l.Names.Any(Same) || l.Shown.Any(Same)).ToList();
+            if (found.Count == 0)
+                found = lines.Where(l => w != "" && l.Shown.Any(s => s != null && s.IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+            if (found.Count == 0)
+                found = lines.Where(l => l.Element != null && Same(l.Element.GetType().Name)).ToList();
+            if (tap)
+                found = found.Where(Answers).Concat(found.Where(l => !Answers(l))).ToList();
+            return found.ElementAtOrDefault(n - 1);
+        }
+
+        // Whether a tap on the line does anything: its own action, a row, a button, a command, a handler or a gesture.
+        static bool Answers(Line l)
+        {
+            var e = l.Element;
+            if (l.Tap != null || l.List != null || e is Button || (e != null && Get(e, "Command") is ICommand))
+                return true;
+            if (e == null || (e is VisualElement visual && !visual.IsEnabled))
+                return false;
+            for (var t = e.GetType(); t != null; t = t.BaseType)
+                foreach (var name in new[] { "Clicked", "Tapped" })
+                    if (t.GetField(name, Declared) is FieldInfo field && typeof(Delegate).IsAssignableFrom(field.FieldType) && field.GetValue(e) != null)
+                        return true;
+            for (var level = 0; e != null && level <= 3; level++, e = e.Parent)
+                if ((e as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().Any() == true)
+                    return true;
+            return false;
         }
 
         // ---- acting ----

@@ -69,13 +69,7 @@ namespace TORRIVEX.Tests
             Assert.Contains("selected: MOVE", text);
             Assert.Contains("Sat: 0.95", text);
 
-            // The rings' own STAND label comes first on the screen, so the tab's header is tapped
-            // by its gesture, as the phone's finger on it would.
-            var tabView = Descendants(((ExamplePage)screen.CurrentPage).Content).OfType<Telerik.XamarinForms.Primitives.RadTabView>().Single();
-            var header = tabView.Items.Select(item => item.Header).Single(h => h.Text == "STAND");
-            header.GestureRecognizers.OfType<TapGestureRecognizer>().Single().Command.Execute(null);
-
-            text = screen.Render();
+            text = screen.Do("tap STAND").Render();
             Assert.Contains("selected: STAND", text);
             Assert.Contains("Sat: 0.5", text);
             Assert.DoesNotContain("Sat: 0.95", text);

@@ -20,18 +20,13 @@ namespace TORRIVEX.Tests
         {
             var screen = PhoneStart.App().Do("tap ComboBox", "tap Configuration");
             var combo = All<RadComboBox>(screen).Single();
-            var switches = All<Switch>(screen);
-            var pickers = All<Picker>(screen);
 
-            switches[3].IsToggled = true;
-            pickers[2].SelectedItem = SearchMode.Contains;
-            pickers[3].SelectedItem = "Country";
+            screen.Do("set Switch #4 = true", "set Picker #3 = Contains", "set Picker #4 = Country");
             screen.Do("set RadComboBox = garia");
             Assert.True(combo.IsEditable);
             Assert.Equal("Sofia", ((dynamic)combo.SelectedItem).Name);
 
-            pickers[1].SelectedItem = ComboBoxSelectionMode.Multiple;
-            screen.Do("tap Tokyo", "tap Paris", "set Switch = true");
+            screen.Do("set Picker #2 = Multiple", "tap Tokyo", "tap Paris", "set Switch = true");
             Assert.Equal(new[] { "Tokyo", "Paris" }, combo.SelectedItems.Cast<dynamic>().Select(c => (string)c.Name));
             Assert.True(combo.IsDropDownOpen);
         }

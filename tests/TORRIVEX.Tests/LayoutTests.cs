@@ -139,8 +139,7 @@ namespace TORRIVEX.Tests
             Assert.Equal(Easing.BounceOut, bar.ProgressAnimationEasing);
 
             Assert.DoesNotContain("Custom text:", screen.Render());
-            screen.Do("set Value = Text", "set entryCustomText = Halfway");
-            Content(screen).Descendants().OfType<Switch>().Single().IsToggled = true;
+            screen.Do("set Value = Text", "set entryCustomText = Halfway", "set Switch = true");
             Assert.Contains("RadLinearProgressBar \"Halfway\" 100", screen.Render());
             Assert.True(bar.IsIndeterminate);
 

@@ -23,24 +23,19 @@ namespace TORRIVEX.Tests
         [Fact]
         public void ShadowConfigurationRestylesThePreviewShadow()
         {
-            var screen = PhoneStart.App().Do("tap Shadow", "tap Configuration", "set RadComboBox = Blue");
-            var view = Example(screen);
-            var shadow = Find<RadShadow>(view).Single();
-            var sliders = Find<Slider>(view).ToList();
+            var screen = PhoneStart.App().Do(
+                "tap Shadow",
+                "tap Configuration",
+                "set RadComboBox = Blue",
+                "set Slider #1 = 0.8",
+                "set Slider #2 = -12",
+                "set Slider #3 = 20",
+                "set Slider #4 = 15",
+                "set Slider #5 = 9");
 
-            sliders[0].Value = 0.8;
-            sliders[1].Value = -12;
-            sliders[2].Value = 20;
-            sliders[3].Value = 15;
-            sliders[4].Value = 9;
-
-            Assert.Equal(Color.Blue, shadow.Color);
-            Assert.Equal(0.8, shadow.ShadowOpacity);
-            Assert.Equal(-12, shadow.OffsetX);
-            Assert.Equal(20, shadow.OffsetY);
-            Assert.Equal(15, shadow.BlurRadius);
-            Assert.Equal(9, shadow.CornerRadius);
-            Assert.Contains("selected: Blue", screen.Render());
+            var text = screen.Render();
+            Assert.Contains("(Color: #FF0000FF, ShadowOpacity: 0.8, OffsetX: -12, OffsetY: 20, BlurRadius: 15, CornerRadius: 9)", text);
+            Assert.Contains("selected: Blue", text);
         }
 
         [Fact]
@@ -105,9 +100,7 @@ namespace TORRIVEX.Tests
             var right = Find<Button>(drawer.MainContent).Single(b => b.Text == "Right");
             var top = Find<Button>(drawer.MainContent).Single(b => b.Text == "Top");
 
-            Assert.True(drawer.IsOpen);
-            Assert.Equal(SideDrawerLocation.Right, drawer.DrawerLocation);
-            Assert.Equal(SideDrawerTransitionType.Reveal, drawer.DrawerTransitionType);
+            Assert.Contains("RadSideDrawer open\n    (DrawerLocation: Right, DrawerTransitionType: Reveal)", screen.Render());
             Assert.Equal(Color.FromHex("#FF6E40"), right.BackgroundColor);
             Assert.Equal(Color.FromHex("#5A595B"), top.BackgroundColor);
             var text = screen.Render();
@@ -133,23 +126,11 @@ namespace TORRIVEX.Tests
                 "set VerticalOffsetSlider = 75");
             Assert.Contains("Label \"1201\"", screen.Render());
 
-            screen.Do("tap AppBarLeftButton");
-            var popup = RadPopup.GetPopup(Find<Button>(((ContentPage)screen.CurrentPage).Content).Single(button => button.Text == "Open Popup"));
-            screen.Do("tap Open Popup");
+            var text = screen.Do("tap AppBarLeftButton", "tap Open Popup").Render();
+            Assert.Contains("RadPopup open\n  (IsModal: True, Placement: Top, AnimationType: Zoom, AnimationDuration: 1201, AnimationEasing: SpringOut, "
+                + "HorizontalOffset: 40, VerticalOffset: 75, OutsideBackgroundColor: #FFFFC0CB)\n  Label \"This is the popup.\"", text);
 
-            Assert.True(popup.IsOpen);
-            Assert.Contains("This is the popup.", screen.Render());
-            Assert.True(popup.IsModal);
-            Assert.Equal(Color.Pink, popup.OutsideBackgroundColor);
-            Assert.Equal(PlacementMode.Top, popup.Placement);
-            Assert.Equal(PopupAnimationType.Zoom, popup.AnimationType);
-            Assert.Equal(1201, popup.AnimationDuration);
-            Assert.Same(Easing.SpringOut, popup.AnimationEasing);
-            Assert.Equal(40, popup.HorizontalOffset);
-            Assert.Equal(75, popup.VerticalOffset);
-
-            screen.Do("tap Close Popup");
-            Assert.False(popup.IsOpen);
+            Assert.DoesNotContain("RadPopup", screen.Do("tap Close Popup").Render());
         }
 
         [Fact]
