@@ -1,4 +1,8 @@
 // Stand-in for the controls' library (which cannot be had): a financial indicator: the exponential moving average of the items' values over its period.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Chart
@@ -48,6 +52,24 @@ namespace Telerik.XamarinForms.Chart
         {
             get { return (double)this.GetValue(StrokeThicknessProperty); }
             set { this.SetValue(StrokeThicknessProperty, value); }
+        }
+
+        // The points the phone's stand-in shows instead of the items: one per item, its category and the average up to it.
+        public IEnumerable ShownItems
+        {
+            get
+            {
+                var points = new List<string>();
+                double? average = null;
+                foreach (var item in this.ItemsSource ?? new object[0])
+                {
+                    var value = Convert.ToDouble(this.ValueBinding.GetValue(item), CultureInfo.InvariantCulture);
+                    average = average == null ? value : average + (value - average) * 2 / (this.Period + 1);
+                    var category = this.CategoryBinding?.GetValue(item);
+                    points.Add(string.Format(CultureInfo.InvariantCulture, "{0}: {1:0.00}", category is DateTime day ? day.ToString("yyyy-MM-dd") : category, average));
+                }
+                return points;
+            }
         }
     }
 }

@@ -1,4 +1,7 @@
 // Stand-in for the controls' library (which cannot be had): the legend of a chart: one entry per series or slice of its provider.
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.Chart
@@ -48,6 +51,28 @@ namespace Telerik.XamarinForms.Chart
         {
             get { return (LegendOrientation)this.GetValue(OrientationProperty); }
             set { this.SetValue(OrientationProperty, value); }
+        }
+
+        // The entries the phone's stand-in shows: each series by its display name, a pie's slices by their legend titles.
+        public IEnumerable ShownItems
+        {
+            get
+            {
+                var entries = new List<string>();
+                foreach (var series in this.LegendProvider?.Series ?? new ObservableCollection<ChartSeries>())
+                {
+                    if (series is PieSeries pie && pie.LegendTitleBinding != null)
+                    {
+                        foreach (var item in pie.ItemsSource ?? new object[0])
+                            entries.Add(pie.LegendTitleBinding.GetValue(item)?.ToString());
+                    }
+                    else
+                    {
+                        entries.Add(series.DisplayName);
+                    }
+                }
+                return entries;
+            }
         }
     }
 }

@@ -16,11 +16,11 @@ namespace TORRIVEX.Tests
         [Theory]
         [InlineData("Area Series", "stacked-splineArea", "SplineAreaSeries", "Dec: 17")]
         [InlineData("Bar Series", "hor-stacked100", "BarSeries", "Oct: 31")]
-        [InlineData("Financial Series", "FinancialIndicators", "ExponentialMovingAverageIndicator", "04/05: open 342.1, high 345, low 339.1, close 344")]
+        [InlineData("Financial Series", "FinancialIndicators", "ExponentialMovingAverageIndicator", "2011-05-04: 344.99", "AppleStocks-OHLC", "EMA 7days", "EMA 14days")]
         [InlineData("Null Values", "stacked-line", "LineSeries", "Mar: (none)")]
-        [InlineData("Pie Donut Series", "Donut", "DonutSeries", "Jan: 32")]
+        [InlineData("Pie Donut Series", "Donut", "DonutSeries", "Jan: 32", "Jan", "Feb", "Mar", "Apr", "May")]
         [InlineData("Scatter Series", "ScatterSplineSeries", "ScatterSplineSeries", "(54, 52)")]
-        public void AChartGalleryShowsTheTemplatePickedBoundToTheSeriesData(string example, string template, string series, string point)
+        public void AChartGalleryShowsTheTemplatePickedBoundToTheSeriesData(string example, string template, string series, string point, params string[] legend)
         {
             var screen = PhoneStart.App().Do("tap Chart", "tap " + example);
 
@@ -35,6 +35,8 @@ namespace TORRIVEX.Tests
             Assert.Contains("selected: " + template, text);
             Assert.Contains(series, text);
             Assert.Contains(point, text);
+            var lines = text.Split('\n').Select(line => line.Trim());
+            Assert.Equal(legend, lines.SkipWhile(line => line != "RadLegend").Skip(1).Take(legend.Length));
         }
 
         [Fact]
@@ -134,9 +136,9 @@ namespace TORRIVEX.Tests
         }
 
         [Theory]
-        [InlineData("Data Matrix", "RadBarcode 010859501430012911260512215846341210A73B12")]
+        [InlineData("Data Matrix", "RadBarcode 0108595014300129112605122158463412\u001d10A73B12")]
         [InlineData("Special Offer", "RadBarcode 38000106")]
-        [InlineData("Swiss QR Code", "RadBarcode SPC\n0200\n1\nCH4431999123000889012")]
+        [InlineData("Swiss QR Code", "RadBarcode SPC\n0200\n1\nCH5800791123000889012")]
         public void ABarcodeHoldsTheValueItsScreenStates(string example, string barcode)
         {
             var screen = PhoneStart.App().Do("tap Barcode", "tap " + example);

@@ -13,8 +13,8 @@ namespace TORRIVEX.Examples.BarcodeControl.DataMatrixExample
 
         public DataMatrixViewModel()
         {
-            // (01) GTIN, (11) production date YYMMDD, (21) serial number, (10) batch.
-            this.Value = "01" + Gtin + "11" + ProductionDate + "21" + SerialNumber + "10" + BatchNumber;
+            // (01) GTIN, (11) production date YYMMDD, (21) serial number ended by the GS separator (it has no fixed length), (10) batch.
+            this.Value = "01" + Gtin + "11" + ProductionDate + "21" + SerialNumber + "\u001d10" + BatchNumber;
         }
 
         public string Value { get; }

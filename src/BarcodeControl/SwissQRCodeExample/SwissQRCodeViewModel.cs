@@ -10,7 +10,7 @@ namespace TORRIVEX.Examples.BarcodeControl.SwissQRCodeExample
     /// </summary>
     public class SwissQRCodeViewModel : ViewModelBase
     {
-        private const string Iban = "CH4431999123000889012";
+        private const string Iban = "CH5800791123000889012";
         private bool isValid;
         private string errorMessage;
 
