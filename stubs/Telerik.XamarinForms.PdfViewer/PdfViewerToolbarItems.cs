@@ -1,6 +1,7 @@
 // Stand-in for the controls' library (which cannot be had): the ready-made items of a PDF viewer's
 // toolbar. The phone shows glyphs no more, so each is named by its text; the page items turn the
-// viewer's pages.
+// viewer's pages, Go To Page and Search ask for a page number or a text and show that page or the
+// first page that holds the text, and Layout Mode switches between single page and continuous.
 using Xamarin.Forms;
 
 namespace Telerik.XamarinForms.PdfViewer
@@ -28,6 +29,11 @@ namespace Telerik.XamarinForms.PdfViewer
         public ToggleLayoutModeToolbarItem()
         {
             this.Text = "Layout Mode";
+            this.Command = new Command(() =>
+            {
+                this.PdfViewer.IsContinuous = !this.PdfViewer.IsContinuous;
+                this.PdfViewer.ShowPage(this.PdfViewer.PageNumber);
+            });
         }
     }
 
@@ -36,6 +42,13 @@ namespace Telerik.XamarinForms.PdfViewer
         public NavigateToPageToolbarItem()
         {
             this.Text = "Go To Page";
+            this.Command = new Command(async () =>
+            {
+                if (int.TryParse(await this.Page.DisplayPromptAsync(this.Text, "Page number", keyboard: Keyboard.Numeric), out var number))
+                {
+                    this.PdfViewer.ShowPage(number);
+                }
+            });
         }
     }
 
@@ -50,6 +63,19 @@ namespace Telerik.XamarinForms.PdfViewer
         public SearchToolbarItem()
         {
             this.Text = "Search";
+            this.Command = new Command(async () =>
+            {
+                var text = (await this.Page.DisplayPromptAsync(this.Text, "Text to find"))?.Trim();
+                var page = string.IsNullOrEmpty(text) ? -1 : this.PdfViewer.FindPage(text);
+                if (page > 0)
+                {
+                    this.PdfViewer.ShowPage(page);
+                }
+                else if (page == 0)
+                {
+                    await this.Page.DisplayAlert(this.Text, $"No page holds \"{text}\".", "OK");
+                }
+            });
         }
 
         public TextSearchTrigger TextSearchTrigger { get; set; }

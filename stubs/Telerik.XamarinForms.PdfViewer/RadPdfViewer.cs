@@ -1,6 +1,7 @@
 // Stand-in for the controls' library (which cannot be had): a PDF viewer. It loads the document its
-// Source gives (read with PdfPig), hands it on through Document, and keeps the page shown; it
-// draws nothing: its Text is the shown page's number and text, for the phone's stand-in to show.
+// Source gives (read with PdfPig), hands it on through Document, and keeps the page shown and its
+// layout mode; it draws nothing: its Text is the shown page's number and text (in continuous mode,
+// each page's from the shown one on), for the phone's stand-in to show.
 using System;
 using System.IO;
 using System.Linq;
@@ -54,6 +55,8 @@ namespace Telerik.XamarinForms.PdfViewer
 
         public int PageNumber { get; private set; }
 
+        internal bool IsContinuous { get; set; }
+
         public string Text
         {
             get { return (string)this.GetValue(TextProperty); }
@@ -71,9 +74,20 @@ namespace Telerik.XamarinForms.PdfViewer
             }
 
             this.PageNumber = Math.Max(1, Math.Min(count, number));
-            var words = this.Document.GetPage(this.PageNumber).GetWords().Select(w => w.Text);
-            this.Text = $"Page {this.PageNumber} of {count}: {string.Join(" ", words)}";
+            var shown = Enumerable.Range(this.PageNumber, this.IsContinuous ? count - this.PageNumber + 1 : 1);
+            this.Text = (this.IsContinuous ? "Continuous: " : "") + string.Join(" ", shown.Select(n => $"Page {n} of {count}: {this.PageText(n)}"));
         }
+
+        /// <summary>
+        /// The number of the first page whose text holds the given text, ignoring case; 0 if none does.
+        /// </summary>
+        internal int FindPage(string text)
+        {
+            var pages = Enumerable.Range(1, this.Document?.NumberOfPages ?? 0);
+            return pages.FirstOrDefault(n => this.PageText(n).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+
+        private string PageText(int number) => string.Join(" ", this.Document.GetPage(number).GetWords().Select(w => w.Text));
 
         private static async void OnSourceChanged(BindableObject bindable, object oldValue, object newValue)
         {

@@ -260,6 +260,11 @@ namespace TORRIVEX.Tests
 
             screen.Do("tap Next Page");
             Assert.Contains("Page 2 of 3", screen.Render());
+
+            screen.Do("tap Go To Page", "set Entry = 3", "tap OK");
+            Assert.Contains("Page 3 of 3: Customizing the PDF Viewer (3)", screen.Render());
+            screen.Do("tap Search", "set Entry = busy INDICATOR", "tap OK", "tap Layout Mode");
+            Assert.Contains("Continuous: Page 2 of 3: Customizing the PDF Viewer (2) Selection and search results are drawn in the accent colour. The busy indicator shows while the document loads. Page 3 of 3", screen.Render());
         }
 
         [Fact]
