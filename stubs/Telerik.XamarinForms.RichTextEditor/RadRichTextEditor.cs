@@ -1,8 +1,10 @@
 // Stand-in for the controls' library (which cannot be had): a rich-text editor. It holds its
 // content as HTML (Text, which the phone's stand-in shows and sets), takes new content from Source,
 // keeps its read-only state, and asks for an image through PickImage when the user inserts one
-// (its InsertImageButton stands for the editor's own image command). It draws nothing.
+// (its InsertImageButton stands for the editor's own image command). It draws nothing; its context
+// menu's items, which a long press would show, are given to the phone's stand-in as ShownItems.
 using System;
+using System.Collections;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Threading.Tasks;
@@ -64,6 +66,8 @@ namespace Telerik.XamarinForms.RichTextEditor
         }
 
         public ObservableCollection<RichTextEditorContextMenuItem> ContextMenuItems { get; }
+
+        public IEnumerable ShownItems => this.ContextMenuItems;
 
         public Button InsertImageButton { get; }
 

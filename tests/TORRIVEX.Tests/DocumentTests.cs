@@ -286,8 +286,10 @@ namespace TORRIVEX.Tests
             var screen = Open("RichTextEditor", "Customization").Do("tap \U0001F512");
             Assert.DoesNotContain("RichTextEditorToolbarItem", screen.Render());
 
-            screen.Do("tap \u270E");
-            Assert.Contains("RichTextEditorToolbarItem", screen.Render());
+            screen.Do("tap \u270E", "tap \u00B6");
+            Assert.Contains("RichTextEditorToolbarItem \"\u00B6\"\n    AlignLeftToolbarItem \"Align Left\"\n    AlignCenterToolbarItem \"Align Center\"", screen.Render());
+            Assert.Contains("UndoToolbarItem \"Undo\"", screen.Render());
+            Assert.Contains("    Open Hyperlink\n    Cut\n    Copy", screen.Render());
             var image = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
             File.WriteAllBytes(image, new byte[] { 137, 80, 78, 71 });
             Console.SetIn(new StringReader(image + "\n"));
