@@ -141,8 +141,9 @@ namespace TORRIVEX.Examples.PdfProcessingControl.PermissionsAndEncryptionExample
                     security.PermitAnnotations = changes == ChangesComments || changes == ChangesAny;
                     security.PermitModifyDocument = changes == ChangesAny;
 
-                    // PDFsharp offers no switch of its own for screen readers: it leaves their access
-                    // permitted, so IsAccessibilityCopyingRestricted cannot withdraw it.
+                    // PDFsharp 6.2.4 has no switch for screen readers' access (/P bit 10): as PDF 2.0
+                    // asks of writers, it sets that bit on every save, even where the handler's own /P
+                    // entry clears it, so IsAccessibilityCopyingRestricted cannot withdraw it (README).
                     security.PermitExtractContent = this.IsCopyingRestricted;
                     if (Encryptions.TryGetValue(this.EncryptionTypeSelection ?? "", out var encryption))
                     {
