@@ -260,6 +260,11 @@ namespace TORRIVEX.Tests
 
             screen.Do("tap Next Page");
             Assert.Contains("Page 2 of 3", screen.Render());
+
+            screen.Do("tap Go To Page", "set Entry = 3", "tap OK");
+            Assert.Contains("Page 3 of 3: Customizing the PDF Viewer (3)", screen.Render());
+            screen.Do("tap Search", "set Entry = busy INDICATOR", "tap OK", "tap Layout Mode");
+            Assert.Contains("Continuous: Page 2 of 3: Customizing the PDF Viewer (2) Selection and search results are drawn in the accent colour. The busy indicator shows while the document loads. Page 3 of 3", screen.Render());
         }
 
         [Fact]
@@ -281,8 +286,10 @@ namespace TORRIVEX.Tests
             var screen = Open("RichTextEditor", "Customization").Do("tap \U0001F512");
             Assert.DoesNotContain("RichTextEditorToolbarItem", screen.Render());
 
-            screen.Do("tap \u270E");
-            Assert.Contains("RichTextEditorToolbarItem", screen.Render());
+            screen.Do("tap \u270E", "tap \u00B6");
+            Assert.Contains("RichTextEditorToolbarItem \"\u00B6\"\n    AlignLeftToolbarItem \"Align Left\"\n    AlignCenterToolbarItem \"Align Center\"", screen.Render());
+            Assert.Contains("UndoToolbarItem \"Undo\"", screen.Render());
+            Assert.Contains("    Open Hyperlink\n    Cut\n    Copy", screen.Render());
             var image = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
             File.WriteAllBytes(image, new byte[] { 137, 80, 78, 71 });
             Console.SetIn(new StringReader(image + "\n"));
