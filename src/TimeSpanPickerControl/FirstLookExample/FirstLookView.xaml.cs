@@ -13,6 +13,10 @@ namespace TORRIVEX.Examples.TimeSpanPickerControl.FirstLookExample
         public FirstLookView()
         {
             InitializeComponent();
+
+            // The closed picker's looks are built in code (FirstLookView.3.xaml.cs).
+            this.flightDurationPicker.DisplayTemplate = this.CreateDisplayTemplate();
+            this.flightDurationPicker.PlaceholderTemplate = this.CreatePlaceholderTemplate();
         }
     }
 }
