@@ -71,12 +71,21 @@ namespace Telerik.XamarinForms.Input
         public static readonly BindableProperty SelectionHighlightStyleProperty =
             BindableProperty.Create(nameof(SelectionHighlightStyle), typeof(Style), typeof(RadListPicker));
 
+        public static readonly BindableProperty SelectedItemTemplateProperty =
+            BindableProperty.Create(nameof(SelectedItemTemplate), typeof(DataTemplate), typeof(RadListPicker));
+
         private ListSelectorView selector;
 
         public DataTemplate ItemTemplate
         {
             get { return (DataTemplate)this.GetValue(ItemTemplateProperty); }
             set { this.SetValue(ItemTemplateProperty, value); }
+        }
+
+        public DataTemplate SelectedItemTemplate
+        {
+            get { return (DataTemplate)this.GetValue(SelectedItemTemplateProperty); }
+            set { this.SetValue(SelectedItemTemplateProperty, value); }
         }
 
         public Style SelectionHighlightStyle
@@ -86,6 +95,9 @@ namespace Telerik.XamarinForms.Input
         }
 
         protected override bool HasValue => this.SelectedItem != null;
+
+        // Its display and placeholder templates bind the view model's members (the chosen item among them).
+        protected override object TemplateContext => this.BindingContext;
 
         protected override string FormatValue()
         {
@@ -107,6 +119,7 @@ namespace Telerik.XamarinForms.Input
             {
                 ItemsSource = this.ItemsSource,
                 ItemTemplate = this.ItemTemplate,
+                SelectedItemTemplate = this.SelectedItemTemplate,
                 DisplayMemberPath = this.DisplayMemberPath,
                 SelectedItem = this.SelectedItem
             };

@@ -136,6 +136,11 @@ namespace Telerik.XamarinForms.Input
         protected abstract bool HasValue { get; }
 
         /// <summary>
+        /// What the app's own display or placeholder template binds to: the string it shows.
+        /// </summary>
+        protected virtual object TemplateContext => this.HasValue ? this.DisplayString : this.Placeholder;
+
+        /// <summary>
         /// The picker's value as DisplayStringFormat (or the picker's own format) writes it.
         /// </summary>
         protected abstract string FormatValue();
@@ -185,7 +190,7 @@ namespace Telerik.XamarinForms.Input
             return label;
         }
 
-        // An app's own display or placeholder template binds {Binding} to the string it shows.
+        // An app's own display or placeholder template binds {Binding} to TemplateContext.
         private void UpdateTemplateContext()
         {
             var custom = this.HasValue ? this.DisplayTemplate : this.PlaceholderTemplate;
@@ -195,10 +200,10 @@ namespace Telerik.XamarinForms.Input
             }
 
             var root = this.Children[0];
-            var text = this.HasValue ? this.DisplayString : this.Placeholder;
-            if (!ReferenceEquals(root.BindingContext, text))
+            var context = this.TemplateContext;
+            if (!ReferenceEquals(root.BindingContext, context))
             {
-                root.BindingContext = text;
+                root.BindingContext = context;
             }
         }
 

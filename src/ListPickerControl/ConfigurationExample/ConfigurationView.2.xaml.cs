@@ -14,6 +14,14 @@ namespace TORRIVEX.Examples.ListPickerControl.ConfigurationExample
         public ConfigurationView()
         {
             this.InitializeComponent();
+
+            // The pickers' closed looks, the colours' rows and the numeric input's look are built in
+            // code (ConfigurationView.3.xaml.cs, .4.xaml.cs and below).
+            this.sizePicker.DisplayTemplate = this.sizePicker.PlaceholderTemplate = new ControlTemplate(() => new ju().LoadDataTemplate());
+            this.colorPicker.DisplayTemplate = this.colorPicker.PlaceholderTemplate = new ControlTemplate(() => new jv { parentValues = new object[] { this }, root = this }.LoadDataTemplate());
+            this.colorPicker.ItemTemplate = new DataTemplate(this.CreateColorItemView);
+            this.colorPicker.SelectedItemTemplate = new DataTemplate(this.CreateSelectedColorItemView);
+            this.numericInput.ControlTemplate = CreateNumericInputControlTemplate();
         }
 
         /// <summary>

@@ -1,12 +1,27 @@
 using System.Collections.Generic;
+using TORRIVEX.Examples.Common;
 using Xamarin.Forms;
 
 namespace TORRIVEX.Examples.ListPickerControl.ConfigurationExample
 {
-    public class ConfigurationViewModel : ViewModelBase
+    public class ConfigurationViewModel : PickerConfigurationViewModel
     {
+        private string size;
+        private PickerColor color;
+
         public ConfigurationViewModel()
         {
+            this.IsLoopingPickerVisible = true;
+            this.Sizes = new List<string> { "XS", "S", "M", "L", "XL", "XXL" };
+            this.Colors = new List<PickerColor>
+            {
+                new PickerColor("Blue", Xamarin.Forms.Color.FromHex("#007AFF")),
+                new PickerColor("Yellow", Xamarin.Forms.Color.FromHex("#FFD000")),
+                new PickerColor("Purple", Xamarin.Forms.Color.FromHex("#8660C5")),
+                new PickerColor("Orange", Xamarin.Forms.Color.FromHex("#FFAC3E")),
+                new PickerColor("Gray", Xamarin.Forms.Color.FromHex("#919191"))
+            };
+
             // The selection starts on the first entry, so this list must never be empty.
             this.Configurations = new List<NumericInputConfiguration>(new NumericInputConfiguration[]
             {
@@ -33,6 +48,22 @@ namespace TORRIVEX.Examples.ListPickerControl.ConfigurationExample
 
         public List<NumericInputConfiguration> Configurations { get; set; }
         public NumericInputConfiguration SelectedConfiguration { get; set; }
+
+        public List<string> Sizes { get; }
+
+        public List<PickerColor> Colors { get; }
+
+        public string Size
+        {
+            get { return this.size; }
+            set { this.UpdateValue(ref this.size, value); }
+        }
+
+        public PickerColor Color
+        {
+            get { return this.color; }
+            set { this.UpdateValue(ref this.color, value); }
+        }
     }
 
     /// <summary>
