@@ -1,11 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
+using TORRIVEX.Examples.Common;
 using Xamarin.Forms;
 
 namespace TORRIVEX.Examples.TemplatedPickerControl.ConfigurationExample
 {
-    public class ConfigurationViewModel : ViewModelBase
+    public class ConfigurationViewModel : PickerConfigurationViewModel
     {
         private Country highlightedFromCountry;
         private City highlightedFromCity;

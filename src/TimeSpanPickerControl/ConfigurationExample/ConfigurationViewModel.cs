@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
+using TORRIVEX.Examples.Common;
 using Xamarin.Forms;
 
 namespace TORRIVEX.Examples.TimeSpanPickerControl.ConfigurationExample
 {
-    public class ConfigurationViewModel : ViewModelBase
+    public class ConfigurationViewModel : PickerConfigurationViewModel
     {
         private TimeSpan? maximumDuration;
 
@@ -21,6 +22,7 @@ namespace TORRIVEX.Examples.TimeSpanPickerControl.ConfigurationExample
                 new Movie { Title = "Short Stories", Actors = "Various", Description = "Four short films.", Genre = drama, Duration = new TimeSpan(1, 10, 0) }
             };
             this.LongestDuration = new TimeSpan(3, 0, 0);
+            this.IsLoopingPickerVisible = true;
         }
 
         public List<Movie> Movies { get; }
