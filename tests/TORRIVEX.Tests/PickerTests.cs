@@ -118,9 +118,13 @@ namespace TORRIVEX.Tests
         }
 
         [Fact]
-        public void TimeSpanPickerConfigurationHidesMoviesLongerThanTheChosenSpan()
+        public void TimeSpanPickerConfigurationTakesTheMenuSettingsAndHidesMoviesLongerThanTheChosenSpan()
         {
-            var screen = PhoneStart.App().Do("tap TimeSpanPicker", "tap Configuration", "set ex. 1 hour = 1:30");
+            var screen = PhoneStart.App().Do("tap TimeSpanPicker", "tap Configuration", "tap AppBarMiddleButton");
+            Assert.Contains("Is Looping Enabled:", screen.Render());
+            screen.Do("tap Done", "back", "tap ex. 1 hour");
+            Assert.Contains("RadButton [Done]", screen.Render());
+            screen.Do("tap Cancel", "set ex. 1 hour = 1:30");
 
             var text = screen.Render();
             Assert.Contains("Office Hours", text);
@@ -144,8 +148,11 @@ namespace TORRIVEX.Tests
         [Fact]
         public void TimeSpanPickerFirstLookShowsFlightsNoLongerThanTheDurationOrTheEmptyMessage()
         {
-            var screen = PhoneStart.App().Do("tap TimeSpanPicker", "tap First Look", "set RadTimeSpanPicker = 20:00", "tap RadButton");
+            var screen = PhoneStart.App().Do("tap TimeSpanPicker", "tap First Look");
+            Assert.Contains("Label \"Maximum Flight Duration\"", screen.Render());
+            screen.Do("set RadTimeSpanPicker = 20:00", "tap RadButton");
 
+            Assert.Contains("Label \"0 Days, 20 Hours, 0 Minutes\"", screen.Render());
             var viewModel = (Examples.TimeSpanPickerControl.FirstLookExample.FirstLookViewModel)screen.CurrentPage.BindingContext;
             Assert.Equal(2, viewModel.Flights.Count);
             Assert.Contains("Flights Results:", screen.Render());
@@ -170,13 +177,16 @@ namespace TORRIVEX.Tests
         }
 
         [Fact]
-        public void ListPickerConfigurationAndCustomizationCommitTheChosenItem()
+        public void ListPickerConfigurationAndCustomizationCommitTheChosenItems()
         {
-            var screen = PhoneStart.App().Do("tap ListPicker", "tap Configuration", "tap Select Configuration", "set ListSelectorView = 2", "tap OK");
+            var screen = PhoneStart.App().Do("tap ListPicker", "tap Configuration", "tap AppBarMiddleButton", "tap Done", "back",
+                "tap Size:", "set ListSelectorView = L", "tap Done", "tap Color:", "set ListSelectorView = Purple", "tap Done", "set RadNumericInput = 7", "tap NumericIncreaseButton");
 
             var configuration = (Examples.ListPickerControl.ConfigurationExample.ConfigurationViewModel)screen.CurrentPage.BindingContext;
-            Assert.Same(configuration.Configurations[1], configuration.SelectedConfiguration);
-            Assert.Contains("Step 2", screen.Render());
+            Assert.Equal("L", configuration.Size);
+            Assert.Equal("Purple", configuration.Color.Name);
+            Assert.Equal(8, configuration.SelectedConfiguration.Value);
+            Assert.Contains("Label \"L\"", screen.Render());
 
             screen = PhoneStart.App().Do("tap ListPicker", "tap Customization",
                 "tap Select Size", "set ListSelectorView = L", "tap OK",
@@ -187,17 +197,28 @@ namespace TORRIVEX.Tests
             Assert.Null(((Examples.ListPickerControl.CustomizationExample.CustomizationViewModel)screen.CurrentPage.BindingContext).Color);
         }
 
-        [Theory]
-        [InlineData("Configuration")]
-        [InlineData("Customization")]
-        public void TemplatedPickerCountryAndCityCommitTogether(string example)
+        [Fact]
+        public void TemplatedPickerConfigurationCommitsCountryAndCityUnderTheMenuSettings()
         {
-            var screen = PhoneStart.App().Do("tap TemplatedPicker", "tap " + example,
-                "tap Select From", "tap Germany", "tap Munich", "tap OK", "tap Select Destination", "tap OK");
+            var screen = PhoneStart.App().Do("tap TemplatedPicker", "tap Configuration", "tap AppBarMiddleButton");
+            Assert.DoesNotContain("Is Looping Enabled:", screen.Render());
+            screen.Do("tap Close", "tap False", "back", "tap Select From", "tap Germany", "tap Munich");
 
             var text = screen.Render();
-            Assert.Contains("Munich, Germany", text);
-            Assert.Contains("Kathmandu, Nepal", text);
+            Assert.Contains("RadButton [Close]", text);
+            Assert.DoesNotContain("Label \"Country\"", text);
+            screen.Do("tap OK");
+            Assert.Contains("Munich, Germany", screen.Render());
+        }
+
+        [Fact]
+        public void TemplatedPickerCustomizationCommitsCountryAndCityUnderItsHeader()
+        {
+            var screen = PhoneStart.App().Do("tap TemplatedPicker", "tap Customization", "tap Select Destination");
+            Assert.Contains("Label \"Country\"", screen.Render());
+            screen.Do("tap Japan", "tap Kyoto", "tap OK");
+
+            Assert.Contains("Kyoto, Japan", screen.Render());
         }
 
         [Fact]
