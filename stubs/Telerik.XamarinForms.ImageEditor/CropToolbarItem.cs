@@ -70,7 +70,9 @@ namespace Telerik.XamarinForms.ImageEditor
             {
                 var shape = this.Tool.Geometry is EllipseGeometry ? "ellipse" : "rectangle";
                 var ratio = double.IsNaN(this.Tool.AspectRatio) ? "free" : this.Tool.AspectRatio.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture);
-                this.Editor?.Edit($"Crop to {shape}, ratio {ratio}");
+                var aspectRatio = this.Tool.AspectRatio;
+                var ellipse = shape == "ellipse";
+                this.Editor?.Edit($"Crop to {shape}, ratio {ratio}", picture => RadImageEditor.Crop(picture, aspectRatio, ellipse));
             }
 
             this.IsOpen = false;

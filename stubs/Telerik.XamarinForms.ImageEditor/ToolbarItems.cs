@@ -31,7 +31,7 @@ namespace Telerik.XamarinForms.ImageEditor
         public RotateLeftToolbarItem()
         {
             this.Text = "Rotate Left";
-            this.Command = new Command(() => this.Editor?.Edit("Rotate left"));
+            this.Command = new Command(() => this.Editor?.Edit("Rotate left", RadImageEditor.RotateLeft));
         }
     }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Phone;
+using SkiaSharp;
 using Telerik.XamarinForms.ImageEditor;
 using Telerik.XamarinForms.Input;
 using Telerik.XamarinForms.Primitives;
@@ -150,9 +151,10 @@ namespace TORRIVEX.Tests
         [Fact]
         public void NumericInputCalculatesTheDailyCalories()
         {
-            var screen = PhoneStart.App().Do("tap NumericInput", "tap First Look", "tap Female", "set AgeNumeric = 40", "tap +", "tap CALCULATE");
+            var screen = PhoneStart.App().Do("tap NumericInput", "tap First Look", "tap Female", "set NumericInputEntry = 40", "tap +", "tap CALCULATE");
 
             Assert.Contains("Calories: 2065", screen.Render());
+            Assert.Contains("NumericInputEntry \"41\"", screen.Render());
             screen.Do("tap Male", "set WeightNumeric = 0");
             Assert.Equal("'CALCULATE' is disabled", screen.Run("tap CALCULATE"));
         }
@@ -188,15 +190,15 @@ namespace TORRIVEX.Tests
         [Fact]
         public void CustomToolbarCropsToTheChosenShapeLoadsAPickedPhotoAndSavesIt()
         {
-            var photo = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jpg");
-            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 1, 2, 3 });
-            var screen = PhoneStart.App().Do("tap ImageEditor", "tap Custom Toolbar", "tap Crop", "tap Circle");
-            var crop = All<CropToolbarItem>(screen).Single();
-            Assert.IsType<Xamarin.Forms.Shapes.EllipseGeometry>(crop.Tool.Geometry);
+            var photo = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
+            using (var picture = new SKBitmap(8, 4))
+            using (var file = File.Create(photo))
+            {
+                picture.Erase(SKColors.Red);
+                picture.Encode(file, SKEncodedImageFormat.Png, 100);
+            }
 
-            screen.Do("tap Apply");
-            Assert.Equal(new[] { "Crop to ellipse, ratio 1" }, All<RadImageEditor>(screen).Single().Edits);
-
+            var screen = PhoneStart.App().Do("tap ImageEditor", "tap Custom Toolbar");
             var input = Console.In;
             Console.SetIn(new StringReader(photo + "\n"));
             try
@@ -208,8 +210,20 @@ namespace TORRIVEX.Tests
                 Console.SetIn(input);
             }
 
+            screen.Do("tap Rotate Left", "tap Crop", "tap Circle");
+            var crop = All<CropToolbarItem>(screen).Single();
+            Assert.IsType<Xamarin.Forms.Shapes.EllipseGeometry>(crop.Tool.Geometry);
+
+            screen.Do("tap Apply");
+            Assert.Equal(new[] { "Rotate left", "Crop to ellipse, ratio 1" }, All<RadImageEditor>(screen).Single().Edits);
+
             screen.Do("tap Save");
-            Assert.Equal(File.ReadAllBytes(photo), File.ReadAllBytes(SavedPath(screen)));
+            using (var saved = SKBitmap.Decode(SavedPath(screen)))
+            {
+                Assert.Equal((4, 4), (saved.Width, saved.Height));
+                Assert.True(saved.GetPixel(0, 0).Alpha < 255 && saved.GetPixel(2, 2) == SKColors.Red);
+            }
+
             screen.Do("tap OK", "tap Discard");
             Assert.IsType<ExamplesView>(screen.CurrentPage);
         }
@@ -217,10 +231,13 @@ namespace TORRIVEX.Tests
         [Fact]
         public void FirstLookSavesTheEditorsImageAndDiscardGoesBack()
         {
-            File.WriteAllBytes("image_editor_first_look.jpg", new byte[] { 0xFF, 0xD8, 9 });
-            var screen = PhoneStart.App().Do("tap ImageEditor", "tap First Look", "tap Save");
+            var screen = PhoneStart.App().Do("tap ImageEditor", "tap First Look", "tap Rotate Left", "tap Crop", "tap Apply", "tap Save");
 
-            Assert.Equal(new byte[] { 0xFF, 0xD8, 9 }, File.ReadAllBytes(SavedPath(screen)));
+            using (var saved = SKBitmap.Decode(SavedPath(screen)))
+            {
+                Assert.Equal((2, 4), (saved.Width, saved.Height));
+            }
+
             screen.Do("tap OK", "tap Discard");
             Assert.IsType<ExamplesView>(screen.CurrentPage);
         }
