@@ -24,6 +24,12 @@ namespace TORRIVEX.Tests
 
             screen.Do("tap Custom Busy Content");
             Assert.IsType<ExamplePage>(screen.CurrentPage);
+
+            // The same result, chosen again on return, opens again.
+            screen.Do("back");
+            Assert.IsType<SearchView>(screen.CurrentPage);
+            screen.Do("tap Custom Busy Content");
+            Assert.IsType<ExamplePage>(screen.CurrentPage);
         }
 
         [Fact]

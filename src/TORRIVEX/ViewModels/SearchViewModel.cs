@@ -39,7 +39,8 @@ namespace TORRIVEX.ViewModels
         public bool HasResults => this.searchResults.Count > 0;
 
         /// <summary>
-        /// Choosing a result opens its example, or the control's examples for a control's match.
+        /// Choosing a result opens its example, or the control's examples for a control's match; the
+        /// choice is then cleared so it can be made again on return.
         /// </summary>
         public SearchResult SelectedSearchResult
         {
@@ -54,6 +55,9 @@ namespace TORRIVEX.ViewModels
                 {
                     Navigation.NavigateToControlAsync(value.Control);
                 }
+
+                // The getter's null then clears the list's choice, so the same result opens again.
+                this.OnPropertyChanged();
             }
         }
 
