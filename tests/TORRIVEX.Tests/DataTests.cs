@@ -199,7 +199,11 @@ namespace TORRIVEX.Tests
             screen.Do("tap FavoriteButton");
             Assert.False(notes.Items.Single(note => note.Title == "Meeting").IsFavorite);
 
-            screen.Do("tap Meeting", "tap TopDeleteButton");
+            // After the phone's back, the same note opens again.
+            screen.Do("tap Meeting", "back", "tap Meeting");
+            Assert.IsType<ListViewExamples.SelectionExample.DetailsView>(screen.CurrentPage);
+
+            screen.Do("tap TopDeleteButton");
             Assert.IsType<ExamplePage>(screen.CurrentPage);
             Assert.DoesNotContain(notes.Items, note => note.Title == "Meeting");
             Assert.DoesNotContain("Meeting", screen.Render());

@@ -42,7 +42,11 @@ namespace TORRIVEX.Examples.ListViewControl.SelectionExample
             {
                 if (this.UpdateValue(ref this.selectedItem, value) && value != null)
                 {
-                    Navigation.NavigateToAsync(new DetailsView { BindingContext = this });
+                    var details = new DetailsView { BindingContext = this };
+                    // However the details go (their buttons or the phone's back), no note stays
+                    // picked, so picking the same note opens it again.
+                    details.Disappearing += (sender, e) => this.SelectedItem = null;
+                    Navigation.NavigateToAsync(details);
                 }
             }
         }
