@@ -188,7 +188,8 @@ namespace Telerik.XamarinForms.Primitives
         }
 
         /// <summary>
-        /// The window an open popup shows in: the phone's back button closes the popup.
+        /// The window an open popup shows in: the phone's back button closes the popup, or the page
+        /// itself once its popup is closed.
         /// </summary>
         private sealed class HostPage : ContentPage
         {
@@ -201,6 +202,13 @@ namespace Telerik.XamarinForms.Primitives
 
             protected override bool OnBackButtonPressed()
             {
+                if (this.popup.host != this)
+                {
+                    // Its popup is closed already (it could not take this page away, being covered
+                    // then): the page closes itself, as back does on any page.
+                    return false;
+                }
+
                 this.popup.IsOpen = false;
                 return true;
             }

@@ -191,6 +191,12 @@ namespace TORRIVEX.Tests
             text = screen.Render();
             Assert.DoesNotContain("You have successfully invited", text);
             Assert.Contains("RadButton [Send Invites]", text);
+
+            // A second visit shows one popup, and closing it leaves the contacts, which back leaves.
+            screen.Do("back", "tap Modal", "tap SendInvitesBtn", "tap Back to Contacts");
+            Assert.Contains("RadButton [Send Invites]", screen.Render());
+            screen.Do("back");
+            Assert.IsType<ExamplesView>(screen.CurrentPage);
         }
     }
 }

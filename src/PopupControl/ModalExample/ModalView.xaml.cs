@@ -16,9 +16,10 @@ namespace TORRIVEX.Examples.PopupControl.ModalExample
 			InitializeComponent ();
             
             // The handlers take the sending ModalViewModel; subscriptions are keyed to this view
-            // and are never removed here.
-            MessagingCenter.Subscribe<ModalViewModel>(this, "ShowModal", ShowModal);
-            MessagingCenter.Subscribe<ModalViewModel>(this, "CloseModal", CloseModal);
+            // and are never removed here; each view answers only its own view model, so an
+            // earlier visit's view keeps out of the next visit's popup.
+            MessagingCenter.Subscribe<ModalViewModel>(this, "ShowModal", viewModel => { if (viewModel == BindingContext) ShowModal(viewModel); });
+            MessagingCenter.Subscribe<ModalViewModel>(this, "CloseModal", viewModel => { if (viewModel == BindingContext) CloseModal(viewModel); });
         }
 
 		void ShowModal(ModalViewModel viewModel)
