@@ -131,7 +131,11 @@ namespace TORRIVEX.Tests
         [Fact]
         public void SchedulingUiCustomizationStoresWhatItsDialogEdits()
         {
-            var screen = PhoneStart.App().Do("tap Calendar", "tap Scheduling UI Customization", "tap New appointment",
+            // An appointment's location is the row marked in its dialog's list.
+            var screen = PhoneStart.App().Do("tap Calendar", "tap Scheduling UI Customization", "tap Team Meeting");
+            Assert.Contains("* Label \"Conference Room 1\"", screen.Render());
+
+            screen.Do("tap Cancel", "tap New appointment",
                 "set Title = Budget Review", "tap Main Hall", "tap High priority", "tap Red", "set StartTime = 16:00", "tap Save");
 
             var appointment = ((SchedulingUICustomizationViewModel)screen.CurrentPage.BindingContext).Appointments.Single(a => a.Title == "Budget Review");

@@ -20,7 +20,7 @@ namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
         private void InitializeComponent()
         {
             this.Add("InvertedBooleanConverter", new InvertedBooleanConverter());
-            this.Add("SourceProvider", new SourceProvider());
+            this.Add("SourceProvider", SourceProvider.Shared);
             this.Add("AlertToTextConverter", new AlertToTextConverter());
             this.Add("PriorityToColorConverter", new PriorityToColorConverter());
             this.Add("PriorityToTextConverter", new PriorityToTextConverter());

@@ -12,7 +12,7 @@ namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
         public SchedulingUICustomizationViewModel()
         {
             var today = DateTime.Today;
-            var locations = new SourceProvider().Locations;
+            var locations = SourceProvider.Shared.Locations;
             this.Appointments = new ObservableCollection<CustomAppointment>
             {
                 new CustomAppointment { Title = "Team Meeting", StartDate = today.AddHours(10), EndDate = today.AddHours(11), Location = locations[0], Alert = TimeSpan.FromMinutes(15), Color = Color.FromHex("#2196F3") },

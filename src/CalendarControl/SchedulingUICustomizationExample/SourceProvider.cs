@@ -8,6 +8,12 @@ namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
     /// </summary>
     public class SourceProvider
     {
+        /// <summary>
+        /// The one provider that the appointments and the dialog's lists both take their items
+        /// from, so an appointment's location is one of the listed rows.
+        /// </summary>
+        public static SourceProvider Shared { get; } = new SourceProvider();
+
         public List<Location> Locations { get; } = new List<Location>
         {
             new Location { FullName = "Conference Room 1" },
