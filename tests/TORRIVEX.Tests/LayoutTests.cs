@@ -39,6 +39,16 @@ namespace TORRIVEX.Tests
         }
 
         [Fact]
+        public void BadgeViewFirstLookShowsACountATextAndAStatus()
+        {
+            var text = PhoneStart.App().Do("tap BadgeView", "tap First Look").Render();
+
+            Assert.Contains("Label \"Inbox\"\n  Badge \"5\"", text);
+            Assert.Contains("Label \"Release notes\"\n  Badge \"New\"", text);
+            Assert.Contains("Label \"Dana Whitfield\"\n  Badge \"Available\"", text);
+        }
+
+        [Fact]
         public void BadgeViewCustomizationShowsItsBadges()
         {
             var text = PhoneStart.App().Do("tap BadgeView", "tap Customization").Render();
