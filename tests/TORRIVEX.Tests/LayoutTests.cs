@@ -18,11 +18,14 @@ namespace TORRIVEX.Tests
             var screen = PhoneStart.App().Do("tap Accordion", "tap Configuration", "tap AutoComplete");
             Assert.Contains("Label \"RadAutoComplete for Xamarin", screen.Render());
 
-            screen.Do("tap ⚙", "set SpacingStepper = 20", "set CanCollapseAllItemsSwitch = true", "set IndicatorLocationPicker = Start", "back", "tap AutoComplete");
+            screen.Do("tap ⚙", "set SpacingStepper = 20", "set CanCollapseAllItemsSwitch = true", "set IndicatorLocationPicker = Start",
+                "set BorderColorPicker = Red", "set BorderThicknessStepper = 3", "set IndicatorColorPicker = Blue", "set IndicatorMarginStepper = 20", "back", "tap AutoComplete");
 
             var accordion = (RadAccordion)Content(screen).Content;
             Assert.Equal(20, accordion.Spacing);
             Assert.All(accordion.Children, item => Assert.Equal(ExpandCollapseIndicatorLocation.Start, item.Header.IndicatorLocation));
+            Assert.All(accordion.Children, item => Assert.Equal((Color.Red, new Thickness(3)), (item.BorderColor, item.BorderThickness)));
+            Assert.All(accordion.Children, item => Assert.Equal((Color.Blue, new Thickness(20)), (item.Header.IndicatorColor, item.Header.IndicatorMargin)));
             Assert.All(accordion.Children, item => Assert.False(item.IsExpanded));
             Assert.DoesNotContain("AccordionItem expanded", screen.Render());
         }
