@@ -36,7 +36,7 @@ namespace TORRIVEX.Tests
             Assert.Contains(series, text);
             Assert.Contains(point, text);
             var lines = text.Split('\n').Select(line => line.Trim());
-            Assert.Equal(legend, lines.SkipWhile(line => line != "RadLegend").Skip(1).Take(legend.Length));
+            Assert.Equal(legend, lines.SkipWhile(line => line != "RadLegend").Skip(1).Where(line => !line.StartsWith("(")).Take(legend.Length));
         }
 
         [Fact]

@@ -214,7 +214,7 @@ namespace TORRIVEX.Tests
         {
             var screen = Open("ListView", "Theming");
 
-            Assert.Contains("  RadListView\n    Amsterdam\n    Berlin", screen.Render());
+            Assert.Contains("  RadListView\n    (BackgroundColor: Default)\n    Amsterdam\n    Berlin", screen.Render());
             var list = Assert.IsType<RadListView>(((ContentView)Content(screen)).Content);
             Assert.Equal("TelerikTheme", ThemesBehavior.GetStyleClass(list));
         }
