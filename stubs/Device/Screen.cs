@@ -546,14 +546,7 @@ namespace Phone
                 return true;
             if (e == null || (e is VisualElement visual && !visual.IsEnabled))
                 return false;
-            for (var t = e.GetType(); t != null; t = t.BaseType)
-                foreach (var name in new[] { "Clicked", "Tapped" })
-                    if (t.GetField(name, Declared) is FieldInfo field && typeof(Delegate).IsAssignableFrom(field.FieldType) && field.GetValue(e) != null)
-                        return true;
-            for (var level = 0; e != null && level <= 3; level++, e = e.Parent)
-                if ((e as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().Any() == true)
-                    return true;
-            return false;
+            return Handler(e, "Clicked").Handler != null || Handler(e, "Tapped").Handler != null || GestureHost(e) != null;
         }
 
         // ---- acting ----
@@ -572,18 +565,21 @@ namespace Phone
         // Raises a field-like event through its backing delegate.
         static bool Raise(object sender, string name)
         {
+            var (field, handler) = Handler(sender, name);
+            if (handler == null)
+                return false;
+            var args = field.FieldType.GetMethod("Invoke").GetParameters();
+            handler.DynamicInvoke(args.Length == 2 ? new[] { sender, MakeArgs(args[1].ParameterType) } : new object[args.Length]);
+            return true;
+        }
+
+        // The backing field of a field-like event, nearest the sender's own type, and its handlers (null when none).
+        static (FieldInfo Field, Delegate Handler) Handler(object sender, string name)
+        {
             for (var t = sender.GetType(); t != null; t = t.BaseType)
-            {
-                var field = t.GetField(name, Declared);
-                if (field == null || !typeof(Delegate).IsAssignableFrom(field.FieldType))
-                    continue;
-                if (!(field.GetValue(sender) is Delegate handler))
-                    return false;
-                var args = field.FieldType.GetMethod("Invoke").GetParameters();
-                handler.DynamicInvoke(args.Length == 2 ? new[] { sender, MakeArgs(args[1].ParameterType) } : new object[args.Length]);
-                return true;
-            }
-            return false;
+                if (t.GetField(name, Declared) is FieldInfo field && typeof(Delegate).IsAssignableFrom(field.FieldType))
+                    return (field, field.GetValue(sender) as Delegate);
+            return (null, null);
         }
 
         static object MakeArgs(Type type)
@@ -597,16 +593,18 @@ namespace Phone
         // The tap recognizers of the element or of its nearest ancestor (up to three up) that has any.
         static bool Gestures(Element e)
         {
+            var host = GestureHost(e);
+            foreach (var tap in host?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList() ?? new List<TapGestureRecognizer>())
+                sendTapped.Invoke(tap, new object[] { host });
+            return host != null;
+        }
+
+        static View GestureHost(Element e)
+        {
             for (var level = 0; e != null && level <= 3; level++, e = e.Parent)
-            {
-                var taps = (e as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
-                if (taps == null || taps.Count == 0)
-                    continue;
-                foreach (var tap in taps)
-                    sendTapped.Invoke(tap, new object[] { e });
-                return true;
-            }
-            return false;
+                if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+                    return view;
+            return null;
         }
 
         // Selects the row's item and raises the list's item tap: ListView's own, else the stand-in's TapItem(object).
