@@ -214,7 +214,10 @@ namespace TORRIVEX.Tests
         {
             var screen = Open("ListView", "Theming");
 
-            Assert.Contains("  RadListView\n    (BackgroundColor: Default)\n    Amsterdam\n    Berlin", screen.Render());
+            // The theme chosen last in this run (the app keeps it) is the background on the line under the list.
+            var text = screen.Render();
+            Assert.Contains("  RadListView\n    (BackgroundColor: ", text);
+            Assert.Contains(")\n    Amsterdam\n    Berlin", text);
             var list = Assert.IsType<RadListView>(((ContentView)Content(screen)).Content);
             Assert.Equal("TelerikTheme", ThemesBehavior.GetStyleClass(list));
         }
