@@ -26,8 +26,8 @@ namespace TORRIVEX.Examples.NumericInputControl.FirstLookExample
 
             // FindResource returns null for a missing key, and unboxing null to double or
             // GridLength throws, so "Spacing", "Height" and "ButtonWidth" must be defined.
-            grid.ColumnSpacing = (double)this.FindResource("Spacing");
-            grid.HeightRequest = (double)this.FindResource("Height");
+            grid.ColumnSpacing = ToDouble(this.FindResource("Spacing"));
+            grid.HeightRequest = ToDouble(this.FindResource("Height"));
             grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
             grid.ColumnDefinitions.Add(new ColumnDefinition { Width = (GridLength)this.FindResource("ButtonWidth") });
             grid.ColumnDefinitions.Add(new ColumnDefinition { Width = (GridLength)this.FindResource("ButtonWidth") });
@@ -65,6 +65,16 @@ namespace TORRIVEX.Examples.NumericInputControl.FirstLookExample
             grid.Children.Add(increaseButton);
 
             return grid;
+        }
+
+        private static double ToDouble(object value)
+        {
+            if (value is OnPlatform<double> onPlatform)
+            {
+                return onPlatform;
+            }
+
+            return (double)value;
         }
 
         /// <summary>
