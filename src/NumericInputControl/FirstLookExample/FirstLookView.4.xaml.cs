@@ -12,8 +12,8 @@ namespace TORRIVEX.Examples.NumericInputControl.FirstLookExample
 		{
 			var root = new Grid
 			{
-				ColumnSpacing = (double)FindStaticResource("Spacing"),
-				HeightRequest = (double)FindStaticResource("Height"),
+				ColumnSpacing = ToDouble(FindStaticResource("Spacing")),
+				HeightRequest = ToDouble(FindStaticResource("Height")),
 				ColumnDefinitions =
 				{
 					new ColumnDefinition { Width = (GridLength)FindStaticResource("ButtonWidth") },
@@ -64,6 +64,16 @@ namespace TORRIVEX.Examples.NumericInputControl.FirstLookExample
 			root.Children.Add(increaseButton);
 
 			return root;
+		}
+
+		private static double ToDouble(object value)
+		{
+			if (value is OnPlatform<double> onPlatform)
+			{
+				return onPlatform;
+			}
+
+			return (double)value;
 		}
 
 		/// <summary>

@@ -27,8 +27,8 @@ namespace TORRIVEX.Examples.NumericInputControl.FirstLookExample {
 			// These casts throw if a key is found in neither resource dictionary, since
 			// FindTemplateResource then returns null and null cannot unbox to double or
 			// GridLength.
-			grid.ColumnSpacing = (double)FindTemplateResource ("Spacing");
-			grid.HeightRequest = (double)FindTemplateResource ("Height");
+			grid.ColumnSpacing = ToDouble (FindTemplateResource ("Spacing"));
+			grid.HeightRequest = ToDouble (FindTemplateResource ("Height"));
 			grid.ColumnDefinitions.Add (new ColumnDefinition { Width = (GridLength)FindTemplateResource ("ButtonWidth") });
 			grid.ColumnDefinitions.Add (new ColumnDefinition { Width = (GridLength)FindTemplateResource ("ButtonWidth") });
 			grid.ColumnDefinitions.Add (new ColumnDefinition { Width = (GridLength)new GridLengthTypeConverter ().ConvertFromInvariantString ("*") });
@@ -66,6 +66,13 @@ namespace TORRIVEX.Examples.NumericInputControl.FirstLookExample {
 			grid.Children.Add (entry);
 
 			return grid;
+		}
+
+		private static double ToDouble (object value) {
+			if (value is OnPlatform<double> onPlatform) {
+				return onPlatform;
+			}
+			return (double)value;
 		}
 
 		/// <summary>
