@@ -7,7 +7,7 @@ namespace TORRIVEX.Examples.BarcodeControl.SwissQRCodeExample
         private const string GridContentLabelStyleKey = "gridContentLabelStyle";
 
         // The constructor and FindStyle, which this piece repeated, are built from
-        // SwissQRCodeView.xaml.cs and SwissQRCodeView.3.xaml.cs.
+        // SwissQRCodeView.xaml.cs and SwissQRCodeView.GridTemplates.cs.
 
         private DataTemplate CreatePriceCellTemplate()
         {

@@ -13,7 +13,7 @@ namespace TORRIVEX.Examples.CalendarControl.SchedulingExample
             this.scheduleView.SelectedDate = displayDate;
         }
 
-        private sealed partial class ps
+        private sealed partial class ViewModeItemTemplateLoader
         {
             internal object[] parentValues;
         }

@@ -5,7 +5,7 @@ namespace TORRIVEX.Examples.CalendarControl.SchedulingExample
 {
     public partial class SchedulingView : ContentView
     {
-        private sealed partial class ps
+        private sealed partial class ViewModeItemTemplateLoader
         {
             /// <summary>
             /// Builds the row content for one list item: a glyph in row 0 above a caption in row 1,

@@ -63,7 +63,7 @@ namespace TORRIVEX.Examples.ComboBoxControl.CustomizationExample
 
         /// <summary>
         /// The "+N" chip for the stores that no longer fit as tokens: the ShowMoreTemplate of
-        /// CustomizationExampleContent.2.xaml, which is not loaded.
+        /// CustomizationExampleContent.Resources.xaml, which is not loaded.
         /// </summary>
         private static View CreateShowMoreView()
         {

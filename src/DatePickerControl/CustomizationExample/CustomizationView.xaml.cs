@@ -14,7 +14,7 @@ namespace TORRIVEX.Examples.DatePickerControl.CustomizationExample
             // Must run first; named elements from the markup are null until then.
             InitializeComponent();
 
-            // The popups' headers and footer are built in code (CustomizationView.3.xaml.cs, CustomizationView.cs).
+            // The popups' headers and footer are built in code (CustomizationView.PopupHeaderTemplates.cs, CustomizationView.cs).
             this.checkInPicker.SelectorSettings.HeaderTemplate = CreateCheckInHeaderTemplate();
             this.checkOutPicker.SelectorSettings.HeaderTemplate = CreateCheckOutHeaderTemplate();
             this.checkInPicker.SelectorSettings.FooterTemplate = this.CreatePopupFooterTemplate();

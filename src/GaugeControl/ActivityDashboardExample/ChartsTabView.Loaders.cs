@@ -7,7 +7,7 @@ namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
         /// <summary>
         /// Loads the MOVE tab's header: the move-coloured header of CreateTabHeaderContent.
         /// </summary>
-        private class lk
+        private class MoveTabHeaderTemplateLoader
         {
             public object[] parentValues;
             public ChartsTabView root;
@@ -21,7 +21,7 @@ namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
         /// <summary>
         /// Loads the EXERCISE tab's header: the exercise-coloured header of CreateTabTemplate.
         /// </summary>
-        private class ll
+        private class ExerciseTabHeaderTemplateLoader
         {
             public object[] parentValues;
             public ChartsTabView root;
@@ -36,7 +36,7 @@ namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
         /// Loads the STAND tab's header, as ChartsTabView.xaml's tabViewHeaderItemControlTemplate
         /// draws it: a stand-coloured title over a bar that shows while the tab is selected.
         /// </summary>
-        private class lm
+        private class StandTabHeaderTemplateLoader
         {
             public object[] parentValues;
             public ChartsTabView root;

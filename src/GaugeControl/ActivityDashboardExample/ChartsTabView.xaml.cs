@@ -23,7 +23,7 @@ namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
             Resources = resources;
 
             var moveTemplate = new ControlTemplate();
-            ((IDataTemplate)moveTemplate).LoadTemplate = new lk
+            ((IDataTemplate)moveTemplate).LoadTemplate = new MoveTabHeaderTemplateLoader
             {
                 parentValues = new object[] { moveTemplate, resources, this },
                 root = this
@@ -31,7 +31,7 @@ namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
             resources.Add("moveTabViewHeaderItemControlTemplate", moveTemplate);
 
             var exerciseTemplate = new ControlTemplate();
-            ((IDataTemplate)exerciseTemplate).LoadTemplate = new ll
+            ((IDataTemplate)exerciseTemplate).LoadTemplate = new ExerciseTabHeaderTemplateLoader
             {
                 parentValues = new object[] { exerciseTemplate, resources, this },
                 root = this
@@ -39,7 +39,7 @@ namespace TORRIVEX.Examples.GaugeControl.ActivityDashboardExample
             resources.Add("exerciseTabViewHeaderItemControlTemplate", exerciseTemplate);
 
             var standTemplate = new ControlTemplate();
-            ((IDataTemplate)standTemplate).LoadTemplate = new lm
+            ((IDataTemplate)standTemplate).LoadTemplate = new StandTabHeaderTemplateLoader
             {
                 parentValues = new object[] { standTemplate, resources, this },
                 root = this

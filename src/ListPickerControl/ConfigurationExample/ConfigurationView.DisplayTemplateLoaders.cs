@@ -4,7 +4,7 @@ namespace TORRIVEX.Examples.ListPickerControl.ConfigurationExample
 {
 	public partial class ConfigurationView
 	{
-		private sealed partial class ju
+		private sealed partial class SizeDisplayTemplateLoader
 		{
 			internal object LoadDataTemplate()
 			{
@@ -43,7 +43,7 @@ namespace TORRIVEX.Examples.ListPickerControl.ConfigurationExample
 			}
 		}
 
-		private sealed class jv
+		private sealed class ColorDisplayTemplateLoader
 		{
 			internal object[] parentValues;
 			internal ConfigurationView root;

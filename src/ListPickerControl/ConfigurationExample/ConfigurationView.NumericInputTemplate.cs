@@ -16,9 +16,9 @@ namespace TORRIVEX.Examples.ListPickerControl.ConfigurationExample
             this.InitializeComponent();
 
             // The pickers' closed looks, the colours' rows and the numeric input's look are built in
-            // code (ConfigurationView.3.xaml.cs, .4.xaml.cs and below).
-            this.sizePicker.DisplayTemplate = this.sizePicker.PlaceholderTemplate = new ControlTemplate(() => new ju().LoadDataTemplate());
-            this.colorPicker.DisplayTemplate = this.colorPicker.PlaceholderTemplate = new ControlTemplate(() => new jv { parentValues = new object[] { this }, root = this }.LoadDataTemplate());
+            // code (ConfigurationView.DisplayTemplateLoaders.cs, .ColorItemViews.cs and below).
+            this.sizePicker.DisplayTemplate = this.sizePicker.PlaceholderTemplate = new ControlTemplate(() => new SizeDisplayTemplateLoader().LoadDataTemplate());
+            this.colorPicker.DisplayTemplate = this.colorPicker.PlaceholderTemplate = new ControlTemplate(() => new ColorDisplayTemplateLoader { parentValues = new object[] { this }, root = this }.LoadDataTemplate());
             this.colorPicker.ItemTemplate = new DataTemplate(this.CreateColorItemView);
             this.colorPicker.SelectedItemTemplate = new DataTemplate(this.CreateSelectedColorItemView);
             this.numericInput.ControlTemplate = CreateNumericInputControlTemplate();

@@ -40,7 +40,7 @@ namespace TORRIVEX.Examples.ListPickerControl.CustomizationExample
             throw new KeyNotFoundException(string.Format("StaticResource not found for key {0}", key));
         }
 
-        private sealed partial class jp
+        private sealed partial class ColorDisplayTemplateLoader
         {
             internal object[] parentValues;
 
@@ -82,11 +82,11 @@ namespace TORRIVEX.Examples.ListPickerControl.CustomizationExample
             }
         }
 
-        private sealed class jq
+        private sealed class ColorItemTemplateLoader
         {
             internal object[] parentValues;
             internal CustomizationView root;
-            public jq()
+            public ColorItemTemplateLoader()
             {
             }
 

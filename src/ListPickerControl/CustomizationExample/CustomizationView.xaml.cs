@@ -16,8 +16,8 @@ namespace TORRIVEX.Examples.ListPickerControl.CustomizationExample
             // only afterwards.
             InitializeComponent();
 
-            // The colours' rows are built in code (CustomizationView.3.xaml.cs).
-            this.colorPicker.ItemTemplate = new DataTemplate(() => new jq { parentValues = new object[] { this }, root = this }.LoadDataTemplate());
+            // The colours' rows are built in code (CustomizationView.ColorTemplateLoaders.cs).
+            this.colorPicker.ItemTemplate = new DataTemplate(() => new ColorItemTemplateLoader { parentValues = new object[] { this }, root = this }.LoadDataTemplate());
         }
     }
 }

@@ -14,7 +14,8 @@ namespace TORRIVEX.Examples.PopupControl.ContextMenuExample
 			InitializeComponent();
 
 			// The rows with their menu button and the menu itself are built in code
-			// (ContextMenuView.6 and .4): the tree's descriptors and the rows' popups take them.
+			// (ContextMenuView.ItemTemplate.cs and .ContextMenuTemplate.cs): the tree's descriptors
+			// and the rows' popups take them.
 			this.Resources["popupContent"] = new DataTemplate(new ContextMenuTemplate(this).LoadDataTemplate);
 			var itemTemplate = this.CreateItemTemplate();
 			foreach (var descriptor in treeView.Descriptors)

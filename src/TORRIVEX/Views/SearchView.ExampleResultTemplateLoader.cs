@@ -6,7 +6,7 @@ namespace TORRIVEX.Views
 {
     public partial class SearchView : ContentPage
     {
-        private sealed partial class ab
+        private sealed partial class ExampleResultTemplateLoader
         {
             /// <summary>
             /// Builds the search-result cell: a two-row grid with the example name on top and the

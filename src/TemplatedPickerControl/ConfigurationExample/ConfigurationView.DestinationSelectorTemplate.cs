@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 
 namespace TORRIVEX.Examples.TemplatedPickerControl.ConfigurationExample {
     public partial class ConfigurationView : ContentView {
-        private sealed partial class ec {
+        private sealed partial class DestinationSelectorTemplateLoader {
             internal object[] parentValues;
 
             internal object LoadDataTemplate() {

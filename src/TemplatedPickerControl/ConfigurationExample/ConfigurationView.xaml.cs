@@ -14,12 +14,12 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.ConfigurationExample
             // Must run first; named elements from the layout are null until it does.
             InitializeComponent();
 
-            // The popups' header and selectors are built in code (ConfigurationView.4.xaml.cs,
-            // Xamarin.Forms.Xaml.cs, ConfigurationView.5.xaml.cs).
+            // The popups' header and selectors are built in code (ConfigurationView.PopupHeaderTemplate.cs,
+            // .FromSelectorTemplate.cs, .DestinationSelectorTemplate.cs).
             this.fromPicker.SelectorSettings.HeaderTemplate = this.CreatePopupHeaderTemplate();
             this.destinationPicker.SelectorSettings.HeaderTemplate = this.CreatePopupHeaderTemplate();
             this.fromPicker.SelectorTemplate = new DataTemplate(this.LoadDataTemplate);
-            this.destinationPicker.SelectorTemplate = new DataTemplate(() => new ec { parentValues = new object[] { this } }.LoadDataTemplate());
+            this.destinationPicker.SelectorTemplate = new DataTemplate(() => new DestinationSelectorTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate());
         }
     }
 }

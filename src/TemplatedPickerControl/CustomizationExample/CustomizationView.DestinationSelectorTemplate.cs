@@ -6,7 +6,7 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.CustomizationExample
 {
     public partial class CustomizationView : ContentView
     {
-        private sealed partial class dx
+        private sealed partial class DestinationSelectorTemplateLoader
         {
             internal object[] parentValues;
 

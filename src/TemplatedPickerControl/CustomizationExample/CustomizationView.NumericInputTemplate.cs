@@ -16,7 +16,7 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.CustomizationExample {
             global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(CustomizationView));
         }
 
-        private sealed class dt {
+        private sealed class NumericInputControlTemplateLoader {
             internal object[] parentValues;
             internal CustomizationView root;
 

@@ -7,11 +7,12 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.CustomizationExample {
         public CustomizationView() {
             InitializeComponent();
 
-            // The popups' headers and selectors are built in code (CustomizationView.2 to .5).
+            // The popups' headers and selectors are built in code (CustomizationView.FromHeaderTemplate.cs,
+            // .DestinationHeaderTemplate.cs, .FromSelectorTemplate.cs, .DestinationSelectorTemplate.cs).
             this.fromPicker.SelectorSettings.HeaderTemplate = CreateHeaderTemplate();
             this.destinationPicker.SelectorSettings.HeaderTemplate = new DataTemplate(this.LoadDataTemplate);
             this.fromPicker.SelectorTemplate = CreateLocationSelectorTemplate();
-            this.destinationPicker.SelectorTemplate = new DataTemplate(() => new dx { parentValues = new object[] { this } }.LoadDataTemplate());
+            this.destinationPicker.SelectorTemplate = new DataTemplate(() => new DestinationSelectorTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate());
 
             // BindingContext is set after InitializeComponent, so the XAML bindings resolve
             // against this ViewModel.

@@ -7,7 +7,7 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.FirstLookExample
 {
     public partial class FirstLookView : ContentView
     {
-        private sealed partial class ds
+        private sealed partial class SizeAndColorSelectorTemplateLoader
         {
             internal object[] parentValues;
 

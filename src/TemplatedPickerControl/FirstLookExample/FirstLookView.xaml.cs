@@ -13,9 +13,9 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.FirstLookExample
         {
             InitializeComponent();
 
-            // The popup's header and its sizes and colours are built in code (FirstLookView.2.xaml.cs).
+            // The popup's header and its sizes and colours are built in code (FirstLookView.SelectorTemplate.cs).
             this.picker.SelectorSettings.HeaderTemplate = this.CreateHeaderTemplate();
-            this.picker.SelectorTemplate = new DataTemplate(() => new ds { parentValues = new object[] { this } }.LoadDataTemplate());
+            this.picker.SelectorTemplate = new DataTemplate(() => new SizeAndColorSelectorTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate());
         }
 
         private DataTemplate CreateHeaderTemplate()

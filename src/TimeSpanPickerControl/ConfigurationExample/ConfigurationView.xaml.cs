@@ -14,7 +14,7 @@ namespace TORRIVEX.Examples.TimeSpanPickerControl.ConfigurationExample
 			// Must run first; named XAML elements stay null until it completes.
 			this.InitializeComponent();
 
-			// The movie rows are built in code (ConfigurationView.3.xaml.cs).
+			// The movie rows are built in code (ConfigurationView.MovieTemplate.cs).
 			this.moviesList.ItemTemplate = new DataTemplate(() => new MovieTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate());
 		}
 	}

@@ -14,7 +14,7 @@ namespace TORRIVEX.Examples.TimeSpanPickerControl.FirstLookExample
         {
             InitializeComponent();
 
-            // The closed picker's looks are built in code (FirstLookView.3.xaml.cs).
+            // The closed picker's looks are built in code (FirstLookView.Templates.cs).
             this.flightDurationPicker.DisplayTemplate = this.CreateDisplayTemplate();
             this.flightDurationPicker.PlaceholderTemplate = this.CreatePlaceholderTemplate();
         }
