@@ -11,7 +11,7 @@ namespace TORRIVEX.Examples.DatePickerControl.CustomizationExample
 {
 	public partial class CustomizationView : ContentView
 	{
-		private object LoadDataTemplate()
+		private object LoadNumericInputTemplate()
 		{
 			var decreaseButton = new NumericInputButton
 			{

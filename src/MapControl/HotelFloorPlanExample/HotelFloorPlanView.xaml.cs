@@ -22,12 +22,10 @@ namespace TORRIVEX.Examples.MapControl.HotelFloorPlanExample
 
 			var bestView = this.roomsLayer.GetBestView();
 
-			Location a = new Location(bestView.Northwest.Latitude + adjustment, bestView.Northwest.Longitude + adjustment);
-			Location b = new Location(bestView.Southeast.Latitude - adjustment, bestView.Southeast.Longitude - adjustment);
+			Location northwest = new Location(bestView.Northwest.Latitude + adjustment, bestView.Northwest.Longitude + adjustment);
+			Location southeast = new Location(bestView.Southeast.Latitude - adjustment, bestView.Southeast.Longitude - adjustment);
 
-			LocationRect view = new LocationRect(a, b);
-
-			this.map.SetView(view);
+			this.map.SetView(new LocationRect(northwest, southeast));
 		}
 	}
 }

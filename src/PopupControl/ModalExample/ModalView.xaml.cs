@@ -68,7 +68,7 @@ namespace TORRIVEX.Examples.PopupControl.ModalExample
 		{
 		}
 
-		void CloseModal(ModalViewModel obj)
+		void CloseModal(ModalViewModel viewModel)
 		{
             // Assumes ShowModal already created the popup; otherwise this throws.
             popup.IsOpen = false;

@@ -12,7 +12,7 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.CustomizationExample
         Grid LoadDataTemplate()
         {
             // Two default star columns split the row width evenly between the captions.
-            Grid itemTemplate = new Grid()
+            Grid header = new Grid()
             {
                 ColumnDefinitions =
                 {
@@ -23,14 +23,14 @@ namespace TORRIVEX.Examples.TemplatedPickerControl.CustomizationExample
             };
 
             // No column set, so this label stays in column 0.
-            Label text = new Label() { Style = (Style) this.Resources [ "PickerHeaderLabelStyle" ], Text = "Country" };
-            itemTemplate.Children.Add(text);
+            Label countryLabel = new Label() { Style = (Style) this.Resources [ "PickerHeaderLabelStyle" ], Text = "Country" };
+            header.Children.Add(countryLabel);
 
-            Label description = new Label() { Style = (Style) this.Resources [ "PickerHeaderLabelStyle" ], Text = "City" };
-            Grid.SetColumn(description, 1);
-            itemTemplate.Children.Add(description);
+            Label cityLabel = new Label() { Style = (Style) this.Resources [ "PickerHeaderLabelStyle" ], Text = "City" };
+            Grid.SetColumn(cityLabel, 1);
+            header.Children.Add(cityLabel);
 
-            return itemTemplate;
+            return header;
         }
     }
 }
