@@ -53,7 +53,7 @@ namespace TORRIVEX.Examples.BarcodeControl.SwissQRCodeExample
             {
                 var label = new Label();
                 label.SetBinding(Label.TextProperty, new Binding(path));
-                label.Style = this.FindStyle("gridContentLabelStyle");
+                label.Style = this.FindStyle(GridContentLabelStyleKey);
                 // With no value, the label keeps its default height. Only the Name cell passes a
                 // fixed 30.
                 if (heightRequest.HasValue)

@@ -40,14 +40,12 @@ namespace TORRIVEX.Examples.CalendarControl.SchedulingUICustomizationExample
         layout.Children.Add(alertLabel);
         layout.Children.Add(checkLabel);
 
-        var border = new RadBorder
+        return new RadBorder
         {
           Style = (Style)this.GetStaticResource("ComboBoxBorderStyle"),
           Padding = new Thickness(5, 0),
           Content = layout
         };
-
-        return border;
       });
     }
 

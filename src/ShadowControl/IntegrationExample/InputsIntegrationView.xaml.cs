@@ -105,12 +105,11 @@ namespace TORRIVEX.Examples.ShadowControl.IntegrationExample
 
             var numericInput = new RadNumericInput();
             var numericInputTemplate = new ControlTemplate();
-            var numericInputTemplateLoader = new NumericInputControlTemplate
+            ((IDataTemplate)numericInputTemplate).LoadTemplate = new NumericInputControlTemplate
             {
                 parentValues = new object[] { numericInputTemplate, numericInput, stackLayout, scrollView, this },
                 root = this
-            };
-            ((IDataTemplate)numericInputTemplate).LoadTemplate = numericInputTemplateLoader.LoadDataTemplate;
+            }.LoadDataTemplate;
             numericInput.ControlTemplate = numericInputTemplate;
             stackLayout.Children.Add(numericInput);
 

@@ -21,8 +21,7 @@ namespace TORRIVEX.Examples.TimePickerControl.ConfigurationExample
         {
             var viewModel = (ConfigurationViewModel)BindingContext;
             // Throws if Alarms is empty.
-            var latestItem = viewModel.Alarms[viewModel.Alarms.Count - 1];
-            listView.ScrollItemIntoView(latestItem);
+            listView.ScrollItemIntoView(viewModel.Alarms[viewModel.Alarms.Count - 1]);
         }
     }
 }

@@ -21,8 +21,7 @@ namespace TORRIVEX.Examples.TimePickerControl.CustomizationExample
             var viewModel = this.BindingContext as ViewModel;
             // Alarms.Last() throws on an empty collection; this relies on AddAlarmCommand having
             // already appended the new alarm before Clicked runs.
-            var item = viewModel.Alarms.Last();
-            this.listView.ScrollItemIntoView(item);
+            this.listView.ScrollItemIntoView(viewModel.Alarms.Last());
         }
     }
 }

@@ -35,7 +35,7 @@ namespace TORRIVEX.Examples.WordsProcessingControl.MailMergeExample
 
                         foreach (var element in template)
                         {
-                            body.Append(Fill((OpenXmlElement)element.CloneNode(true), Recipients[i]));
+                            body.Append(Fill(element.CloneNode(true), Recipients[i]));
                         }
                     }
                 });
