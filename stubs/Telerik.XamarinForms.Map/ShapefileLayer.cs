@@ -77,7 +77,7 @@ namespace Telerik.XamarinForms.Map
 
         public object SelectedShape
         {
-            get { return (object)this.GetValue(SelectedShapeProperty); }
+            get { return this.GetValue(SelectedShapeProperty); }
             set { this.SetValue(SelectedShapeProperty, value); }
         }
 

@@ -26,7 +26,7 @@ namespace Telerik.XamarinForms.Primitives
 
         public object Header
         {
-            get { return (object)this.GetValue(HeaderProperty); }
+            get { return this.GetValue(HeaderProperty); }
             set { this.SetValue(HeaderProperty, value); }
         }
 
