@@ -46,7 +46,7 @@ namespace TORRIVEX.Tests
             var view = ((ExamplePage)screen.CurrentPage).Content;
 
             Assert.Contains("Expected Sales per Year", screen.Render());
-            var bars = Descendants(view).OfType<RadCartesianChart>().Single();
+            var bars = view.Descendants().OfType<RadCartesianChart>().Single();
             Assert.Equal(new[] { "Hybrid", "Electric", "Petrol" }, bars.Series.Select(s => s.DisplayName));
 
             screen.Do("tap AppBarRightButton", "tap Change Theme", "tap Ocean", "back");
@@ -56,7 +56,7 @@ namespace TORRIVEX.Tests
             screen.Do("tap pieChart");
 
             Assert.Contains("2026: 51", screen.Render());
-            Assert.Equal(Color.FromHex("#E3F4F9"), Descendants(view).OfType<RadPieChart>().Single().BackgroundColor);
+            Assert.Equal(Color.FromHex("#E3F4F9"), view.Descendants().OfType<RadPieChart>().Single().BackgroundColor);
         }
 
         [Fact]
@@ -200,13 +200,8 @@ namespace TORRIVEX.Tests
 
             Assert.True(viewModel.IsValid);
             Assert.Contains("RadBarcode HELLO WORLD 1234567890", screen.Render());
-            var barcode = Descendants(((ExamplePage)screen.CurrentPage).Content).OfType<RadBarcode>().Single();
+            var barcode = ((ExamplePage)screen.CurrentPage).Content.Descendants().OfType<RadBarcode>().Single();
             Assert.Equal(1, ((QRCode)barcode.Symbology).Version);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Element> Descendants(Element element)
-        {
-            return ((IElementController)element).LogicalChildren.SelectMany(child => new[] { child }.Concat(Descendants(child)));
         }
     }
 }

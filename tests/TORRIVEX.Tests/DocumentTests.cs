@@ -200,7 +200,7 @@ namespace TORRIVEX.Tests
         [Fact]
         public void WordsTableOfContentsListsHeadingsAndTcFieldsWithTheirPages()
         {
-            var screen = Open("WordsProcessing", "Table Of Contents").Do("tap Insert TOC", "tap OK", "set exportCombox = txt", "tap Export");
+            Open("WordsProcessing", "Table Of Contents").Do("tap Insert TOC", "tap OK", "set exportCombox = txt", "tap Export");
 
             var text = File.ReadAllText(this.Handed("TableOfContentsSample.txt"));
             Assert.Contains("1. Introduction ...... 1", text);

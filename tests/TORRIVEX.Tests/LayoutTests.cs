@@ -221,19 +221,4 @@ namespace TORRIVEX.Tests
             return text.Split(part).Length - 1;
         }
     }
-
-    internal static class ElementExtensions
-    {
-        public static System.Collections.Generic.IEnumerable<Element> Descendants(this Element element)
-        {
-            foreach (var child in ((IElementController)element).LogicalChildren)
-            {
-                yield return child;
-                foreach (var inner in child.Descendants())
-                {
-                    yield return inner;
-                }
-            }
-        }
-    }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using Telerik.XamarinForms.Primitives;
 using TORRIVEX.Views;
@@ -12,12 +11,6 @@ namespace TORRIVEX.Tests
     /// </summary>
     public class PopupTests
     {
-        private static IEnumerable<T> Find<T>(Element root) where T : Element
-        {
-            return ((IElementController)root).LogicalChildren
-                .SelectMany(child => (child is T found ? new[] { found } : new T[0]).Concat(Find<T>(child)));
-        }
-
         private static View Example(Phone.Screen screen) => ((ExamplePage)screen.CurrentPage).Content;
 
         [Fact]
@@ -96,9 +89,9 @@ namespace TORRIVEX.Tests
         public void SideDrawerSettingsOpensTheDrawerFromTheChosenSideWithTheChosenTransition()
         {
             var screen = PhoneStart.App().Do("tap SideDrawer", "tap Settings", "tap Reveal", "tap Right", "tap OpenMenu");
-            var drawer = Find<RadSideDrawer>(Example(screen)).Single();
-            var right = Find<Button>(drawer.MainContent).Single(b => b.Text == "Right");
-            var top = Find<Button>(drawer.MainContent).Single(b => b.Text == "Top");
+            var drawer = Example(screen).Descendants().OfType<RadSideDrawer>().Single();
+            var right = drawer.MainContent.Descendants().OfType<Button>().Single(b => b.Text == "Right");
+            var top = drawer.MainContent.Descendants().OfType<Button>().Single(b => b.Text == "Top");
 
             Assert.Contains("RadSideDrawer open\n    (DrawerLocation: Right, DrawerTransitionType: Reveal)", screen.Render());
             Assert.Equal(Color.FromHex("#FF6E40"), right.BackgroundColor);
