@@ -447,8 +447,7 @@ namespace Phone
                 return null;
             if (e is VisualElement visual && !visual.IsEnabled)
                 parts.Add("(disabled)");
-            var type = e.GetType().Name;
-            return (type.Split('`')[0] + " " + string.Join(" ", parts)).TrimEnd();
+            return (e.GetType().Name.Split('`')[0] + " " + string.Join(" ", parts)).TrimEnd();
         }
 
         // The settings of a popup, shadow or side drawer, a themed view's background, why a barcode is not valid.

@@ -129,8 +129,7 @@ namespace Telerik.XamarinForms.DataGrid
             get
             {
                 var rows = new List<object> { this.columnHeaders };
-                var items = this.Items();
-                this.AddRows(rows, items, 0, "");
+                this.AddRows(rows, this.Items(), 0, "");
                 if (this.ShowColumnFooters)
                 {
                     rows.Add(this.columnFooters);
@@ -202,13 +201,12 @@ namespace Telerik.XamarinForms.DataGrid
             }
 
             var descriptor = this.GroupDescriptors[level];
-            var groups = items.GroupBy(i => descriptor.GetKey(i)).Select(g => new DataGridGroup
+            var ordered = items.GroupBy(i => descriptor.GetKey(i)).Select(g => new DataGridGroup
             {
                 Key = g.Key,
                 Level = level,
                 Path = path + "/" + g.Key,
-            });
-            var ordered = groups.ToList();
+            }).ToList();
             foreach (var item in items)
             {
                 ordered.First(g => Equals(g.Key, descriptor.GetKey(item))).Items.Add(item);
@@ -233,8 +231,7 @@ namespace Telerik.XamarinForms.DataGrid
 
         private string Aggregates(IEnumerable<object> items)
         {
-            var shown = this.Columns.SelectMany(c => c.AggregateDescriptors).Select(a => a.Show(items));
-            return string.Join("  ", shown);
+            return string.Join("  ", this.Columns.SelectMany(c => c.AggregateDescriptors).Select(a => a.Show(items)));
         }
 
         private string Text(object row)

@@ -1,5 +1,5 @@
 // Stand-in for the controls' library (which cannot be had): the ready-made items of a PDF viewer's
-// toolbar. The phone shows glyphs no more, so each is named by its text; the page items turn the
+// toolbar. The phone has no icon font, so each is named by its text; the page items turn the
 // viewer's pages, Go To Page and Search ask for a page number or a text and show that page or the
 // first page that holds the text, and Layout Mode switches between single page and continuous.
 using Xamarin.Forms;

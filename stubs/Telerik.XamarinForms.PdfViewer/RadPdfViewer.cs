@@ -83,8 +83,7 @@ namespace Telerik.XamarinForms.PdfViewer
         /// </summary>
         internal int FindPage(string text)
         {
-            var pages = Enumerable.Range(1, this.Document?.NumberOfPages ?? 0);
-            return pages.FirstOrDefault(n => this.PageText(n).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+            return Enumerable.Range(1, this.Document?.NumberOfPages ?? 0).FirstOrDefault(n => this.PageText(n).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
         private string PageText(int number) => string.Join(" ", this.Document.GetPage(number).GetWords().Select(w => w.Text));
