@@ -12,7 +12,7 @@ namespace Telerik.XamarinForms.Primitives
     public class RadPopup : PopupBase
     {
         /// <summary>
-        /// Attaches a popup to the view it opens next to; the popup sees that view's binding context.
+        /// Attaches a popup to the view or page it opens over; the popup sees its binding context.
         /// </summary>
         public static readonly BindableProperty PopupProperty =
             BindableProperty.CreateAttached("Popup", typeof(RadPopup), typeof(RadPopup), null, propertyChanged: OnPopupChanged);
@@ -179,7 +179,7 @@ namespace Telerik.XamarinForms.Primitives
 
         private static void OnPopupChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            var target = (View)bindable;
+            var target = (Element)bindable;
             if (newValue is RadPopup popup)
             {
                 popup.Parent = target;

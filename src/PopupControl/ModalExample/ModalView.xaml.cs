@@ -27,8 +27,8 @@ namespace TORRIVEX.Examples.PopupControl.ModalExample
             Page modalPageContainer = null;
 
 			Element parent = this;
-			// Walks up the visual tree to the nearest Page; a view not yet attached to a page has
-			// no container, so nothing is shown.
+			// Walks up the visual tree to the nearest Page, which hosts the popup; a view not yet
+			// attached to a page has no container, so nothing is shown.
 			while (modalPageContainer == null && parent != null)
 			{
 				parent = parent.Parent;
@@ -57,6 +57,7 @@ namespace TORRIVEX.Examples.PopupControl.ModalExample
                 popup.OutsideBackgroundColor = Color.FromHex("6F000000");
                 popup.Placement = PlacementMode.Center;
                 popup.AnimationType = PopupAnimationType.Zoom;
+                RadPopup.SetPopup(modalPageContainer, popup);
 			}
 
 			// The popup's content binds to the view model that asked for it.
