@@ -12,7 +12,7 @@ namespace Telerik.XamarinForms.Primitives
     public class RadPopup : PopupBase
     {
         /// <summary>
-        /// Attaches a popup to the view or page it opens over; the popup sees its binding context.
+        /// Attaches a popup to the view it opens next to, or the page it opens over; the popup sees that element's binding context.
         /// </summary>
         public static readonly BindableProperty PopupProperty =
             BindableProperty.CreateAttached("Popup", typeof(RadPopup), typeof(RadPopup), null, propertyChanged: OnPopupChanged);
